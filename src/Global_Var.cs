@@ -1,4 +1,3 @@
-using CEsy.DAL;
 using REFPROP;
 using System;
 using System.Collections.Generic;
@@ -219,7 +218,7 @@ namespace OBVIZA
         /*********************************************************************************************/
         public static void Write_Lang_Condig()
         {
-            StreamWriter fs = new StreamWriter(LocalApplicationData + "\\Config\\system.lang");
+            StreamWriter fs = new StreamWriter(LocalApplicationData + "/config/system.lang");
             fs.WriteLine(UI_Lang);
             fs.Close();
         }
@@ -298,7 +297,7 @@ namespace OBVIZA
             Points_EVI_Down.DataY = new List<int>();
             Points_EVI_Down.DataLabels = new List<string>();
 
-            string fileName = Global_Var.LocalApplicationData + "\\Config\\PHStatePoints.xml";
+            string fileName = Global_Var.LocalApplicationData + "/config/PHStatePoints.xml";
             XmlTextReader reader = null;
             try
             {
@@ -407,7 +406,7 @@ namespace OBVIZA
         /*********************************************************************************************/
         public static void Load_Report_Save_Path()
         {
-            FileInfo t = new FileInfo(LocalApplicationData + "\\config\\ReportPath.config");
+            FileInfo t = new FileInfo(LocalApplicationData + "/config/ReportPath.config");
             StreamReader sr = t.OpenText();
             string line;
             if ((line = sr.ReadLine()) != null)
@@ -415,12 +414,12 @@ namespace OBVIZA
 
             if (Report_Save_Path.Length <= 0)
             {
-                Report_Save_Path = LocalApplicationData + "\\DOC";
+                Report_Save_Path = LocalApplicationData + "/DOC";
             }
 
             if (!Directory.Exists(Report_Save_Path))
             {
-                Report_Save_Path = LocalApplicationData + "\\DOC";
+                Report_Save_Path = LocalApplicationData + "/DOC";
             }
             sr.Close();
         }
@@ -430,7 +429,7 @@ namespace OBVIZA
         /*********************************************************************************************/
         public static void Write_Report_Save_Path()
         {
-            StreamWriter fs = new StreamWriter(LocalApplicationData + "\\config\\ReportPath.config");
+            StreamWriter fs = new StreamWriter(LocalApplicationData + "/config/ReportPath.config");
             fs.WriteLine(Report_Save_Path);
             fs.Close();
         }
@@ -443,7 +442,7 @@ namespace OBVIZA
 
         public static void Load_Model_Shown()
         {
-            FileInfo t = new FileInfo(LocalApplicationData + "\\config\\ModelVis.config");
+            FileInfo t = new FileInfo(LocalApplicationData + "/config/ModelVis.config");
             StreamReader sr = t.OpenText();
 
             ShowModelPublic = Convert.ToBoolean(sr.ReadLine());
@@ -458,7 +457,7 @@ namespace OBVIZA
         /*********************************************************************************************/
         public static void Write_Model_Shown()
         {
-            StreamWriter fs = new StreamWriter(LocalApplicationData + "\\config\\ModelVis.config");
+            StreamWriter fs = new StreamWriter(LocalApplicationData + "/config/ModelVis.config");
             fs.WriteLine(ShowModelPublic.ToString());
             fs.WriteLine(ShowModelDev.ToString());
             fs.WriteLine(ShowModelObs.ToString());
@@ -472,7 +471,7 @@ namespace OBVIZA
 
         public static void Load_STD_Conditions()
         {
-            FileInfo t = new FileInfo(LocalApplicationData + "\\config\\STDConditions.config");
+            FileInfo t = new FileInfo(LocalApplicationData + "/config/STDConditions.config");
             string line;
             string[] strbuf;
             Condition_Pts cp;
@@ -500,7 +499,7 @@ namespace OBVIZA
         public static string UI_Lang;
         public static void Load_Lang_Config()
         {
-            FileInfo t = new FileInfo(LocalApplicationData + "\\config\\system.lang");
+            FileInfo t = new FileInfo(LocalApplicationData + "/config/system.lang");
             StreamReader sr = t.OpenText();
             string line;
             if ((line = sr.ReadLine()) != null)
@@ -926,7 +925,7 @@ namespace OBVIZA
         }
         public static void Delte_Temp_Update()
         {
-            Delete_Folder(System.IO.Path.GetTempPath() + "\\Update");
+            Delete_Folder(System.IO.Path.GetTempPath() + "/Update");
         }
         public static string Get_Ref_Name(string refNamefull)
         {
@@ -969,7 +968,7 @@ namespace OBVIZA
         /// </summary>
         public static void Write_EVI_Config()
         {
-            StreamWriter fs = new StreamWriter(LocalApplicationData + "\\config\\EVI.config");
+            StreamWriter fs = new StreamWriter(LocalApplicationData + "/config/EVI.config");
 
             fs.WriteLine(EVI_Press_Logic.ToString());
             fs.WriteLine(EVI_EXV_Logic.ToString());
@@ -981,7 +980,7 @@ namespace OBVIZA
         /// </summary>
         public static void Load_EVI_Config()
         {
-            FileInfo t = new FileInfo(LocalApplicationData + "\\config\\EVI.config");
+            FileInfo t = new FileInfo(LocalApplicationData + "/config/EVI.config");
             StreamReader sr = t.OpenText();
             string line;
             if ((line = sr.ReadLine()) != null)
@@ -996,7 +995,7 @@ namespace OBVIZA
         /// </summary>
         public static void Write_Condition_Config()
         {
-            StreamWriter fs = new StreamWriter(LocalApplicationData + "\\config\\Condition.config");
+            StreamWriter fs = new StreamWriter(LocalApplicationData + "/config/Condition.config");
 
             fs.WriteLine(Temp_Evap.ToString());
             fs.WriteLine(Temp_Cond.ToString());
@@ -1017,7 +1016,7 @@ namespace OBVIZA
         /// </summary>
         public static void Load_Condition_Config()
         {
-            FileInfo t = new FileInfo(LocalApplicationData + "\\config\\Condition.config");
+            FileInfo t = new FileInfo(LocalApplicationData + "/config/Condition.config");
             StreamReader sr = t.OpenText();
             string line;
             if ((line = sr.ReadLine()) != null)
@@ -1070,7 +1069,7 @@ namespace OBVIZA
         {
             Report_Templates.Clear();
             Report_Template tp = new Report_Template();
-            string configFile = LocalApplicationData + "\\Config\\ReportTemplate.Config";
+            string configFile = LocalApplicationData + "/config/ReportTemplate.Config";
             XmlTextReader reader = null;
             try
             {
@@ -1165,7 +1164,7 @@ namespace OBVIZA
         /// </summary>
         public static void Load_Units_Config()
         {
-            FileInfo t = new FileInfo(LocalApplicationData + "\\config\\Units.config");
+            FileInfo t = new FileInfo(LocalApplicationData + "/config/Units.config");
             StreamReader sr = t.OpenText();
             string line;
             if ((line = sr.ReadLine()) != null)
@@ -1258,7 +1257,7 @@ namespace OBVIZA
         public static bool Get_Envelope_By_Name(string name)
         {
             bool res = false;
-            string fileName = ".\\\\Envelope\\\\" + name + ".map";
+            string fileName = "./Envelope/" + name + ".map";
             Envelope_Sel.numRgn = 0;
             if (!File.Exists(fileName))
                 return res;
@@ -1352,20 +1351,74 @@ namespace OBVIZA
         }
 
         /// <summary>
+        /// 读取产品数据库：./Database/ 下的 TB、RT、AC、BIN、EXV、Tube 及 Cross_*.csv（Cross_5 为 Garnedor 对照表）
+        /// </summary>
+        public static void Load_Database()
+        {
+            table_TB = Load_CSV_Table("./Database/TB.csv");
+            table_RT = Load_CSV_Table("./Database/RT.csv");
+            table_AC = Load_CSV_Table("./Database/AC.csv");
+            table_BIN = Load_CSV_Table("./Database/BIN.csv");
+            table_EXV = Load_CSV_Table("./Database/EXV.csv");
+            table_Tube = Load_CSV_Table("./Database/Tube.csv");
+
+            Data_Cross.Clear();
+            string[] files = Directory.GetFiles("./Database", "Cross_*.csv");
+            Array.Sort(files, StringComparer.Ordinal);
+            foreach (string file in files)
+            {
+                string stem = System.IO.Path.GetFileNameWithoutExtension(file); // Cross_5_Garnedor
+                CrossRefer cross = new CrossRefer();
+                cross.name = stem.Substring(stem.LastIndexOf('_') + 1);
+                cross.data = Load_CSV_Table(file);
+                Data_Cross.Add(cross);
+            }
+
+            joinGarnedorModelDataTable = OBVIZA.Common.Utility.getInnerJoinGarnedorModelDataTable(table_TB, Data_Cross[5].data);
+        }
+
+        /// <summary>
+        /// 读取 UTF-8 CSV（首行为列名，逗号分隔，无引号），所有列为字符串，空值为 DBNull
+        /// </summary>
+        public static DataTable Load_CSV_Table(string fileName)
+        {
+            DataTable table = new DataTable(System.IO.Path.GetFileNameWithoutExtension(fileName));
+            string[] lines = File.ReadAllLines(fileName, System.Text.Encoding.UTF8);
+            if (lines.Length <= 0)
+                return table;
+            foreach (string col in lines[0].Split(','))
+                table.Columns.Add(col.Trim(), typeof(string));
+            for (int i = 1; i < lines.Length; i++)
+            {
+                if (lines[i].Trim().Length == 0)
+                    continue;
+                string[] fields = lines[i].Split(',');
+                DataRow row = table.NewRow();
+                for (int j = 0; j < table.Columns.Count && j < fields.Length; j++)
+                {
+                    string value = fields[j].Trim();
+                    row[j] = value.Length > 0 ? (object)value : DBNull.Value;
+                }
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        /// <summary>
         /// 复制程序数据到本地应用数据目录
         /// </summary>
         public static void Copy_App_Data()
         {
-            LocalApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\BRARANEX_SELECTOR";
-            string configPath = LocalApplicationData + "\\Config";
-            string docPath = LocalApplicationData + "\\doc";
-            string tempPath = LocalApplicationData + "\\temp";
+            LocalApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/BRARANEX_SELECTOR";
+            string configPath = LocalApplicationData + "/config";
+            string docPath = LocalApplicationData + "/DOC";
+            string tempPath = LocalApplicationData + "/TEMP";
             if (!Directory.Exists(configPath))
             {
                 try
                 {
                     Directory.CreateDirectory(configPath);
-                    Copy_File(".\\config", configPath);
+                    Copy_File("./config", configPath);
                 }
                 catch (Exception)
                 {
@@ -1373,7 +1426,7 @@ namespace OBVIZA
             }
             else
             {
-                Copy_File(".\\config", configPath);
+                Copy_File("./config", configPath);
             }
             if (!Directory.Exists(docPath))
             {

@@ -47,7 +47,6 @@ namespace OBVIZA
 
         public DataRow[] drs_Report;
         public bool IsEVIMode = false;
-        public string Sel_Node_Name = "";
 
         #region Draw
 

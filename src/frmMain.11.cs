@@ -357,7 +357,7 @@ namespace OBVIZA
 
             }
             Stop_Show_Process();
-            sheet.SaveToFile("data\\参数检查.xlsx", ExcelVersion.Version2013);
+            sheet.SaveToFile("data/参数检查.xlsx", ExcelVersion.Version2013);
             MessageBox.Show("Design Rule Check OK");
 
             string sTargetDirectory = Global_Var.Report_Save_Path;

@@ -12,7 +12,6 @@ namespace OBVIZA
     {
         //查询变量
 
-        public DataRow[] drs_Report;
 
         //导出规格参数
         private void 规格参数60HzToolStripMenuItem_Click(object sender, EventArgs e)

@@ -16,7 +16,6 @@ namespace OBVIZA
     public partial class frmMain : Form
     {
         #region..电参数 
-        public DataRow[] drs_Report;
 
         private void 电参数ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -446,7 +445,7 @@ namespace OBVIZA
                     }
                 }
             }
-            workbook.SaveToFile(@"data\电参数" + ".xlsx", Spire.Xls.ExcelVersion.Version2013);
+            workbook.SaveToFile(@"data/电参数" + ".xlsx", Spire.Xls.ExcelVersion.Version2013);
         }
 
         #endregion

@@ -249,7 +249,7 @@ namespace OBVIZA
                                         
                                         string _电压= drs_Report[0]["电压"].ToString();
                                         string _冷媒_Key = Get_Grid_File(_型号, _冷媒, Freq, _电压);
-                                        string str = @".\\Grid\\" + _冷媒_Key + ".grid";
+                                        string str = @"./Grid/" + _冷媒_Key + ".grid";
                                         if (System.IO.File.Exists(str))
                                         {
                                             double[] Te;
@@ -392,7 +392,7 @@ namespace OBVIZA
 
 
 
-            workbook.SaveToFile("data\\性能参数表.xlsx", ExcelVersion.Version2016);
+            workbook.SaveToFile("data/性能参数表.xlsx", ExcelVersion.Version2016);
 
         }
         private void meu_SysTube_Click(object sender, EventArgs e)

@@ -26,7 +26,7 @@ namespace OBVIZA
         {
             string config_code = "";
             config_code = Sel_Comp_Name.Split('-')[2].Substring(0, 3);
-            string platform = Get_Product_Plat(comp_name);
+            string platform = Get_Platform_By_Name(comp_name);
             string str_filter = "平台名称 = '" + platform + "' AND 配置代码 = '" + config_code + "'";
             DataRow[] rows = Global_Var.table_AC.Select(str_filter);
             if (rows.Count() <= 0)
@@ -125,7 +125,7 @@ namespace OBVIZA
             for (int i = 0; i < rows.Count(); i++)
             {
                 table3.AddRow(false);
-                img_path = "Images\\" + rows[i]["图片名称"].ToString() + ".jpg";
+                img_path = "Images/" + rows[i]["图片名称"].ToString() + ".jpg";
                 start = 0;
 
                 table3[row_index, 0].CellFormat.VerticalAlignment = VerticalAlignment.Middle; //设置列的垂直对齐方式
@@ -186,7 +186,7 @@ namespace OBVIZA
             if (comp_name.Substring(2, 1) == "D" || comp_name.Substring(2, 1) == "J")
             {
                 table3.AddRow(false);
-                img_path = "Images\\SV_D.jpg";
+                img_path = "Images/SV_D.jpg";
                 start = 0;
 
                 table3[row_index, 0].CellFormat.VerticalAlignment = VerticalAlignment.Middle; //设置列的垂直对齐方式
@@ -299,8 +299,8 @@ namespace OBVIZA
 
             TextBodyPart body = nav.GetBookmarkContent();
             body.BodyItems.Add(table3);
-            string outfile = Global_Var.LocalApplicationData + @"\TEMP\acc.docx";
-            string pdfout = Global_Var.LocalApplicationData + @"\TEMP\acc.pdf";
+            string outfile = Global_Var.LocalApplicationData + @"/TEMP/acc.docx";
+            string pdfout = Global_Var.LocalApplicationData + @"/TEMP/acc.pdf";
             nav.ReplaceBookmarkContent(body);
             doc.SaveToFile(outfile, FileFormat.Docx);
 

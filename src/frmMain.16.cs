@@ -1,3 +1,4 @@
+using static OBVIZA.Polynomial_Solver;
 using MPFitLib;
 using NLog;
 using PdfiumViewer;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using OBVIZA.Common;
-using CheckBoxComboBoxList;
 using System.IO.Ports;
 using System.Management;
 using Spire.Xls;
@@ -348,10 +347,11 @@ namespace OBVIZA
 
         private void Export_Report_By_List(string[] lst)
         {
-            Init_Show_Process(lst.Count());
+            drs_Report = Global_Var.table_TB.Select("产品型号 IN ('" + string.Join("','", lst) + "')");
+            Init_Show_Process(drs_Report.Count());
 
             IsStopSearch = false;
-            for (int i = 0; i < lst.Count(); i++)
+            for (int i = 0; i < drs_Report.Count(); i++)
             {
                 if (IsStopSearch)
                 {
@@ -510,7 +510,7 @@ namespace OBVIZA
             {
                 return;
             }
-            String path = Environment.CurrentDirectory + "\\" + templateName;
+            String path = Environment.CurrentDirectory + "/" + templateName;
             Spire.Doc.Document doc = new Spire.Doc.Document();
             doc.LoadFromFile(path);
             Spire.Doc.Section section = doc.Sections[0];
@@ -523,13 +523,13 @@ namespace OBVIZA
             string docFileName = string.Empty;
             if (Dormevo_conditionRadioButton.Checked)
             {
-                pdfFileName = Global_Var.LocalApplicationData + "\\TEMP\\" + Sel_Comp_Name + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".pdf";
-                docFileName = Global_Var.LocalApplicationData + "\\TEMP\\" + Sel_Comp_Name + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".docx";
+                pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + Sel_Comp_Name + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".pdf";
+                docFileName = Global_Var.LocalApplicationData + "/TEMP/" + Sel_Comp_Name + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".docx";
             }
             else if (Garnedor_conditionRadioButton.Checked)
             {
-                pdfFileName = Global_Var.LocalApplicationData + "\\TEMP\\" + current_GarnedorName + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".pdf";
-                docFileName = Global_Var.LocalApplicationData + "\\TEMP\\" + current_GarnedorName + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".docx";
+                pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + current_GarnedorName + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".pdf";
+                docFileName = Global_Var.LocalApplicationData + "/TEMP/" + current_GarnedorName + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".docx";
             }
             ToPdfParameterList ppam = new ToPdfParameterList();
             ppam.IsEmbeddedAllFonts = true;
@@ -538,16 +538,16 @@ namespace OBVIZA
             doc.Close();
             Word2Pdf(docFileName, pdfFileName);
 
-            CreateDirectoryOrFile(Global_Var.Report_Save_Path + "\\");//创建文件目录
+            CreateDirectoryOrFile(Global_Var.Report_Save_Path + "/");//创建文件目录
 
             string strReportName = string.Empty;
             if (Dormevo_conditionRadioButton.Checked)
             {
-                strReportName = Global_Var.Report_Save_Path + "\\" + Comp_Name + " " + Frequency + "Hz-" + Volts + "V " + Global_Var.Get_Ref_Name(Ref) + htmlTempName + ".pdf";
+                strReportName = Global_Var.Report_Save_Path + "/" + Comp_Name + " " + Frequency + "Hz-" + Volts + "V " + Global_Var.Get_Ref_Name(Ref) + htmlTempName + ".pdf";
             }
             else if (Garnedor_conditionRadioButton.Checked)
             {
-                strReportName = Global_Var.Report_Save_Path + "\\" + current_GarnedorName + " " + Frequency + "Hz-" + Volts + "V " + Global_Var.Get_Ref_Name(Ref) + htmlTempName + ".pdf";
+                strReportName = Global_Var.Report_Save_Path + "/" + current_GarnedorName + " " + Frequency + "Hz-" + Volts + "V " + Global_Var.Get_Ref_Name(Ref) + htmlTempName + ".pdf";
             }
 
             Word2Pdf(docFileName, strReportName);
@@ -607,7 +607,7 @@ namespace OBVIZA
             {
                 return;
             }
-            String path = Environment.CurrentDirectory + "\\" + templateName;
+            String path = Environment.CurrentDirectory + "/" + templateName;
             Spire.Doc.Document doc = new Spire.Doc.Document();
             doc.LoadFromFile(path);
             Spire.Doc.Section section;
@@ -638,15 +638,15 @@ namespace OBVIZA
                 nDoc++;
                 Show_Progress_Content(Comp_Name, i);
             }
-            string pdfFileName = Global_Var.LocalApplicationData + "\\TEMP\\" + htmlTempName + ".pdf";
-            string docFileName = Global_Var.LocalApplicationData + "\\TEMP\\" + htmlTempName + ".docx";
+            string pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + htmlTempName + ".pdf";
+            string docFileName = Global_Var.LocalApplicationData + "/TEMP/" + htmlTempName + ".docx";
             ToPdfParameterList ppam = new ToPdfParameterList();
             ppam.IsEmbeddedAllFonts = true;
 	    doc.SaveToFile(docFileName, Spire.Doc.FileFormat.Docx);
             doc.Close();
             Word2Pdf(docFileName, pdfFileName);
-            CreateDirectoryOrFile(Global_Var.Report_Save_Path + "\\");//创建文件目录
-            string strReportName = Global_Var.Report_Save_Path + "\\" + htmlTempName + ".pdf";
+            CreateDirectoryOrFile(Global_Var.Report_Save_Path + "/");//创建文件目录
+            string strReportName = Global_Var.Report_Save_Path + "/" + htmlTempName + ".pdf";
             Word2Pdf(docFileName, strReportName);
             Delete_Temp_File();
             Stop_Show_Process();
@@ -673,7 +673,7 @@ namespace OBVIZA
             {
                 return;
             }
-            String path = Environment.CurrentDirectory + "\\" + templateName;
+            String path = Environment.CurrentDirectory + "/" + templateName;
             Spire.Doc.Document doc = new Spire.Doc.Document();
             doc.LoadFromFile(path);
             Spire.Doc.Section section;
@@ -705,15 +705,15 @@ namespace OBVIZA
                 nDoc++;
                 Show_Progress_Content(BRAND, i);
             }
-            string pdfFileName = Global_Var.LocalApplicationData + "\\TEMP\\" + htmlTempName + ".pdf";
-            string docFileName = Global_Var.LocalApplicationData + "\\TEMP\\" + htmlTempName + ".docx";
+            string pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + htmlTempName + ".pdf";
+            string docFileName = Global_Var.LocalApplicationData + "/TEMP/" + htmlTempName + ".docx";
             ToPdfParameterList ppam = new ToPdfParameterList();
             ppam.IsEmbeddedAllFonts = true;
 	    doc.SaveToFile(docFileName, Spire.Doc.FileFormat.Docx);
             doc.Close();
             Word2Pdf(docFileName, pdfFileName);
-            CreateDirectoryOrFile(Global_Var.Report_Save_Path + "\\");//创建文件目录
-            string strReportName = Global_Var.Report_Save_Path + "\\" + htmlTempName + ".pdf";
+            CreateDirectoryOrFile(Global_Var.Report_Save_Path + "/");//创建文件目录
+            string strReportName = Global_Var.Report_Save_Path + "/" + htmlTempName + ".pdf";
             Word2Pdf(docFileName, strReportName);
             Delete_Temp_File();
             Stop_Show_Process();
@@ -746,6 +746,7 @@ namespace OBVIZA
             for (int i = 0; i < lst.Count(); i++)
             {
             }
+            Export_Report_By_List(lst);
         }
 
         private void dataCompressor_ColumnClick(object sender, ColumnClickEventArgs e)

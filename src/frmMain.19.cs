@@ -359,7 +359,7 @@ namespace OBVIZA
             //保存Excel并打开所在目录
             string tmpSvaePath, tmpExcelname;
             tmpExcelname = DateTime.Now.ToString("yyyyMMdd HH-mm-ss");
-            tmpSvaePath = Global_Var.Report_Save_Path + "\\" + tmpExcelname + "-50Hz样本参数表.xlsx";
+            tmpSvaePath = Global_Var.Report_Save_Path + "/" + tmpExcelname + "-50Hz样本参数表.xlsx";
             workbook.SaveToFile(tmpSvaePath, Spire.Xls.ExcelVersion.Version2016);
             MessageBox.Show("导出成功", "温馨提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             string tmpPath;

@@ -10,7 +10,6 @@ using System.Data;
 using NLog;
 using NLog.Targets;
 using REFPROP;
-using MPFit;
 
 using Spire.Doc.Documents;
 using Spire.Doc.Fields;
@@ -67,51 +66,51 @@ namespace OBVIZA
                     if (active == "V")
                     {
                         if ((hp == "181") || (hp == "580"))
-                            filename = Application.StartupPath + @"\System\XFV-181-" + Global_Var.UI_Lang + ".pdf";
+                            filename = Application.StartupPath + @"/System/XFV-181-" + Global_Var.UI_Lang + ".pdf";
                         else
-                            filename = Application.StartupPath + @"\System\XFV-101-" + Global_Var.UI_Lang + ".pdf";
+                            filename = Application.StartupPath + @"/System/XFV-101-" + Global_Var.UI_Lang + ".pdf";
                     }
                     else if (active == "D")
                     {
-                        filename = Application.StartupPath + @"\System\XAD-en.pdf";
+                        filename = Application.StartupPath + @"/System/XAD-en.pdf";
                     }
                     else if (active == "J")
                     {
-                        filename = Application.StartupPath + @"\System\XFJ-101-en.pdf";
+                        filename = Application.StartupPath + @"/System/XFJ-101-en.pdf";
                     }
                     else
-                        filename = Application.StartupPath + @"\System\XA-" + Global_Var.UI_Lang + ".pdf";
+                        filename = Application.StartupPath + @"/System/XA-" + Global_Var.UI_Lang + ".pdf";
                     break;
 
                 case "XF":
                     active = series.Substring(2, 1);
                     if (active == "L")
-                        filename = Application.StartupPath + @"\System\XFL-105-" + Global_Var.UI_Lang + ".pdf";
+                        filename = Application.StartupPath + @"/System/XFL-105-" + Global_Var.UI_Lang + ".pdf";
 
                     if (active == "V")
                     {
                         if ((hp == "181") || (hp == "580"))
-                            filename = Application.StartupPath + @"\System\XFV-181-" + Global_Var.UI_Lang + ".pdf";
+                            filename = Application.StartupPath + @"/System/XFV-181-" + Global_Var.UI_Lang + ".pdf";
                         else
-                            filename = Application.StartupPath + @"\System\XFV-101-" + Global_Var.UI_Lang + ".pdf";
+                            filename = Application.StartupPath + @"/System/XFV-101-" + Global_Var.UI_Lang + ".pdf";
                     }
 
                     if (active == "J")
-                        filename = Application.StartupPath+ @"\System\XFJ-101-en.pdf";
+                        filename = Application.StartupPath+ @"/System/XFJ-101-en.pdf";
 
                     break;
 
                 case "XC":
                     active = series.Substring(2, 1);
                     if (active == "L")
-                        filename = Application.StartupPath + @"\System\XFL-105-" + Global_Var.UI_Lang + ".pdf";
+                        filename = Application.StartupPath + @"/System/XFL-105-" + Global_Var.UI_Lang + ".pdf";
 
                     if (active == "V")
                     {
                         if ((hp == "181") || (hp == "580"))
-                            filename = Application.StartupPath + @"\System\XFV-181-" + Global_Var.UI_Lang + ".pdf";
+                            filename = Application.StartupPath + @"/System/XFV-181-" + Global_Var.UI_Lang + ".pdf";
                         else
-                            filename = Application.StartupPath + @"\System\XFV-101-" + Global_Var.UI_Lang + ".pdf";
+                            filename = Application.StartupPath + @"/System/XFV-101-" + Global_Var.UI_Lang + ".pdf";
                     }
                     break;
             }
@@ -149,14 +148,14 @@ namespace OBVIZA
             {
                 case "B":
                 case "C":
-                    filename = Application.StartupPath + @"\Wires\WireDiagram_1Ph_" + Global_Var.UI_Lang + ".pdf";
+                    filename = Application.StartupPath + @"/Wires/WireDiagram_1Ph_" + Global_Var.UI_Lang + ".pdf";
                     break;
                 case "A":
                 default:
                     if (platform_name=="238平台")
-                        filename  = Application.StartupPath + @"\Wires\WireDiagram_3Ph_" + Global_Var.UI_Lang + "-238.pdf";
+                        filename  = Application.StartupPath + @"/Wires/WireDiagram_3Ph_" + Global_Var.UI_Lang + "-238.pdf";
                     else
-                        filename = Application.StartupPath + @"\Wires\WireDiagram_3Ph_" + Global_Var.UI_Lang + ".pdf";
+                        filename = Application.StartupPath + @"/Wires/WireDiagram_3Ph_" + Global_Var.UI_Lang + ".pdf";
                     break;
             }
 
@@ -177,9 +176,9 @@ namespace OBVIZA
 
             string filename="";
             if (Global_Var.UI_Lang == "zh-Hans")
-                filename = Application.StartupPath + @"\layout\" + foundRows[0]["外形图"].ToString() + ".pdf";
+                filename = Application.StartupPath + @"/Layout/" + foundRows[0]["外形图"].ToString() + ".pdf";
             else
-                filename = Application.StartupPath + @"\layout\" + foundRows[0]["外形图"].ToString() + "EN.pdf";
+                filename = Application.StartupPath + @"/Layout/" + foundRows[0]["外形图"].ToString() + "EN.pdf";
             pdfview1.Document = OpenDocument(filename);
 
             pdfview1.DefaultDocumentName = foundRows[0]["外形图"].ToString();
@@ -385,12 +384,12 @@ namespace OBVIZA
             if (isEVI)
             {
                 if (Global_Var.EVI_EXV_Logic == 0)
-                    pictureBox1.BackgroundImage = Image.FromFile("Images\\PH-EVI_UP.jpg");
+                    pictureBox1.BackgroundImage = Image.FromFile("Images/PH-EVI_UP.jpg");
                 else
-                    pictureBox1.BackgroundImage = Image.FromFile("Images\\PH-EVI_Down.jpg");
+                    pictureBox1.BackgroundImage = Image.FromFile("Images/PH-EVI_Down.jpg");
             }
             else
-                pictureBox1.BackgroundImage = Image.FromFile("Images\\PH-EVI_NONE.jpg");
+                pictureBox1.BackgroundImage = Image.FromFile("Images/PH-EVI_NONE.jpg");
         }
 
         private string Get_Mode_Short_Name(string modes)

@@ -245,7 +245,7 @@ namespace OBVIZA
             }
 
             text3 = DateTime.Now.ToString("yyyyMMdd HH-mm-ss");
-            text4 = Global_Var.Report_Save_Path + "\\" + text3 + "-50Hz型号对照表.xlsx";
+            text4 = Global_Var.Report_Save_Path + "/" + text3 + "-50Hz型号对照表.xlsx";
             workbook.SaveToFile(text4, ExcelVersion.Version2016);
             MessageBox.Show("导出成功", "温馨提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             text6 = Global_Var.Report_Save_Path;
@@ -483,7 +483,7 @@ namespace OBVIZA
             }
 
             text3 = DateTime.Now.ToString("yyyyMMdd HH-mm-ss");
-            text4 = Global_Var.Report_Save_Path + "\\" + text3 + "-60Hz型号对照表.xlsx";
+            text4 = Global_Var.Report_Save_Path + "/" + text3 + "-60Hz型号对照表.xlsx";
             workbook.SaveToFile(text4, ExcelVersion.Version2016);
             MessageBox.Show("导出成功", "温馨提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             text6 = Global_Var.Report_Save_Path;

@@ -15,7 +15,6 @@ namespace OBVIZA
 {
     public partial class frmMain : Form
     {
-        public bool IsEVIMode = false;
 
         private Global_Var.Report_Template rTemplate;
 
@@ -28,7 +27,6 @@ namespace OBVIZA
         private TextBox txtTe1;
         private TextBox txtTe0;
         private ComboBox comRefList;
-        public string Sel_Comp_Name;
 
 
 

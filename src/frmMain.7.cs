@@ -12,7 +12,7 @@ namespace OBVIZA
             string strWhere = "";
             string sSeries = "";
             sSeries = Sel_Comp_Name.Split('-')[2].Substring(0, 3);
-            string sProd = Get_Product_Plat(comp_name);
+            string sProd = Get_Platform_By_Name(comp_name);
             strWhere = "平台名称 like '%" + sProd.Replace("'", "''") + "%' AND 配置代码 like '%" + sSeries.Replace("'", "''") + "%'";
             DataRow[] drs = Global_Var.table_AC.Select(strWhere);
             if (drs.Count() <= 0)
@@ -112,7 +112,7 @@ namespace OBVIZA
             for (i = 0; i < drs.Count(); i++)
             {
                 table.AddRow(false);
-                sImage = "Images\\" + drs[i]["图片名称"].ToString() + ".jpg";
+                sImage = "Images/" + drs[i]["图片名称"].ToString() + ".jpg";
                 column_index = 0;
 
                 //设置文本内容
@@ -180,7 +180,7 @@ namespace OBVIZA
             if (comp_name.Substring(2, 1) == "D" || comp_name.Substring(2, 1) == "J")
             {
                 table.AddRow(false);
-                sImage = "Images\\SV_D.jpg";
+                sImage = "Images/SV_D.jpg";
                 column_index = 0;
 
                 //设置文本内容

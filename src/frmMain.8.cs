@@ -213,7 +213,7 @@ namespace OBVIZA
 
             Global_Var.EVI_Press_Logic = 1;
             string str_Path;
-            str_Path = System.Environment.CurrentDirectory + "\\" + (String)obj;
+            str_Path = System.Environment.CurrentDirectory + "/" + (String)obj;
             Spire.Doc.Document document = new Spire.Doc.Document();
             document.LoadFromFile(str_Path);
             if (dr00[0]["量产"].ToString() == "N")
@@ -463,20 +463,20 @@ namespace OBVIZA
             string tempDocPath=string.Empty;
             if (Dormevo_conditionRadioButton.Checked==true)
             {
-                 filePath = Global_Var.LocalApplicationData + "\\TEMP\\" +
+                 filePath = Global_Var.LocalApplicationData + "/TEMP/" +
                           strInputCompName + " " +
                           Global_Var.Get_Ref_Name(refname) + str_file_name_sufix + ".pdf";
 
-                 tempDocPath = Global_Var.LocalApplicationData + "\\TEMP\\" +
+                 tempDocPath = Global_Var.LocalApplicationData + "/TEMP/" +
                                       strInputCompName + " " +
                                       Global_Var.Get_Ref_Name(refname) + str_file_name_sufix + ".docx";
             }
             else if(Garnedor_conditionRadioButton.Checked==true)
             {
-                 filePath = Global_Var.LocalApplicationData + "\\TEMP\\" +
+                 filePath = Global_Var.LocalApplicationData + "/TEMP/" +
                           strBrandModelName + " " + Global_Var.Get_Ref_Name(refname) + str_file_name_sufix + ".pdf";
 
-                 tempDocPath = Global_Var.LocalApplicationData + "\\TEMP\\" +
+                 tempDocPath = Global_Var.LocalApplicationData + "/TEMP/" +
                                 strBrandModelName + " " + Global_Var.Get_Ref_Name(refname) + str_file_name_sufix + ".docx";
 
             }
@@ -488,7 +488,7 @@ namespace OBVIZA
 
             //添加外形图
             string strLayout_Path =
-                System.Environment.CurrentDirectory + "\\Layout\\" + dr00[0]["外形图"].ToString() + rTemplate.Suffix +
+                System.Environment.CurrentDirectory + "/Layout/" + dr00[0]["外形图"].ToString() + rTemplate.Suffix +
                 ".pdf";
 
 
@@ -497,13 +497,13 @@ namespace OBVIZA
             switch (Global_Var.UI_Lang)
             {
                 case "zh-Hans":
-                    strAccePath =  System.Environment.CurrentDirectory + "\\Layout\\" + "203-0006-00.pdf";
+                    strAccePath =  System.Environment.CurrentDirectory + "/Layout/" + "203-0006-00.pdf";
                     break;
                 case "zh-TW":
-                    strAccePath = System.Environment.CurrentDirectory + "\\Layout\\" + "203-0006-04.pdf";
+                    strAccePath = System.Environment.CurrentDirectory + "/Layout/" + "203-0006-04.pdf";
                     break;
                 default:
-                    strAccePath =  System.Environment.CurrentDirectory + "\\Layout\\" + "203-0006-01.pdf";
+                    strAccePath =  System.Environment.CurrentDirectory + "/Layout/" + "203-0006-01.pdf";
                     break;
             }
 
@@ -539,11 +539,11 @@ namespace OBVIZA
 
             Word2Pdf(tempDocPath, filePath);
 
-            string saveFilePath = Global_Var.Report_Save_Path + "\\";
+            string saveFilePath = Global_Var.Report_Save_Path + "/";
             string strSaveCode = dr00[0]["应用代号"].ToString().Substring(0, 2);
             if (strSaveCode == "XF" || strSaveCode == "XC")
             {
-                strSaveCode = "XF\\";
+                strSaveCode = "XF/";
 
                 strSaveCode = strSaveCode + dr00[0]["应用代号"].ToString().Substring(0, 3);
 
@@ -553,10 +553,10 @@ namespace OBVIZA
                 }
             }
 
-            saveFilePath = saveFilePath + strSaveCode + "\\";
-            saveFilePath = saveFilePath + str_platform_code.Substring(0, 1) + "\\";
-            saveFilePath = saveFilePath + Global_Var.Get_Ref_Name(refname) + "\\";
-            saveFilePath = saveFilePath + dr00[0]["平台名称"].ToString() + "\\";
+            saveFilePath = saveFilePath + strSaveCode + "/";
+            saveFilePath = saveFilePath + str_platform_code.Substring(0, 1) + "/";
+            saveFilePath = saveFilePath + Global_Var.Get_Ref_Name(refname) + "/";
+            saveFilePath = saveFilePath + dr00[0]["平台名称"].ToString() + "/";
             CreateDirectoryOrFile(saveFilePath);
 
             string saveFileName = string.Empty;
@@ -564,7 +564,7 @@ namespace OBVIZA
 
             if (Dormevo_conditionRadioButton.Checked==true)
             {
-                 saveFileName = Global_Var.Report_Save_Path + "\\" +
+                 saveFileName = Global_Var.Report_Save_Path + "/" +
                               strInputCompName + " " + fre + "Hz-" + volts + "V " +
                               Global_Var.Get_Ref_Name(refname) +
                               "(" + dr00[0]["匹数"].ToString() + ") " + str_file_name_sufix + ".pdf";
@@ -575,7 +575,7 @@ namespace OBVIZA
             }
             else if(Garnedor_conditionRadioButton.Checked==true)
             {
-                 saveFileName = Global_Var.Report_Save_Path + "\\" +
+                 saveFileName = Global_Var.Report_Save_Path + "/" +
                               strBrandModelName + " " + fre + "Hz-" + volts + "V " +
                               Global_Var.Get_Ref_Name(refname) +
                               "(" + dr00[0]["匹数"].ToString() + ") " + str_file_name_sufix + ".pdf";
@@ -586,7 +586,7 @@ namespace OBVIZA
             }
 
 
-            string fileAccPath = Global_Var.LocalApplicationData + "\\TEMP\\" + "acc.pdf";
+            string fileAccPath = Global_Var.LocalApplicationData + "/TEMP/" + "acc.pdf";
             Generate_Accessories_Pdf(comp_name);
 
             if (!File.Exists(filePath))
@@ -628,7 +628,7 @@ namespace OBVIZA
         //清空temp文件夹**.docx文件
         private void Delete_Temp_File()
         {
-            string filepath = Global_Var.LocalApplicationData + "\\TEMP\\";
+            string filepath = Global_Var.LocalApplicationData + "/TEMP/";
             DirectoryInfo d = new DirectoryInfo(filepath);
             foreach (FileSystemInfo fsinfo in d.GetFileSystemInfos())
             {

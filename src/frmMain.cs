@@ -557,6 +557,10 @@ namespace OBVIZA
             pdfview1 = new PdfiumViewer.PdfViewer();
             pdfview2 = new PdfiumViewer.PdfViewer();
             pdfview3 = new PdfiumViewer.PdfViewer();
+            pdfview1.Dock = pdfview2.Dock = pdfview3.Dock = DockStyle.Fill;
+            tabPageLayout.Controls.Add(pdfview1);
+            tabPageWires.Controls.Add(pdfview2);
+            tabPageSystem.Controls.Add(pdfview3);
 
             this.Refresh_UI_Lang();
             DoubleBufferDataGridView.DoubleBufferedDataGirdView(dataSheet, true);//设置 DataGridView 的双缓冲 

@@ -10,8 +10,6 @@ using Spire.Doc.Documents;
 using Aspose.Words;
 using Aspose.Pdf;
 using Spire.Pdf;
-using Aspose.Pdf.Text;
-using Spire.Pdf.Exporting.XPS.Schema;
 namespace OBVIZA
 {
     public partial class frmMain : Form
@@ -182,7 +180,7 @@ namespace OBVIZA
             }
             Global_Var.EVI_Press_Logic = 1;
             
-            string fileName = System.Environment.CurrentDirectory + "\\" + fileLoad;
+            string fileName = System.Environment.CurrentDirectory + "/" + fileLoad;
             Spire.Doc.Document doc = new Spire.Doc.Document();
             doc.LoadFromFile(fileName);
             if (select_BR[0]["量产"].ToString() == "N")
@@ -401,24 +399,24 @@ namespace OBVIZA
             chart1.Titles[0].Text = Global_Var.Get_Dictionary_Resource(GetType(), "Envelope_Title_Text")+filename_Emb;
             Paste_Envelope_Chart(doc, discharge_temp);
 
-            string rawfile = Global_Var.LocalApplicationData + "\\TEMP\\" + filename_Emb + " " + Global_Var.Get_Ref_Name(refname) + str_fileSuffix + ".pdf";
-            string wordfile = Global_Var.LocalApplicationData + "\\TEMP\\" + filename_Emb + " " + Global_Var.Get_Ref_Name(refname) + str_fileSuffix + ".docx";
+            string rawfile = Global_Var.LocalApplicationData + "/TEMP/" + filename_Emb + " " + Global_Var.Get_Ref_Name(refname) + str_fileSuffix + ".pdf";
+            string wordfile = Global_Var.LocalApplicationData + "/TEMP/" + filename_Emb + " " + Global_Var.Get_Ref_Name(refname) + str_fileSuffix + ".docx";
             var saveParams = new Spire.Doc.ToPdfParameterList();
             saveParams.IsEmbeddedAllFonts = true;
 
             //Layout pdf
-            string LayoutPath = System.Environment.CurrentDirectory + "\\Layout\\" + select_BR[0]["外形图"].ToString() + rTemplate.Suffix + ".pdf";
+            string LayoutPath = System.Environment.CurrentDirectory + "/Layout/" + select_BR[0]["外形图"].ToString() + rTemplate.Suffix + ".pdf";
             string AppPath = "";
             switch (Global_Var.UI_Lang)
             {
                 case "zh-Hans":
-                    AppPath = System.Environment.CurrentDirectory + "\\Layout\\203-0006-00.pdf";
+                    AppPath = System.Environment.CurrentDirectory + "/Layout/203-0006-00.pdf";
                     break;
                 case "zh-TW":
-                    AppPath = System.Environment.CurrentDirectory + "\\Layout\\203-0006-04.pdf";
+                    AppPath = System.Environment.CurrentDirectory + "/Layout/203-0006-04.pdf";
                     break;
                 default:
-                    AppPath = System.Environment.CurrentDirectory + "\\Layout\\203-0006-01.pdf";
+                    AppPath = System.Environment.CurrentDirectory + "/Layout/203-0006-01.pdf";
                     break;
             }
 
@@ -446,23 +444,23 @@ namespace OBVIZA
             doc.Close();
             Word2Pdf(wordfile, rawfile);
 
-            string tempPath = Global_Var.Report_Save_Path + "\\";
+            string tempPath = Global_Var.Report_Save_Path + "/";
             string series_code = select_BR[0]["应用代号"].ToString().Substring(0, 2);
             if (series_code == "XF" || series_code == "XC")
             {
-                series_code = "XF\\";
+                series_code = "XF/";
                 series_code += select_BR[0]["应用代号"].ToString().Substring(0, 3);
                 if (mode_ext == "181")
                 {
                     series_code += "-181";
                 }
             }
-            string platformpath = tempPath + series_code + "\\" + mode_cool.Substring(0, 1) + "\\" + Global_Var.Get_Ref_Name(refname) + "\\" + select_BR[0]["平台名称"].ToString() + "\\";
+            string platformpath = tempPath + series_code + "/" + mode_cool.Substring(0, 1) + "/" + Global_Var.Get_Ref_Name(refname) + "/" + select_BR[0]["平台名称"].ToString() + "/";
 
-           string finalfile = Global_Var.Report_Save_Path + "\\" + filename_Emb + " "+fre+ "Hz-"+ volts + "V " + Global_Var.Get_Ref_Name(refname) + "(" + select_BR[0]["匹数"].ToString() + ") " + str_fileSuffix + ".pdf";
+           string finalfile = Global_Var.Report_Save_Path + "/" + filename_Emb + " "+fre+ "Hz-"+ volts + "V " + Global_Var.Get_Ref_Name(refname) + "(" + select_BR[0]["匹数"].ToString() + ") " + str_fileSuffix + ".pdf";
 
 
-            string acc_file = Global_Var.LocalApplicationData + "\\TEMP\\" + "acc.pdf";
+            string acc_file = Global_Var.LocalApplicationData + "/TEMP/" + "acc.pdf";
 
             Generate_Accessories_Pdf(comp_name);
             if (!File.Exists(rawfile))

@@ -1,4 +1,3 @@
-using Aspose.Pdf.Drawing;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,0 +1,137 @@
+// Stand-in for Aspose.Words (outside library, not served): the members OBVIZA calls, converting .docx to PDF through LibreOffice.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace Aspose.Words
+{
+    /// <summary>A Word document loaded into memory; Save converts it to PDF with LibreOffice headless.</summary>
+    public class Document
+    {
+        private readonly byte[] _Data;
+        private readonly string _FileName;
+
+        public Document(string fileName)
+        {
+            if (fileName == null) throw new ArgumentNullException(nameof(fileName));
+            if (!File.Exists(fileName)) throw new FileNotFoundException("Document file not found: " + fileName, fileName);
+            _Data = File.ReadAllBytes(fileName);
+            _FileName = fileName;
+        }
+
+        public void Save(string fileName, Saving.PdfSaveOptions saveOptions)
+        {
+            if (fileName == null) throw new ArgumentNullException(nameof(fileName));
+            string work = Path.Combine(Path.GetTempPath(), "aspose-words-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(work);
+            try
+            {
+                string ext = Path.GetExtension(_FileName);
+                if (string.IsNullOrEmpty(ext)) ext = ".docx";
+                string source = Path.Combine(work, "document" + ext);
+                File.WriteAllBytes(source, _Data);
+                string outDir = Path.Combine(work, "out");
+                Directory.CreateDirectory(outDir);
+
+                Run_Soffice(source, outDir, work);
+
+                string pdf = Path.Combine(outDir, "document.pdf");
+                if (!File.Exists(pdf))
+                    throw new InvalidOperationException("LibreOffice produced no PDF for '" + _FileName + "'.");
+                string dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
+                if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
+                if (File.Exists(fileName)) File.Delete(fileName);
+                File.Move(pdf, fileName);
+            }
+            finally
+            {
+                try { Directory.Delete(work, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+            }
+        }
+
+        private static readonly object _SofficeLock = new object();
+        private static string _Profile;
+
+        // One LibreOffice profile per process, so conversions never hand over to another process's soffice.
+        private static string Get_Profile()
+        {
+            if (_Profile == null)
+            {
+                _Profile = Path.Combine(Path.GetTempPath(), "aspose-words-lo-" + Process.GetCurrentProcess().Id);
+                AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+                {
+                    try { Directory.Delete(_Profile, true); } catch (Exception) { }
+                };
+            }
+            return _Profile;
+        }
+
+        private static void Run_Soffice(string source, string outDir, string work)
+        {
+            lock (_SofficeLock)
+            {
+                var psi = new ProcessStartInfo("soffice");
+                psi.Arguments = "-env:UserInstallation=" + Quote(new Uri(Get_Profile()).AbsoluteUri)
+                    + " --headless --norestore --convert-to pdf --outdir " + Quote(outDir) + " " + Quote(source);
+                psi.UseShellExecute = false;
+                psi.RedirectStandardOutput = true;
+                psi.RedirectStandardError = true;
+                psi.CreateNoWindow = true;
+                string fontsConf = Write_Fonts_Config(work);
+                if (fontsConf != null) psi.EnvironmentVariables["FONTCONFIG_FILE"] = fontsConf;
+
+                Process p;
+                try
+                {
+                    p = Process.Start(psi);
+                }
+                catch (Exception ex)
+                {
+                    throw new InvalidOperationException("Cannot convert to PDF: LibreOffice (soffice) could not be started: " + ex.Message, ex);
+                }
+                using (p)
+                {
+                    var stdout = p.StandardOutput.ReadToEndAsync();
+                    var stderr = p.StandardError.ReadToEndAsync();
+                    if (!p.WaitForExit(300000))
+                    {
+                        try { p.Kill(); } catch (Exception) { }
+                        throw new InvalidOperationException("Cannot convert to PDF: LibreOffice did not finish within 5 minutes.");
+                    }
+                    p.WaitForExit();
+                    if (p.ExitCode != 0)
+                        throw new InvalidOperationException("Cannot convert to PDF: LibreOffice exited with code " + p.ExitCode + ": "
+                            + (stderr.Result + " " + stdout.Result).Trim());
+                }
+            }
+        }
+
+        // The font folders given through FontSettings are handed to LibreOffice through fontconfig.
+        private static string Write_Fonts_Config(string work)
+        {
+            var folders = Fonts.FontSettings.DefaultInstance.GetFontsSources()
+                .OfType<Fonts.FolderFontSource>()
+                .Where(f => !string.IsNullOrEmpty(f.FolderPath) && Directory.Exists(f.FolderPath))
+                .ToList();
+            if (folders.Count == 0) return null;
+            var sb = new StringBuilder();
+            sb.AppendLine("<?xml version=\"1.0\"?>");
+            sb.AppendLine("<!DOCTYPE fontconfig SYSTEM \"fonts.dtd\">");
+            sb.AppendLine("<fontconfig>");
+            sb.AppendLine("  <include ignore_missing=\"yes\">/etc/fonts/fonts.conf</include>");
+            foreach (var f in folders)
+                sb.AppendLine("  <dir>" + System.Security.SecurityElement.Escape(Path.GetFullPath(f.FolderPath)) + "</dir>");
+            sb.AppendLine("</fontconfig>");
+            string path = Path.Combine(work, "fonts.conf");
+            File.WriteAllText(path, sb.ToString());
+            return path;
+        }
+
+        private static string Quote(string s)
+        {
+            return "\"" + s.Replace("\"", "\\\"") + "\"";
+        }
+    }
+}
