@@ -1,4 +1,4 @@
-﻿namespace OBVIZA
+namespace OBVIZA
 {
     partial class frmMain
     {
@@ -1555,6 +1555,7 @@
             this.txtInjPress.ReadOnly = true;
             this.txtInjPress.Size = new System.Drawing.Size(120, 20);
             this.txtInjPress.TabIndex = 5;
+            this.txtInjPress.Text = "0";
             // 
             // lblSIT
             // 

@@ -528,7 +528,7 @@ namespace OBVIZA
         public object Nothing = System.Reflection.Missing.Value;
         private readonly NLog.Logger _logger = LogManager.GetCurrentClassLogger();
         string current_GarnedorName = string.Empty;
-        public string connectionString = "Data Source=203.0.113.10;Initial Catalog=DORMEVO_PR_DB;Persist Security Info=True;User ID=SA;Password=<password>";
+        public string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DORMEVO_PR_DB"].ConnectionString;
         public string Sel_Comp_Name = "";
         public string PR_Code = "";
         private List<string> listOnit = new List<string>();

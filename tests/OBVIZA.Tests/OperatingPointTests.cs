@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace OBVIZA.Tests
+{
+    public class OperatingPointTests
+    {
+        static frmMain Choose(string model)
+        {
+            var f = App.Start();
+            App.Get<ComboBox>(f, "comModeList").SelectedItem = model;
+            return f;
+        }
+
+        static double Num(frmMain f, string box) => double.Parse(App.Get<TextBox>(f, box).Text);
+
+        [Fact]
+        public void Choosing_a_model_loads_refrigerant_frequency_volts_envelope_chart_and_accessories()
+        {
+            var f = Choose("XAS060-A1-101");
+            Assert.Equal("R410A.MIX", App.Get<ComboBox>(f, "comRefList").Text);
+            Assert.Equal("50", App.Get<ComboBox>(f, "comFrequency").Text);
+            Assert.Equal("400", App.Get<TextBox>(f, "txtVolts").Text);
+            Assert.Equal("PR1002", f.PR_Code);
+            Assert.True(Global_Var.Envelope_Sel.numRgn > 0);
+            Assert.True(App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chart1").Series.Count >= 2);
+            Assert.True(App.Get<DataGridView>(f, "gridAccess").Rows.Count > 0);
+            Assert.True(Global_Var.ph_Diagram.H_Max > 0);
+            f.Close();
+        }
+
+        [Fact]
+        public void Calculate_gives_a_physically_sound_R410A_point()
+        {
+            var f = Choose("XAS060-A1-101");
+            App.Get<Button>(f, "button1").PerformClick();
+            double cop = Num(f, "txtCOPCool"), td = Num(f, "txtTempDis"), pe = Num(f, "txtPressSuc"), pc = Num(f, "txtPressDis");
+            Assert.InRange(cop, 2.6, 3.4);
+            Assert.InRange(td, 70, 105);
+            Assert.InRange(pe, 1000 * 0.97, 1000 * 1.03);   // kPa, R410A at 7.2 °C
+            Assert.InRange(pc, 3400 * 0.97, 3400 * 1.03);   // kPa, R410A at 54.4 °C
+            Assert.Equal(Num(f, "txtCapCool") / Num(f, "txtPower"), cop, 1);
+            Assert.Equal(9, App.Get<ListView>(f, "listPHInfor").Items.Count);
+            Assert.True(App.Get<Button>(f, "butSingleReport").Enabled);
+            f.Close();
+        }
+
+        [Fact]
+        public void An_EVI_model_shows_its_injection_values()
+        {
+            var f = Choose("XFV090-A1-101");
+            App.Get<TextBox>(f, "txtTe").Text = "-10";
+            App.Get<TextBox>(f, "txtTc").Text = "45";
+            App.Get<Button>(f, "button1").PerformClick();
+            Assert.True(f.IsEVIMode);
+            Assert.True(Num(f, "txtInjMF") > 0);
+            Assert.InRange(Num(f, "txtInjPress"), Num(f, "txtPressSuc"), Num(f, "txtPressDis"));
+            Assert.Equal(12, App.Get<ListView>(f, "listPHInfor").Items.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void A_point_outside_the_envelope_is_refused()
+        {
+            var f = Choose("XAS060-A1-101");
+            App.Get<TextBox>(f, "txtTe").Text = "30";
+            var shown = App.Modal(() => App.Get<Button>(f, "button1").PerformClick());
+            Assert.Contains(shown, s => s.Contains(Global_Var.Msg_Dict["Out_Side_Envelope_Err_Msg"]));
+            Assert.Equal("", App.Get<TextBox>(f, "txtPower").Text);
+            f.Close();
+        }
+    }
+}
