@@ -455,7 +455,7 @@ namespace OBVIZA
             }
 
             //保存文件excel文件
-            workbook.SaveToFile("data\\tech_res_60Hz.xlsx", ExcelVersion.Version2013);
+            workbook.SaveToFile("data/tech_res_60Hz.xlsx", ExcelVersion.Version2013);
         }
 
         private void 型号对照表ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -286,6 +286,7 @@ namespace OBVIZA
                                             {
                                                 _型号 = drs_Report[m]["产品型号"].ToString();
                                                 string _BOM = _型号.Split('-')[0];
+                                                IsEVIMode = (_BOM.Substring(2, 1) == "V" || _BOM.Substring(2, 1) == "J") && !_型号.EndsWith("-181") && !_型号.EndsWith("-580");
                                                 _冷媒 = drs_Report[m]["冷媒"].ToString();
                                                 Freq = drs_Report[m]["频率"].ToString();
                                                  _电压= drs_Report[m]["电压"].ToString();

@@ -49,6 +49,7 @@ namespace OBVIZA
             this.性能参数表ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.meuCoefficients = new System.Windows.Forms.ToolStripMenuItem();
             this.ExportSingleCoefficients = new System.Windows.Forms.ToolStripMenuItem();
+            this.meuBatchPolys = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.产线数据ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.meuDataCheck = new System.Windows.Forms.ToolStripMenuItem();
@@ -473,7 +474,8 @@ namespace OBVIZA
             // meuCoefficients
             // 
             this.meuCoefficients.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ExportSingleCoefficients});
+            this.ExportSingleCoefficients,
+            this.meuBatchPolys});
             this.meuCoefficients.Name = "meuCoefficients";
             this.meuCoefficients.Text = "Coefficients";
             this.meuCoefficients.Click += new System.EventHandler(this.meuCoefficients_Click);
@@ -483,6 +485,12 @@ namespace OBVIZA
             this.ExportSingleCoefficients.Name = "ExportSingleCoefficients";
             this.ExportSingleCoefficients.Text = "Current model coefficients...";
             this.ExportSingleCoefficients.Click += new System.EventHandler(this.ExportSingleCoefficients_Click);
+            // 
+            // meuBatchPolys
+            // 
+            this.meuBatchPolys.Name = "meuBatchPolys";
+            this.meuBatchPolys.Text = "Fit polynomials (batch)...";
+            this.meuBatchPolys.Click += new System.EventHandler(this.meuBatchPolys_Click);
             // 
             // toolStripSeparator1
             // 
@@ -2858,6 +2866,7 @@ namespace OBVIZA
         private System.Windows.Forms.ToolStripMenuItem 性能参数表ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem meuCoefficients;
         private System.Windows.Forms.ToolStripMenuItem ExportSingleCoefficients;
+        private System.Windows.Forms.ToolStripMenuItem meuBatchPolys;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem 产线数据ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem meuDataCheck;

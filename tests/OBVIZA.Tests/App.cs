@@ -47,6 +47,13 @@ namespace OBVIZA.Tests
             return m.Invoke(o, args);
         }
 
+        /// <summary>Answers Mono's open/save file dialog with a path.</summary>
+        public static void FileDialog(Form d, string path)
+        {
+            d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            d.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        }
+
         /// <summary>Runs an action; each modal window it opens is handed to answer, which fills it and closes it.
         /// Returns the texts of the message boxes shown.</summary>
         public static List<string> Modal(Action action, Action<Form> answer = null)
