@@ -19,6 +19,7 @@ namespace OBVIZA
         public double p_bubble;   // 阀前液体的泡点压力（SC>0 时 kPa，SC=0 时 MPa）
         public double d_in;       // 阀前密度 kg/m3
         public string Sel_Comp_Name = "";
+        protected string Valve_Name = "Main EXV", Cap_Name = "Cooling capacity", Outlet_Name = "Evaporator outlet";
 
         public frmEXV()
         {
@@ -27,7 +28,7 @@ namespace OBVIZA
 
         private void frmEXV_Load(object sender, EventArgs e)
         {
-            lblResult.Text = EXV_Selection.Select_Valves(gridValves, "Main EXV", Sel_Comp_Name, "Cooling capacity", "Evaporator outlet",
+            lblResult.Text = EXV_Selection.Select_Valves(gridValves, Valve_Name, Sel_Comp_Name, Cap_Name, Outlet_Name,
                 cap, p_in, p_out, q_out, h_in, h_out, p_bubble, d_in);
         }
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace OBVIZA
 {
     /// <summary>
-    /// F1 help for the inputs of the system condition
+    /// F1 help for the inputs of the system condition (and, through frmHelpEVI, of the EVI condition)
     /// </summary>
     public partial class frmHelp : Form
     {
@@ -17,7 +17,7 @@ namespace OBVIZA
         }
 
         /// <summary>
-        /// Help text of one input of the system condition
+        /// Help text of one input of the system or EVI condition
         /// </summary>
         public static string Get_Help_Text(string name)
         {
@@ -53,6 +53,24 @@ namespace OBVIZA
                 case "txtTempDis":
                     return "Discharge temperature\r\n\r\nTemperature of the gas leaving the compressor at this condition, " +
                         "in the selected temperature unit.";
+                case "txtEccSH":
+                    return "Economizer superheat\r\n\r\nSuperheat of the injection vapour leaving the economizer, " +
+                        "above the saturation temperature at the injection pressure.";
+                case "txtEccTd":
+                    return "Economizer temperature difference\r\n\r\nDifference between the liquid leaving the economizer and the " +
+                        "saturated injection temperature. It sets how far the main liquid is subcooled by the economizer.";
+                case "txtSIT":
+                    return "Saturated injection temperature (SIT)\r\n\r\nSaturation temperature at the injection pressure. " +
+                        "How it is found is chosen in the EVI settings (geometric mean pressure, empirical temperature or entered pressure).";
+                case "txtInjPress":
+                    return "Injection pressure\r\n\r\nPressure at the compressor injection port. It can be entered only when the EVI settings " +
+                        "say the pressure is given by the user; otherwise it is calculated.";
+                case "txtInjMF":
+                    return "Injection mass flow\r\n\r\nMass flow of vapour injected into the compressor through the economizer branch, " +
+                        "in the selected mass flow unit.";
+                case "txtEccLoad":
+                    return "Economizer load\r\n\r\nHeat transferred in the economizer from the main liquid to the injection branch, " +
+                        "in the selected power unit.";
                 default:
                     return "No help is available for this input.";
             }
