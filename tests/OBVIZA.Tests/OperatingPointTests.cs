@@ -71,5 +71,68 @@ namespace OBVIZA.Tests
             Assert.Equal("", App.Get<TextBox>(f, "txtPower").Text);
             f.Close();
         }
+
+        static void Enter(frmMain f, string box, string text)
+        {
+            var t = App.Get<TextBox>(f, box);
+            t.Text = text;
+            App.Call(f, box + "_KeyPress", t, new KeyPressEventArgs('\r'));
+        }
+
+        [Fact]
+        public void Condition_inputs_convert_between_saturation_temperature_and_pressure_and_keep_SH_or_RG()
+        {
+            var f = Choose("XAS060-A1-101");
+            Enter(f, "txtTe", "0");
+            Assert.InRange(Num(f, "txtPressSuc"), 780, 815);              // R410A at 0 °C, kPa
+            Assert.Equal(11.1, Num(f, "txtTempRG"), 1);                    // constant SH
+            App.Get<RadioButton>(f, "radioConstRG").Checked = true;
+            Enter(f, "txtTe", "5");
+            Assert.Equal(6.1, Num(f, "txtSH"), 1);                         // return gas kept, SH follows
+            App.Get<RadioButton>(f, "radioByPress").Checked = true;
+            Enter(f, "txtPressSuc", "1000");
+            Assert.Equal(7.2, Num(f, "txtTe"), 0);
+            f.Close();
+        }
+
+        [Fact]
+        public void Condition_inputs_outside_the_envelope_are_clamped_with_their_message()
+        {
+            var f = Choose("XAS060-A1-101");
+            var shown = App.Modal(() => Enter(f, "txtTe", "40"));
+            Assert.Contains(shown, s => s.Contains(Global_Var.Msg_Dict["Evap_Temp_Too_High_Msg"]));
+            Assert.Equal(Global_Var.Show_Temp(Global_Var.Envelope_Sel.max_X), Num(f, "txtTe"), 2);
+            shown = App.Modal(() => Enter(f, "txtTc", "5"));
+            Assert.Contains(shown, s => s.Contains(Global_Var.Msg_Dict["Cond_Temp_Too_Low_Msg"]));
+            f.Close();
+        }
+
+        [Fact]
+        public void A_standard_condition_fills_the_inputs()
+        {
+            var f = Choose("XAS060-A1-101");
+            App.Get<ComboBox>(f, "comSTDCondition").SelectedItem = "EN12900";
+            Assert.Equal(-10, Num(f, "txtTe"));
+            Assert.Equal(45, Num(f, "txtTc"));
+            Assert.Equal(Global_Var.Save_Temp(-10), Global_Var.Temp_Evap, 6);
+            f.Close();
+        }
+
+        [Fact]
+        public void The_single_point_report_shows_the_computed_values()
+        {
+            var f = Choose("XAS060-A1-101");
+            App.Get<Button>(f, "button1").PerformClick();
+            var lines = new System.Collections.Generic.List<string>();
+            App.Modal(() => App.Get<Button>(f, "butSingleReport").PerformClick(), d =>
+            {
+                var viewer = App.Get<Microsoft.Reporting.WinForms.ReportViewer>(d, "reportViewer1");
+                lines.AddRange(viewer.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text));
+                d.Close();
+            });
+            Assert.Contains("压机型号=XAS060-A1-101", lines);
+            Assert.Contains("输入功率=" + App.Get<TextBox>(f, "txtPower").Text, lines);
+            f.Close();
+        }
     }
 }
