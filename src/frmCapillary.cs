@@ -28,8 +28,9 @@ namespace OBVIZA
             string s = "System capillary for model: " + (string.IsNullOrEmpty(Sel_Comp_Name) ? "-" : Sel_Comp_Name)
                 + ", refrigerant: " + ref_name + Environment.NewLine;
             mf = res.massf;
+            double h_in = res.mf_inj > 0 ? res.h_liq2 : res.h_liq;   // EVI：主路液体经经济器过冷到 t_liq2（res.t_liq 已是 t_liq2）
             model = new Capillary_Model();
-            if (mf <= 0 || res.pc <= res.pe || ref_name == "" || !model.Build(ref_name, res.pc, res.h_liq, res.pe))
+            if (mf <= 0 || res.pc <= res.pe || ref_name == "" || !model.Build(ref_name, res.pc, h_in, res.pe))
             {
                 lblResult.Text = s + "No operating point to size: calculate an operating point first.";
                 model = null;
@@ -37,8 +38,8 @@ namespace OBVIZA
                 return;
             }
             s += "Cooling capacity: " + Eng_Format.Power(cap) + "    Mass flow: " + Eng_Format.MassFlow(mf) + Environment.NewLine;
-            s += "Inlet: " + Eng_Format.Pressure(res.pc) + ", " + Eng_Format.Temp(res.t_liq) + ", " + res.h_liq.ToString("0.0") + " kJ/kg"
-                + "    Outlet: " + Eng_Format.Pressure(res.pe) + ", quality " + res.q.ToString("0.000") + Environment.NewLine;
+            s += "Inlet: " + Eng_Format.Pressure(res.pc) + ", " + Eng_Format.Temp(res.t_liq) + ", " + h_in.ToString("0.0") + " kJ/kg"
+                + "    Outlet: " + Eng_Format.Pressure(res.pe) + ", quality " + model.X_Out.ToString("0.000") + Environment.NewLine;
             s += "Pressure drop: " + Eng_Format.PressureDiff(res.pc, res.pe);
             lblResult.Text = s;
             numTubes.Value = Capillary_Model.Default_Tubes(model, mf, Capillary_Model.Parse_Diameters(txtDiameters.Text));
@@ -74,6 +75,7 @@ namespace OBVIZA
         private double[] p;   // Pa
         private double[] v;   // m3/kg
         private double[] x;   // 干度 0..1
+        public double X_Out { get { return x[N]; } }   // 出口（末点）干度
 
         public bool Build(string refname, double p_in_MPa, double h_in, double p_out_MPa)
         {

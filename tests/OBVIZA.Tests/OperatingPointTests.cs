@@ -134,5 +134,18 @@ namespace OBVIZA.Tests
             Assert.Contains("输入功率=" + App.Get<TextBox>(f, "txtPower").Text, lines);
             f.Close();
         }
+
+        [Fact]
+        public void Double_clicking_a_model_in_a_tree_loads_it()
+        {
+            var f = App.Start();
+            var tree = App.Get<TreeView>(f, "treeView4");
+            var node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "XHV100-A1-101");
+            App.Call(f, "treeView4_NodeMouseDoubleClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+            Assert.Equal("XHV100-A1-101", App.Get<ComboBox>(f, "comModeList").Text);
+            Assert.Equal("R32.FLD", f.Sel_Ref_Name);
+            Assert.Equal("PR1009", f.PR_Code);
+            f.Close();
+        }
     }
 }
