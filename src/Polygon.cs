@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace OBVIZA
@@ -15,7 +16,7 @@ namespace OBVIZA
     }
 
     /// <summary>
-    /// 判断点是否在多边形内（射线法）
+    /// 判断点是否在多边形内（射线法，边界上的点算在内）
     /// </summary>
     public class PointIn
     {
@@ -24,6 +25,10 @@ namespace OBVIZA
             bool inside = false;
             for (int i = 0, j = count - 1; i < count; j = i++)
             {
+                double cross = (poly.x[j] - poly.x[i]) * (pt.Y - poly.y[i]) - (poly.y[j] - poly.y[i]) * (pt.X - poly.x[i]);
+                if (Math.Abs(cross) < 1e-9 && pt.X >= Math.Min(poly.x[i], poly.x[j]) - 1e-9 && pt.X <= Math.Max(poly.x[i], poly.x[j]) + 1e-9
+                    && pt.Y >= Math.Min(poly.y[i], poly.y[j]) - 1e-9 && pt.Y <= Math.Max(poly.y[i], poly.y[j]) + 1e-9)
+                    return true;
                 if ((poly.y[i] > pt.Y) != (poly.y[j] > pt.Y) &&
                     pt.X < (poly.x[j] - poly.x[i]) * (pt.Y - poly.y[i]) / (poly.y[j] - poly.y[i]) + poly.x[i])
                     inside = !inside;

@@ -691,6 +691,7 @@ namespace OBVIZA
                 Ref = drs_Report[i]["冷媒"].ToString();
                 BRAND = drs_Report[i]["BRAND"].ToString();
                 Sel_Comp_Name = Comp_Name;
+                current_GarnedorName = BRAND;
                 comFrequency.Text = Frequency;
                 comRefList.Text = Ref;
                 if (nDoc == 0)

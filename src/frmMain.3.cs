@@ -504,7 +504,7 @@ namespace OBVIZA
 
             using (Font aFont = new Font(dataSheet.Font, FontStyle.Bold))
             {
-                dataSheet.Columns[1].DefaultCellStyle.Font = aFont;
+                dataSheet.Columns[1].DefaultCellStyle.Font = new Font(aFont, FontStyle.Bold);
                 dataSheet.Columns[1].DefaultCellStyle.BackColor = Color.LightBlue; // 20231129
             }
 

@@ -524,6 +524,7 @@ namespace OBVIZA
             if (rows.Count() <= 0)
             {
                 MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "str_No_Compressor_Screen"), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Stop_Show_Process();
                 return;
             }
 

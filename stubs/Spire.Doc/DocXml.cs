@@ -173,7 +173,7 @@ namespace Spire.Doc
 
         internal static CT_Shd Shading(System.Drawing.Color c)
         {
-            return new CT_Shd { val = ST_Shd.clear, color = "auto", fill = Hex(c) };
+            return new CT_Shd { val = ST_Shd.clear, color = "auto", fill = c.IsEmpty ? "auto" : Hex(c) };
         }
 
         // ---- watermark: a VML text shape (WordArt) behind the text, in every header of the document ----

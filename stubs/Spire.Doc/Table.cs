@@ -174,9 +174,8 @@ namespace Spire.Doc
                 }
         }
 
-        // AutoFitToContents: each column as wide as its widest text (cells not merged across columns),
-        // scaled down together when the table would be wider than the text width of an A4 page.
-        private float[] ContentWidths()
+        // The widest text (or, with word, the widest word or picture) of each column, cells merged across columns left out.
+        private float[] Widths(bool word)
         {
             var w = new float[columns];
             for (int c = 0; c < columns; c++) w[c] = 18f;
@@ -185,12 +184,21 @@ namespace Spire.Doc
                 {
                     TableCell cell = row.CellList[c];
                     if (cell.HMerge != 0) continue;
-                    foreach (Paragraph p in cell.Paras) w[c] = Math.Max(w[c], p.ContentWidth() + 10.8f);
+                    foreach (Paragraph p in cell.Paras) w[c] = Math.Max(w[c], p.ContentWidth(word) + 10.8f);
                 }
-            float total = 0;
-            foreach (float x in w) total += x;
-            if (total > 451.3f)
-                for (int c = 0; c < columns; c++) w[c] = w[c] * 451.3f / total;
+            return w;
+        }
+
+        // AutoFitToContents as Word does it: each column as wide as its widest text; when the table would be wider than
+        // the text width of an A4 page, each column keeps its widest word and the columns share the rest of the width.
+        private float[] ContentWidths()
+        {
+            float[] min = Widths(true), max = Widths(false);
+            float smin = 0, smax = 0, page = 451.3f;
+            for (int c = 0; c < columns; c++) { smin += min[c]; smax += max[c]; }
+            var w = new float[columns];
+            for (int c = 0; c < columns; c++)
+                w[c] = smax <= page ? max[c] : smin >= page ? min[c] * page / smin : min[c] + (max[c] - min[c]) * (page - smin) / (smax - smin);
             return w;
         }
 
@@ -199,12 +207,13 @@ namespace Spire.Doc
             CT_TblPr pr = ct.AddNewTblPr();
             pr.tblW = new CT_TblWidth { w = "0", type = ST_TblWidth.auto, typeSpecified = true };
             CT_TblGrid grid = ct.AddNewTblGrid();
-            float[] fitted = autoFit ? ContentWidths() : null;
+            float[] fitted = autoFit ? ContentWidths() : null, least = Widths(true);
             for (int c = 0; c < columns; c++)
             {
                 float w = DefaultCellWidth;
                 foreach (TableRow row in RowList)
                     if (c < row.CellList.Count && row.CellList[c].HMerge == 0 && row.CellList[c].Width.HasValue) { w = row.CellList[c].Width.Value; break; }
+                w = Math.Max(w, least[c]); // as in Word, no column narrower than its widest word or picture
                 if (fitted != null)
                 {
                     w = fitted[c];

@@ -85,4 +85,25 @@ namespace OBVIZA.Tests
             return seen;
         }
     }
+
+    /// <summary>The program reads its drawings beside its executable (Application.StartupPath), which in tests is the
+    /// test host's folder: they are linked there while a test class that needs them runs.</summary>
+    public sealed class HostDrawings : IDisposable
+    {
+        static readonly string[] Drawings = { "Wires", "System", "Layout" };
+
+        static void Run(string cmd, string args) => System.Diagnostics.Process.Start(cmd, args).WaitForExit();
+
+        public HostDrawings()
+        {
+            foreach (var dir in Drawings)
+                Run("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dir) + "\" \"" + Path.Combine(Application.StartupPath, dir) + "\"");
+        }
+
+        public void Dispose()
+        {
+            foreach (var dir in Drawings)
+                Run("rm", "-f \"" + Path.Combine(Application.StartupPath, dir) + "\"");
+        }
+    }
 }

@@ -121,7 +121,7 @@ namespace OBVIZA.Tests
             var s = Sheet("data/性能参数表.xlsx", "XA", t0);
             int r = At(s, 1, "XAS040") + 5;
             Assert.Equal(new[] { "50HZ/1PH", "45", "0" }, new[] { Cell(s, 1, 1), Cell(s, r, 2), Cell(s, r - 7, 13) });
-            Assert.Equal("", Cell(s, r - 5, 3));                         // -25/20 °C lies outside the envelope
+            Assert.Equal("", Cell(s, r - 5, 19));                        // 15/20 °C lies outside the envelope
             var op = Point(f, "XAS040-B1-100", "0", "45");
             Assert.Equal(op("txtCapCool"), Cell(s, r, 13));
             Assert.InRange(double.Parse(op("txtPower")) / 1000 - double.Parse(Cell(s, r, 14)), -0.05, 0.05);

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace OBVIZA.Tests
 {
-    public class OperatingPointTests
+    public class OperatingPointTests : IClassFixture<HostDrawings>
     {
         static frmMain Choose(string model)
         {
@@ -17,7 +17,7 @@ namespace OBVIZA.Tests
         static double Num(frmMain f, string box) => double.Parse(App.Get<TextBox>(f, box).Text);
 
         [Fact]
-        public void Choosing_a_model_loads_refrigerant_frequency_volts_envelope_chart_and_accessories()
+        public void Choosing_a_model_loads_refrigerant_frequency_volts_envelope_drawings_and_accessories()
         {
             var f = Choose("XAS060-A1-101");
             Assert.Equal("R410A.MIX", App.Get<ComboBox>(f, "comRefList").Text);
@@ -26,6 +26,7 @@ namespace OBVIZA.Tests
             Assert.Equal("PR1002", f.PR_Code);
             Assert.True(Global_Var.Envelope_Sel.numRgn > 0);
             Assert.True(App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chart1").Series.Count >= 2);
+            Assert.Equal(1, App.Get<PdfiumViewer.PdfViewer>(f, "pdfview2").Document.PageCount);
             Assert.True(App.Get<DataGridView>(f, "gridAccess").Rows.Count > 0);
             Assert.True(Global_Var.ph_Diagram.H_Max > 0);
             f.Close();
