@@ -78,7 +78,7 @@ namespace OBVIZA.Tests
                 Assert.Equal(lang, Global_Var.UI_Lang);
                 f.Close();
             }
-            Assert.NotEqual(keys["en"].Count, 0);
+            Assert.NotEmpty(keys["en"]);
             Assert.All(keys.Values, k => Assert.True(k.SetEquals(keys["en"])));
             Global_Var.UI_Lang = "en";
             Global_Var.Write_Lang_Condig();
