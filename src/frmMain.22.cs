@@ -65,6 +65,8 @@ namespace OBVIZA
             Set_PHInfor_Header();
             Set_Result_Header();
             timer_LED.Start();
+            // 光标状态由构造函数接上的 ph_Diagram.phDiagram_MouseMove 计算，读数显示须排在它之后
+            picDiagram.MouseMove += new MouseEventHandler(picDiagram_MouseMove);
             Update_Layout();
         }
 

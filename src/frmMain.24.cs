@@ -16,9 +16,6 @@ namespace OBVIZA
             Global_Var.ph_Diagram.Update_PH_Transform(picDiagram);
             this.Cursor = old;
             refInformation.Text = refName;
-            // 光标状态由 ph_Diagram 的 MouseMove 计算，窗体的读数显示须排在它之后
-            picDiagram.MouseMove -= picDiagram_MouseMove;
-            picDiagram.MouseMove += picDiagram_MouseMove;
             picDiagram.Refresh();
         }
     }

@@ -2429,7 +2429,6 @@ namespace OBVIZA
             this.picDiagram.TabIndex = 1;
             this.picDiagram.TabStop = false;
             this.picDiagram.Paint += new System.Windows.Forms.PaintEventHandler(this.picDiagram_Paint);
-            this.picDiagram.MouseMove += new System.Windows.Forms.MouseEventHandler(this.picDiagram_MouseMove);
             this.picDiagram.MouseHover += new System.EventHandler(this.picDiagram_MouseHover);
             // 
             // toolStripPH

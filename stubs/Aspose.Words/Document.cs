@@ -1,6 +1,5 @@
 // Stand-in for Aspose.Words (outside library, not served): the members OBVIZA calls, converting .docx to PDF through LibreOffice.
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -35,11 +34,7 @@ namespace Aspose.Words
                 string outDir = Path.Combine(work, "out");
                 Directory.CreateDirectory(outDir);
 
-                Run_Soffice(source, outDir, work);
-
-                string pdf = Path.Combine(outDir, "document.pdf");
-                if (!File.Exists(pdf))
-                    throw new InvalidOperationException("LibreOffice produced no PDF for '" + _FileName + "'.");
+                string pdf = Stubs.LibreOffice.Convert_To_Pdf(source, outDir, Write_Fonts_Config(work));
                 string dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
                 if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
                 if (File.Exists(fileName)) File.Delete(fileName);
@@ -48,63 +43,6 @@ namespace Aspose.Words
             finally
             {
                 try { Directory.Delete(work, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
-            }
-        }
-
-        private static readonly object _SofficeLock = new object();
-        private static string _Profile;
-
-        // One LibreOffice profile per process, so conversions never hand over to another process's soffice.
-        private static string Get_Profile()
-        {
-            if (_Profile == null)
-            {
-                _Profile = Path.Combine(Path.GetTempPath(), "aspose-words-lo-" + Process.GetCurrentProcess().Id);
-                AppDomain.CurrentDomain.ProcessExit += (s, e) =>
-                {
-                    try { Directory.Delete(_Profile, true); } catch (Exception) { }
-                };
-            }
-            return _Profile;
-        }
-
-        private static void Run_Soffice(string source, string outDir, string work)
-        {
-            lock (_SofficeLock)
-            {
-                var psi = new ProcessStartInfo("soffice");
-                psi.Arguments = "-env:UserInstallation=" + Quote(new Uri(Get_Profile()).AbsoluteUri)
-                    + " --headless --norestore --convert-to pdf --outdir " + Quote(outDir) + " " + Quote(source);
-                psi.UseShellExecute = false;
-                psi.RedirectStandardOutput = true;
-                psi.RedirectStandardError = true;
-                psi.CreateNoWindow = true;
-                string fontsConf = Write_Fonts_Config(work);
-                if (fontsConf != null) psi.EnvironmentVariables["FONTCONFIG_FILE"] = fontsConf;
-
-                Process p;
-                try
-                {
-                    p = Process.Start(psi);
-                }
-                catch (Exception ex)
-                {
-                    throw new InvalidOperationException("Cannot convert to PDF: LibreOffice (soffice) could not be started: " + ex.Message, ex);
-                }
-                using (p)
-                {
-                    var stdout = p.StandardOutput.ReadToEndAsync();
-                    var stderr = p.StandardError.ReadToEndAsync();
-                    if (!p.WaitForExit(300000))
-                    {
-                        try { p.Kill(); } catch (Exception) { }
-                        throw new InvalidOperationException("Cannot convert to PDF: LibreOffice did not finish within 5 minutes.");
-                    }
-                    p.WaitForExit();
-                    if (p.ExitCode != 0)
-                        throw new InvalidOperationException("Cannot convert to PDF: LibreOffice exited with code " + p.ExitCode + ": "
-                            + (stderr.Result + " " + stdout.Result).Trim());
-                }
             }
         }
 
@@ -127,11 +65,6 @@ namespace Aspose.Words
             string path = Path.Combine(work, "fonts.conf");
             File.WriteAllText(path, sb.ToString());
             return path;
-        }
-
-        private static string Quote(string s)
-        {
-            return "\"" + s.Replace("\"", "\\\"") + "\"";
         }
     }
 }

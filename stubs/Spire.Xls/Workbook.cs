@@ -3,7 +3,6 @@
 // by converting a temporary .xlsx with LibreOffice (soffice --headless --convert-to pdf).
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -88,71 +87,18 @@ namespace Spire.Xls
 
         private void SaveAsPdf(string fileName)
         {
-            string soffice = FindSoffice();
-            if (soffice == null)
-                throw new FileNotFoundException("Workbook.SaveToFile(…, FileFormat.PDF) needs LibreOffice: 'soffice' was not found on PATH " +
-                    "(install it, e.g. apt-get install libreoffice-calc-nogui).", "soffice");
-
             string dir = Path.Combine(Path.GetTempPath(), "SpireXls_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
             {
                 string source = Path.Combine(dir, "book" + (Book is HSSFWorkbook ? ".xls" : ".xlsx"));
                 WriteBook(Book, source);
-
-                string profile = new Uri(Path.Combine(Path.GetTempPath(), "SpireXls_LibreOffice_profile")).AbsoluteUri;
-                var psi = new ProcessStartInfo(soffice,
-                    "\"-env:UserInstallation=" + profile + "\" --headless --norestore --convert-to pdf --outdir \"" + dir + "\" \"" + source + "\"")
-                {
-                    UseShellExecute = false,
-                    CreateNoWindow = true,
-                    RedirectStandardOutput = true,
-                    RedirectStandardError = true
-                };
-                string output;
-                using (Process p = Process.Start(psi))
-                {
-                    var stdout = p.StandardOutput.ReadToEndAsync();
-                    var stderr = p.StandardError.ReadToEndAsync();
-                    if (!p.WaitForExit(180000))
-                    {
-                        try { p.Kill(); } catch { }
-                        throw new TimeoutException("LibreOffice did not finish converting " + fileName + " to PDF within 180 s.");
-                    }
-                    output = stdout.Result + stderr.Result;
-                }
-
-                string pdf = Path.Combine(dir, "book.pdf");
-                if (!File.Exists(pdf))
-                    throw new IOException("LibreOffice did not produce a PDF for " + fileName + ": " + output.Trim());
-                File.Copy(pdf, fileName, true);
+                File.Copy(Stubs.LibreOffice.Convert_To_Pdf(source, dir), fileName, true);
             }
             finally
             {
                 try { Directory.Delete(dir, true); } catch { }
             }
-        }
-
-        private static string FindSoffice()
-        {
-            bool windows = Path.DirectorySeparatorChar == '\\';
-            string[] names = windows ? new[] { "soffice.exe" } : new[] { "soffice", "libreoffice" };
-            foreach (string folder in (Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator))
-            {
-                if (folder.Length == 0) continue;
-                foreach (string name in names)
-                {
-                    string candidate = Path.Combine(folder.Trim('"'), name);
-                    if (File.Exists(candidate)) return candidate;
-                }
-            }
-            string[] known = windows
-                ? new[] { @"C:\Program Files\LibreOffice\program\soffice.exe", @"C:\Program Files (x86)\LibreOffice\program\soffice.exe" }
-                : new[] { "/usr/lib/libreoffice/program/soffice", "/opt/libreoffice/program/soffice",
-                          "/Applications/LibreOffice.app/Contents/MacOS/soffice" };
-            foreach (string candidate in known)
-                if (File.Exists(candidate)) return candidate;
-            return null;
         }
 
         // ---------------- .xls <-> .xlsx copy ----------------
