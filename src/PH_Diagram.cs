@@ -10,7 +10,7 @@ using REFPROP;
 namespace OBVIZA
 {
     // 压焓图（log(p)-h）：饱和线、等温线、等容线、等熵线、等干度线，工作循环与补气循环；
-    // 滚轮缩放、左键拖动/方向键平移、光标处状态、编辑（选中/删除曲线）、保存图片
+    // 滚轮缩放、左键拖动平移、光标处状态、编辑（选中/删除曲线）、保存图片
     public class PH_Diagram
     {
         public PH_Curve WorkCycle = New_Curve();       // 工作循环
@@ -25,6 +25,7 @@ namespace OBVIZA
         public double curH, curP, curQ, curS, curV, curT, curD;
 
         public string RefName = "";
+        public string CycleRef = "";                   // 工作循环所属的冷媒
         public double T_Crit;                          // K
         public bool[] Visibility = { true, true, true, true, true, true };  // 饱和线, 等温线, 等容线, 等熵线, 干度线, 标签
 
@@ -301,10 +302,12 @@ namespace OBVIZA
                 }
                 Draw_Cycle(g, font, ref WorkCycle, Color.Red);
                 Draw_Cycle(g, font, ref InjCycle, Color.Blue);
+                foreach (Label l in NorLabels) l.Visible = Visibility[5] && WorkCycle.DataX.Count > 0;
+                foreach (Label l in InjLabels) l.Visible = Visibility[5] && InjCycle.DataX.Count > 0;
                 g.ResetClip();
                 g.DrawRectangle(Pens.Black, PlotRect);
                 string caption = RefName + "   log(p)-h   [" + (mode == Common.ModelType.IsGarnedor ? "Garnedor" : "Dormevo") + "]";
-                if (!string.IsNullOrEmpty(WorkCycle.LabelText) && WorkCycle.DataP.Count > 0) caption += "   " + WorkCycle.LabelText;
+                if (!string.IsNullOrEmpty(WorkCycle.LabelText) && WorkCycle.DataX.Count > 0) caption += "   " + WorkCycle.LabelText;
                 g.DrawString(caption, bold, Brushes.Black, PlotRect.Left, 8);
             }
         }
@@ -336,7 +339,7 @@ namespace OBVIZA
         private void Draw_Cycle(Graphics g, Font font, ref PH_Curve c, Color color)
         {
             c.DataX.Clear(); c.DataY.Clear();
-            int count = Math.Min(c.DataP.Count, c.DataH.Count);
+            int count = CycleRef == RefName ? Math.Min(c.DataP.Count, c.DataH.Count) : 0;
             if (count == 0) return;
             var pts = new List<PointF>();
             for (int i = 0; i < count; i++)
@@ -487,19 +490,8 @@ namespace OBVIZA
         public void phDiagram_KeyDown(object sender, KeyEventArgs e)
         {
             if (H_Max <= 0 || PicDiagram == null || !PicDiagram.Visible) return;
-            double dh = 0, dp = 0;
-            switch (e.KeyCode)
-            {
-                case Keys.Left: dh = -0.1 * ViewWin.Width; break;
-                case Keys.Right: dh = 0.1 * ViewWin.Width; break;
-                case Keys.Up: dp = 0.1 * ViewWin.Height; break;
-                case Keys.Down: dp = -0.1 * ViewWin.Height; break;
-                case Keys.Delete: if (EditMode) Delete_Selected_Curve(); return;
-                default: return;
-            }
-            ViewWin = Make_Rect(ViewWin.Left + dh, ViewWin.Right + dh, ViewWin.Bottom + dp, ViewWin.Top + dp);
-            e.Handled = true;
-            Refresh_Picture();
+            // 方向键由 frmMain_KeyDown 移动光标，视窗不动
+            if (e.KeyCode == Keys.Delete && EditMode) Delete_Selected_Curve();
         }
 
         public void Resize(object sender, EventArgs e)

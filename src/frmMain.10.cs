@@ -60,7 +60,6 @@ namespace OBVIZA
             {
                 r.Width = r.Width + 4;
                 r.Height = r.Height - 4;
-                e.Graphics.DrawString(e.Node.Text, e.Node.TreeView.Font, new SolidBrush(Color.Black), r);
                 e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", new Font("Arial", 8), Brushes.Gray, r.Right + 5, r.Top - 2);
             }
             else
@@ -112,7 +111,6 @@ namespace OBVIZA
 
             r.Width = r.Width + 4;
             r.Height = r.Height - 4;
-            e.Graphics.DrawString(e.Node.Text, e.Node.TreeView.Font, new SolidBrush(Color.Black), r);
 
 
 
@@ -186,7 +184,6 @@ namespace OBVIZA
 
             r.Width = r.Width + 4;
             r.Height = r.Height - 4;
-            e.Graphics.DrawString(e.Node.Text, e.Node.TreeView.Font, new SolidBrush(Color.Black), r);
 
 
 
@@ -491,7 +488,7 @@ namespace OBVIZA
                     Sel_TreeView_Index = 4;
                     n.ContextMenuStrip = contextMenuStrip1;
                     Sel_Node_Level = n.Level;
-                    if (treeView4.SelectedNode != null) Sel_Node_Name = treeView4.SelectedNode.Text.ToString();
+                    Sel_Node_Name = n.Text.ToString();
                     Sel_Node_Current = n;
                 }
             }
@@ -507,7 +504,7 @@ namespace OBVIZA
                     Sel_TreeView_Index = 2;
                     n.ContextMenuStrip = contextMenuStrip1;
                     Sel_Node_Level = n.Level;
-                    if (treeView2.SelectedNode != null) Sel_Node_Name = treeView2.SelectedNode.Text.ToString();
+                    Sel_Node_Name = n.Text.ToString();
                     Sel_Node_Current = n;
                 }
             }
@@ -523,7 +520,7 @@ namespace OBVIZA
                     Sel_TreeView_Index = 3;
                     n.ContextMenuStrip = contextMenuStrip1;
                     Sel_Node_Level = n.Level;
-                    if (treeView3.SelectedNode != null) Sel_Node_Name = treeView3.SelectedNode.Text.ToString();
+                    Sel_Node_Name = n.Text.ToString();
                     Sel_Node_Current = n;
                 }
             }
@@ -539,7 +536,7 @@ namespace OBVIZA
                     Sel_TreeView_Index = 1;
                     n.ContextMenuStrip = contextMenuStrip1;
                     Sel_Node_Level = n.Level;
-                    if (treeView1.SelectedNode != null) Sel_Node_Name = treeView1.SelectedNode.Text.ToString();
+                    Sel_Node_Name = n.Text.ToString();
                     Sel_Node_Current = n;
                 }
             }

@@ -226,6 +226,7 @@ namespace OBVIZA
             
             pwr = single_res.power;
             amps = single_res.amps;
+            moc = Calculate_MOC(comp_name, refname, fre, volts);
             
 
             

@@ -520,6 +520,7 @@ namespace OBVIZA
             Global_Var.ph_Diagram.InjCycle.DataDescriptions.Clear();
             Global_Var.ph_Diagram.InjCycle.DataLabels.Clear();
 
+            Global_Var.ph_Diagram.CycleRef = comRefList.Text;
             Global_Var.ph_Diagram.WorkCycle.LabelText = "Condition:";
             Global_Var.ph_Diagram.WorkCycle.LabelText += (Global_Var.Temp_Evap - 273.15).ToString("0.0");
             Global_Var.ph_Diagram.WorkCycle.LabelText += "/" + (Global_Var.Temp_Cond - 273.15).ToString("0.0");
@@ -631,7 +632,7 @@ namespace OBVIZA
                 PHStateList.DataDescriptions.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "strDes_4"));
 
                 PHStateList.DataP.Add(r.pe * 10);
-                PHStateList.DataH.Add(r.h_inj);
+                PHStateList.DataH.Add(r.h_bulb_lp);
                 PHStateList.DataLabels.Add("4B");
                 PHStateList.DataDescriptions.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "strDes_4B"));
             }
@@ -694,7 +695,7 @@ namespace OBVIZA
 
                 Global_Var.ph_Diagram.WorkCycle.DataP.Add(r.pc * 10);
                 Global_Var.ph_Diagram.WorkCycle.DataH.Add(r.h_dew_hp);
-                Global_Var.ph_Diagram.WorkCycle.DataLabels.Add("1D");
+                Global_Var.ph_Diagram.WorkCycle.DataLabels.Add("2D");
 
                 Global_Var.ph_Diagram.WorkCycle.DataP.Add(r.pc * 10);
                 Global_Var.ph_Diagram.WorkCycle.DataH.Add(r.h_bulb_hp);

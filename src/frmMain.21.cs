@@ -166,8 +166,8 @@ namespace OBVIZA
                 Convert_Shown(new[] { txtMF, txtInjMF }, mf => mf / Global_Var.Show_MassF(1), Global_Var.Show_MassF, units);
             }
             Shown_Units = units;
-            Set_Unit_Caption(new Control[] { lblTe, lblTc, lblTempDis, lblTempLiq, lblSIT, lblSearchTe, lblSearchTc }, "°" + units[0]);
-            Set_Unit_Caption(new Control[] { lblSC, lblSearchSH, lblSearchSC, lblEccSH, lblEccTd }, "K");
+            Set_Unit_Caption(new Control[] { lblTe, lblTc, radioConstRG, lblTempDis, lblTempLiq, lblSIT, lblSearchTe, lblSearchTc }, "°" + units[0]);
+            Set_Unit_Caption(new Control[] { radioConstSH, lblSC, lblSearchSH, lblSearchSC, lblEccSH, lblEccTd }, units[0] == "F" ? "°F" : "K");
             Set_Unit_Caption(new Control[] { lblPressSuc, lblPressDis, lblInjPress }, Global_Var.Show_Press_Units());
             Set_Unit_Caption(new Control[] { lblCapCool, lblCapHeat, lblEccLoad, lblCapacity }, units[3]);
             Set_Unit_Caption(new Control[] { lblMF, lblInjMF }, units[4]);

@@ -232,13 +232,29 @@ namespace OBVIZA
         private void Dormevo_conditionRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (Dormevo_conditionRadioButton.Checked)
+            {
                 Load_Tree_View();
+                Select_Brand_Model(Sel_Comp_Name);
+            }
         }
 
         private void Garnedor_conditionRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (Garnedor_conditionRadioButton.Checked)
+            {
                 Load_Tree_View();
+                Select_Brand_Model(tbl_Tree.Select("产品型号='" + Sel_Comp_Name + "'").Select(t => t.Field<String>("BRAND")).FirstOrDefault(b => comModeList.Items.Contains(b)));
+            }
+        }
+
+        /// <summary>
+        /// 品牌切换后在型号列表中选中同一型号在该品牌下的名称；没有则不选
+        /// </summary>
+        private void Select_Brand_Model(string name)
+        {
+            comModeList.SelectedIndex = comModeList.Items.IndexOf(name ?? "");
+            if (comModeList.SelectedIndex < 0)
+                comModeList.Text = "";
         }
 
         /// <summary>

@@ -67,6 +67,7 @@ namespace OBVIZA
             setting.ShowDialog();
             Update_Layout();
             Update_PH_Status();
+            if (setting.DialogResult == DialogResult.OK) Create_Chart();
         }
 
         private void txtTe_TextChanged(object sender, EventArgs e)

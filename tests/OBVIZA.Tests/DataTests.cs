@@ -49,6 +49,9 @@ namespace OBVIZA.Tests
             Assert.Equal("PR1002", f.PR_Code);
             App.Get<RadioButton>(f, "Dormevo_conditionRadioButton").Checked = true;
             Assert.Contains("XAS060-A1-101", list.Items.Cast<string>());
+            Assert.Equal("XAS060-A1-101", list.Text);                    // the same model under the brand now shown
+            App.Get<RadioButton>(f, "Garnedor_conditionRadioButton").Checked = true;
+            Assert.Equal("GHA060T-101", list.Text);
             f.Close();
         }
     }

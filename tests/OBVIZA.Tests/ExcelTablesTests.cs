@@ -107,6 +107,7 @@ namespace OBVIZA.Tests
             Assert.Equal("XAD060", Cell(s, 7, 1));
             Assert.Equal(new[] { "-1", "-1" }, Row(s, 7, 2, 2));          // no XAD060-C1-100 in the data
             Assert.Equal("52", Cell(s, 7, 12));                          // LRA of XAD060-A1-100
+            Assert.InRange(double.Parse(Cell(s, 7, 13)), 11.0 * 0.95, 11.0 * 1.05);   // computed MOC, as the catalogue's 11.0 A
             var op = Point(f, "XAD060-A1-100");
             Assert.Equal(op("txtRunCurrent"), double.Parse(Cell(s, 7, 11)).ToString("#0.00"));
             f.Close();

@@ -36,6 +36,13 @@ namespace OBVIZA.Tests
             Assert.Equal(double.Parse(row.SubItems[3].Text) / 100, p, 1);       // kPa in the list, bar under the cursor
             double t = double.Parse(App.Get<ToolStripStatusLabel>(f, "curTemperature").Text.Substring(2));
             Assert.InRange(t, double.Parse(row.SubItems[2].Text) - 2, double.Parse(row.SubItems[2].Text) + 2);
+            Assert.Equal("2D", cycle.DataLabels[3]);
+            var b4 = App.Get<ListView>(f, "listPHInfor").Items.Cast<ListViewItem>().First(i => i.Text == "4B");
+            Assert.Equal(new[] { "7.200", "0.000" }, new[] { b4.SubItems[2].Text, b4.SubItems[8].Text });   // saturated liquid at Te
+            int y = cycle.DataY[1];
+            App.Call(f, "OnKeyDown", new KeyEventArgs(Keys.Up));        // moves the cursor, not the view
+            pic.Refresh();
+            Assert.Equal(y, cycle.DataY[1]);
             f.Close();
         }
 
@@ -64,9 +71,9 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void Create_PH_curve_loads_the_chosen_refrigerant()
+        public void Create_PH_curve_loads_the_chosen_refrigerant_without_another_refrigerant_s_cycle()
         {
-            var f = App.Start();
+            var f = Computed();
             App.Modal(() => App.Get<ToolStripMenuItem>(f, "创建PH曲线ToolStripMenuItem").PerformClick(), d =>
             {
                 App.Get<ComboBox>(d, "comRefList").SelectedItem = "R32.FLD";
@@ -74,6 +81,8 @@ namespace OBVIZA.Tests
             });
             Assert.Equal("R32.FLD", Global_Var.ph_Diagram.RefName);
             Assert.True(Global_Var.ph_Diagram.H_Max > 0);
+            App.Get<PictureBox>(f, "picDiagram").Refresh();
+            Assert.Empty(Global_Var.ph_Diagram.WorkCycle.DataX);         // the R410A cycle is not drawn on R32
             f.Close();
         }
 

@@ -29,6 +29,8 @@ namespace OBVIZA.Tests
             Assert.Equal(44.96, double.Parse(App.Get<TextBox>(f, "txtTe").Text), 2);
             Assert.Equal(34.0, double.Parse(App.Get<TextBox>(f, "txtPressDis").Text), 0);
             Assert.EndsWith("(°F)", App.Get<Label>(f, "lblTe").Text);
+            Assert.EndsWith("(°F)", App.Get<Label>(f, "lblSC").Text);
+            Assert.EndsWith("(°F)", App.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chart1").ChartAreas[0].AxisX.Title);
             Assert.Equal("F", Config("Units.config"));
             App.Get<Button>(f, "button1").PerformClick();
             Assert.Equal(power, App.Get<TextBox>(f, "txtPower").Text);

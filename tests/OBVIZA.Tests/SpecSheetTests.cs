@@ -94,7 +94,7 @@ namespace OBVIZA.Tests
             var f = Choose(null);
             var tree = App.Get<TreeView>(f, "treeView1");
             var node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "238Platform");
-            tree.SelectedNode = node;
+            tree.SelectedNode = tree.Nodes[0];                            // the right-clicked node counts, not the selected one
             App.Call(f, "treeView1_MouseDown", tree, new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
             Assert.StartsWith("XRS200-A1-100", Sheet(() => App.Get<ToolStripMenuItem>(f, "meuTechReportItem").PerformClick()));
             Assert.Equal("XRS200-A1-100", f.Sel_Comp_Name);
