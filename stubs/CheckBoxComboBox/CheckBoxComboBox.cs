@@ -145,7 +145,14 @@ namespace PresentationControls
                 return;
             }
             if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) e.Handled = true;
+            // nor picked with the arrow keys: only the check boxes change it
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) return;
             base.OnKeyDown(e);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            // the wheel does not pick an item either: the text stays what the check boxes say
         }
 
         /// <summary>Opens the drop-down of check boxes below the combo.</summary>
@@ -162,6 +169,7 @@ namespace PresentationControls
                 host.Margin = Padding.Empty;
                 host.Padding = Padding.Empty;
                 host.AutoSize = false;
+                host.ControlAlign = ContentAlignment.TopLeft;
                 _Popup = new ToolStripDropDown();
                 _Popup.Padding = Padding.Empty;
                 _Popup.AutoClose = true;

@@ -74,7 +74,7 @@ namespace Spire.Doc.Documents
             }
         }
 
-        // Estimated width in points of the paragraph's longest line, or (word) of its longest word or picture (for AutoFitToContents).
+        // Width in points of the paragraph's longest line, or (word) of its longest word or picture (for AutoFitToContents).
         internal float ContentWidth(bool word = false)
         {
             float best = 0, line = 0;
@@ -82,10 +82,12 @@ namespace Spire.Doc.Documents
             {
                 if (o is TextRange t && t.Text != null)
                 {
-                    float size = t.CharacterFormat.Size ?? 10.5f;
-                    foreach (char ch in t.Text)
-                        if (word && ch == ' ') { best = Math.Max(best, line); line = 0; }
-                        else line += (ch >= 0x2E80 ? 1.0f : 0.55f) * size;
+                    string[] words = word ? t.Text.Split(' ') : new[] { t.Text };
+                    for (int i = 0; i < words.Length; i++)
+                    {
+                        if (i > 0) { best = Math.Max(best, line); line = 0; }
+                        line += t.CharacterFormat.TextWidth(words[i]);
+                    }
                 }
                 else if (o is DocPicture pic) line += pic.DisplayWidth;
                 else if (o is Break) { best = Math.Max(best, line); line = 0; }

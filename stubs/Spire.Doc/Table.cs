@@ -174,7 +174,8 @@ namespace Spire.Doc
                 }
         }
 
-        // The widest text (or, with word, the widest word or picture) of each column, cells merged across columns left out.
+        // The widest text (or, with word, the widest word or picture) of each column, cells merged across columns left out;
+        // plus the cell's margins (5.4 pt a side) and a point to spare, so that rounding to twips never wraps a word.
         private float[] Widths(bool word)
         {
             var w = new float[columns];
@@ -184,13 +185,14 @@ namespace Spire.Doc
                 {
                     TableCell cell = row.CellList[c];
                     if (cell.HMerge != 0) continue;
-                    foreach (Paragraph p in cell.Paras) w[c] = Math.Max(w[c], p.ContentWidth(word) + 10.8f);
+                    foreach (Paragraph p in cell.Paras) w[c] = Math.Max(w[c], p.ContentWidth(word) + 11.8f);
                 }
             return w;
         }
 
         // AutoFitToContents as Word does it: each column as wide as its widest text; when the table would be wider than
-        // the text width of an A4 page, each column keeps its widest word and the columns share the rest of the width.
+        // the text width of an A4 page, each column keeps its widest word and the columns share the rest of the width
+        // (the table outgrows the page rather than wrap a word).
         private float[] ContentWidths()
         {
             float[] min = Widths(true), max = Widths(false);
@@ -198,7 +200,7 @@ namespace Spire.Doc
             for (int c = 0; c < columns; c++) { smin += min[c]; smax += max[c]; }
             var w = new float[columns];
             for (int c = 0; c < columns; c++)
-                w[c] = smax <= page ? max[c] : smin >= page ? min[c] * page / smin : min[c] + (max[c] - min[c]) * (page - smin) / (smax - smin);
+                w[c] = smax <= page ? max[c] : smin >= page ? min[c] : min[c] + (max[c] - min[c]) * (page - smin) / (smax - smin);
             return w;
         }
 
@@ -449,6 +451,15 @@ namespace Spire.Doc
         public float FontSize { set { Size = value; } }
         public string FontName { set { Font = value; } }
         public bool Bold { set { IsBold = value; } }
+
+        // Width in points of text in this format (Arial 10.5 pt unless set), measured with the font's own glyphs.
+        internal float TextWidth(string text)
+        {
+            using (var bmp = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (var f = new System.Drawing.Font(Font ?? "Arial", 1000f, IsBold == true ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel))
+                return g.MeasureString(text, f, PointF.Empty, StringFormat.GenericTypographic).Width / 1000f * (Size ?? 10.5f);
+        }
 
         internal void WriteTo(CT_R r)
         {

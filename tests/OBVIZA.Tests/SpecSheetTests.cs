@@ -89,6 +89,23 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
+        public void Garnedor_R32_spec_sheet_shows_each_performance_value_on_one_line()
+        {
+            var f = Choose(null, garnedor: true);
+            string temp = Global_Var.LocalApplicationData + "/TEMP/";
+            string docx = Sheet(() => Click(f, "ExportMulti"), Filter("R32", "-101", "-154"));
+            string text = PdfText(temp + Path.ChangeExtension(docx, ".pdf"));
+            using (var s = File.OpenRead(temp + docx))
+            {
+                var values = new XWPFDocument(s).Tables.SelectMany(t => t.Rows).SelectMany(r => r.GetTableCells())
+                    .Select(c => c.GetText()).Where(v => System.Text.RegularExpressions.Regex.IsMatch(v, @"^\d+\.\d\d$")).ToList();
+                Assert.NotEmpty(values);
+                Assert.All(values, v => Assert.Contains(v, text));
+            }
+            f.Close();
+        }
+
+        [Fact]
         public void J22_spec_sheets_of_a_tree_node_start_with_its_first_model()
         {
             var f = Choose(null);
