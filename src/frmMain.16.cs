@@ -62,8 +62,9 @@ namespace OBVIZA
 
         private void picLED_Paint(object sender, PaintEventArgs e)
         {
-            picLED_PH.Left = LED_Point_PH.X * pictureBox1.Width / 1134 - 9;
-            picLED_PH.Top = LED_Point_PH.Y * pictureBox1.Height / 369 - 9;
+            float k = Math.Min(pictureBox1.Width / 1134f, pictureBox1.Height / 369f);   // 图片按 Zoom 缩放居中
+            picLED_PH.Left = (int)((pictureBox1.Width - 1134 * k) / 2 + LED_Point_PH.X * k) - 9;
+            picLED_PH.Top = (int)((pictureBox1.Height - 369 * k) / 2 + LED_Point_PH.Y * k) - 9;
 
             Graphics g = e.Graphics;
 
@@ -121,8 +122,9 @@ namespace OBVIZA
 
         private void picLED_Sys_Paint(object sender, PaintEventArgs e)
         {
-            picLED_Sys.Left = LED_Point_Sys.X * pictureBox1.Width / 1134 - 9;
-            picLED_Sys.Top = LED_Point_Sys.Y * pictureBox1.Height / 369 - 9;
+            float k = Math.Min(pictureBox1.Width / 1134f, pictureBox1.Height / 369f);
+            picLED_Sys.Left = (int)((pictureBox1.Width - 1134 * k) / 2 + LED_Point_Sys.X * k) - 9;
+            picLED_Sys.Top = (int)((pictureBox1.Height - 369 * k) / 2 + LED_Point_Sys.Y * k) - 9;
 
             Graphics g = e.Graphics;
 

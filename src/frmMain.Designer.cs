@@ -1094,9 +1094,11 @@ namespace OBVIZA
             this.tabPageModel.Controls.Add(this.groupBoxResult);
             this.tabPageModel.Controls.Add(this.chart1);
             this.tabPageModel.Controls.Add(this.tabDetails);
+            this.tabPageModel.AutoScroll = true;
+            this.tabPageModel.AutoScrollMinSize = new System.Drawing.Size(960, 700);
             this.tabPageModel.Location = new System.Drawing.Point(4, 22);
             this.tabPageModel.Name = "tabPageModel";
-            this.tabPageModel.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageModel.Padding = new System.Windows.Forms.Padding(369, 377, 9, 9);
             this.tabPageModel.Size = new System.Drawing.Size(968, 728);
             this.tabPageModel.TabIndex = 0;
             this.tabPageModel.Text = "Model";
@@ -1104,8 +1106,10 @@ namespace OBVIZA
             // 
             // tabPageSearch
             // 
-            this.tabPageSearch.Controls.Add(this.groupBox4);
             this.tabPageSearch.Controls.Add(this.dataCompressor);
+            this.tabPageSearch.Controls.Add(this.groupBox4);
+            this.tabPageSearch.AutoScroll = true;
+            this.tabPageSearch.AutoScrollMinSize = new System.Drawing.Size(830, 0);
             this.tabPageSearch.Location = new System.Drawing.Point(4, 22);
             this.tabPageSearch.Name = "tabPageSearch";
             this.tabPageSearch.Padding = new System.Windows.Forms.Padding(3);
@@ -1812,7 +1816,7 @@ namespace OBVIZA
             // 
             this.tabDetails.Controls.Add(this.tabPageCycle);
             this.tabDetails.Controls.Add(this.tabPageAccess);
-            this.tabDetails.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabDetails.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDetails.Location = new System.Drawing.Point(316, 350);
             this.tabDetails.Name = "tabDetails";
             this.tabDetails.SelectedIndex = 0;
@@ -1848,6 +1852,7 @@ namespace OBVIZA
             this.pictureBox1.Controls.Add(this.picLED_PH);
             this.pictureBox1.Controls.Add(this.picLED_Sys);
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pictureBox1.Location = new System.Drawing.Point(3, 3);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(630, 205);
@@ -1878,14 +1883,14 @@ namespace OBVIZA
             // 
             // listPHInfor
             // 
-            this.listPHInfor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.listPHInfor.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.listPHInfor.FullRowSelect = true;
             this.listPHInfor.GridLines = true;
             this.listPHInfor.HideSelection = false;
             this.listPHInfor.Location = new System.Drawing.Point(3, 212);
             this.listPHInfor.MultiSelect = false;
             this.listPHInfor.Name = "listPHInfor";
-            this.listPHInfor.Size = new System.Drawing.Size(630, 129);
+            this.listPHInfor.Size = new System.Drawing.Size(630, 156);
             this.listPHInfor.TabIndex = 1;
             this.listPHInfor.UseCompatibleStateImageBehavior = false;
             this.listPHInfor.View = System.Windows.Forms.View.Details;
@@ -2004,10 +2009,10 @@ namespace OBVIZA
             this.groupBox4.Controls.Add(this.comFreq);
             this.groupBox4.Controls.Add(this.button4);
             this.groupBox4.Controls.Add(this.button5);
-            this.groupBox4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox4.Dock = System.Windows.Forms.DockStyle.Top;
             this.groupBox4.Location = new System.Drawing.Point(8, 8);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(952, 156);
+            this.groupBox4.Size = new System.Drawing.Size(952, 188);
             this.groupBox4.TabIndex = 0;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Search conditions";
@@ -2289,7 +2294,7 @@ namespace OBVIZA
             // 
             // button4
             // 
-            this.button4.Location = new System.Drawing.Point(720, 18);
+            this.button4.Location = new System.Drawing.Point(120, 150);
             this.button4.Name = "button4";
             this.button4.Size = new System.Drawing.Size(110, 30);
             this.button4.TabIndex = 27;
@@ -2299,7 +2304,7 @@ namespace OBVIZA
             // 
             // button5
             // 
-            this.button5.Location = new System.Drawing.Point(720, 56);
+            this.button5.Location = new System.Drawing.Point(240, 150);
             this.button5.Name = "button5";
             this.button5.Size = new System.Drawing.Size(110, 30);
             this.button5.TabIndex = 28;
@@ -2323,7 +2328,7 @@ namespace OBVIZA
             this.colCop,
             this.colDeviation,
             this.colRemark});
-            this.dataCompressor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.dataCompressor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataCompressor.FullRowSelect = true;
             this.dataCompressor.GridLines = true;
             this.dataCompressor.HideSelection = false;
@@ -2590,7 +2595,7 @@ namespace OBVIZA
             this.panelMatrixRange.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelMatrixRange.Location = new System.Drawing.Point(3, 3);
             this.panelMatrixRange.Name = "panelMatrixRange";
-            this.panelMatrixRange.Size = new System.Drawing.Size(948, 36);
+            this.panelMatrixRange.Size = new System.Drawing.Size(948, 66);
             this.panelMatrixRange.TabIndex = 0;
             // 
             // lblTe0
@@ -2697,7 +2702,7 @@ namespace OBVIZA
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(545, 5);
+            this.button2.Location = new System.Drawing.Point(6, 34);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(90, 26);
             this.button2.TabIndex = 12;
@@ -2707,7 +2712,7 @@ namespace OBVIZA
             // 
             // button3
             // 
-            this.button3.Location = new System.Drawing.Point(645, 5);
+            this.button3.Location = new System.Drawing.Point(106, 34);
             this.button3.Name = "button3";
             this.button3.Size = new System.Drawing.Size(90, 26);
             this.button3.TabIndex = 13;

@@ -148,5 +148,21 @@ namespace OBVIZA.Tests
             Assert.Equal("PR1009", f.PR_Code);
             f.Close();
         }
+
+        [Fact]
+        public void At_the_minimum_window_size_the_state_points_cycle_picture_and_envelope_keep_a_usable_size()
+        {
+            var f = Choose("XAS060-A1-101");
+            App.Get<Button>(f, "button1").PerformClick();
+            f.Size = f.MinimumSize;
+            Application.DoEvents();
+            var list = App.Get<ListView>(f, "listPHInfor");
+            var pic = App.Get<PictureBox>(f, "pictureBox1");
+            var chart = App.Get<Control>(f, "chart1");
+            Assert.InRange(list.Bottom, list.Top + 8 * list.Font.Height, list.Parent.ClientSize.Height);   // several rows, inside its tab
+            Assert.True(pic.Right <= pic.Parent.ClientSize.Width && pic.Height >= 80);                     // scaled, not clipped
+            Assert.True(chart.Width >= 200 && chart.Height >= 200);
+            f.Close();
+        }
     }
 }
