@@ -112,6 +112,8 @@ namespace OBVIZA
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "AboutBox";
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutBox));
+            resources.ApplyResources(this.okButton, "okButton");
             this.ResumeLayout(false);
             this.PerformLayout();
 

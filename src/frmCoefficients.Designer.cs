@@ -163,6 +163,15 @@ namespace OBVIZA
             ((System.ComponentModel.ISupportInitialize)(this.gridCoef)).EndInit();
             this.panelBottom.ResumeLayout(false);
             this.panelBottom.PerformLayout();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCoefficients));
+            resources.ApplyResources(this.colNo, "colNo");
+            resources.ApplyResources(this.colTerm, "colTerm");
+            resources.ApplyResources(this.colPower, "colPower");
+            resources.ApplyResources(this.colCurrent, "colCurrent");
+            resources.ApplyResources(this.colVolume, "colVolume");
+            resources.ApplyResources(this.lblNote, "lblNote");
+            resources.ApplyResources(this.butClose, "butClose");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
 
         }

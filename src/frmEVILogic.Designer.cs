@@ -162,6 +162,17 @@ namespace OBVIZA
             this.grpPress.PerformLayout();
             this.grpEXV.ResumeLayout(false);
             this.grpEXV.PerformLayout();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEVILogic));
+            resources.ApplyResources(this.grpPress, "grpPress");
+            resources.ApplyResources(this.radioPressGeo, "radioPressGeo");
+            resources.ApplyResources(this.radioPressTemp, "radioPressTemp");
+            resources.ApplyResources(this.radioPressUser, "radioPressUser");
+            resources.ApplyResources(this.grpEXV, "grpEXV");
+            resources.ApplyResources(this.radioEXVUp, "radioEXVUp");
+            resources.ApplyResources(this.radioEXVDown, "radioEXVDown");
+            resources.ApplyResources(this.butOK, "butOK");
+            resources.ApplyResources(this.butCancel, "butCancel");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -162,6 +162,17 @@ namespace OBVIZA
             this.Load += new System.EventHandler(this.frmEXV_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridValves)).EndInit();
             this.panelBottom.ResumeLayout(false);
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEXV));
+            resources.ApplyResources(this.colValve, "colValve");
+            resources.ApplyResources(this.colPort, "colPort");
+            resources.ApplyResources(this.colNomR410A, "colNomR410A");
+            resources.ApplyResources(this.colNomR32, "colNomR32");
+            resources.ApplyResources(this.colCap, "colCap");
+            resources.ApplyResources(this.colLoad, "colLoad");
+            resources.ApplyResources(this.colSel, "colSel");
+            resources.ApplyResources(this.lblNote, "lblNote");
+            resources.ApplyResources(this.butClose, "butClose");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
 
         }

@@ -369,6 +369,23 @@ namespace OBVIZA
             this.panSHMode.PerformLayout();
             this.panUnits.ResumeLayout(false);
             this.panUnits.PerformLayout();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmExportPolys));
+            resources.ApplyResources(this.labPowerSource, "labPowerSource");
+            resources.ApplyResources(this.labRefrigerant, "labRefrigerant");
+            resources.ApplyResources(this.labApplication, "labApplication");
+            resources.ApplyResources(this.labBOMConfig, "labBOMConfig");
+            resources.ApplyResources(this.labMachineType, "labMachineType");
+            resources.ApplyResources(this.grpSettings, "grpSettings");
+            resources.ApplyResources(this.labSC, "labSC");
+            resources.ApplyResources(this.labSH, "labSH");
+            resources.ApplyResources(this.labRG, "labRG");
+            resources.ApplyResources(this.radioConstSH, "radioConstSH");
+            resources.ApplyResources(this.radioConstRG, "radioConstRG");
+            resources.ApplyResources(this.radioMetric, "radioMetric");
+            resources.ApplyResources(this.radioImperial, "radioImperial");
+            resources.ApplyResources(this.butOK, "butOK");
+            resources.ApplyResources(this.butCancel, "butCancel");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
 

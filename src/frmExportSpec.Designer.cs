@@ -201,6 +201,16 @@ namespace OBVIZA
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Export filter";
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmExportSpec));
+            resources.ApplyResources(this.labPowerSource, "labPowerSource");
+            resources.ApplyResources(this.labRefrigerant, "labRefrigerant");
+            resources.ApplyResources(this.labApplication, "labApplication");
+            resources.ApplyResources(this.labBOMConfig, "labBOMConfig");
+            resources.ApplyResources(this.labPlat, "labPlat");
+            resources.ApplyResources(this.labMachineType, "labMachineType");
+            resources.ApplyResources(this.butOK, "butOK");
+            resources.ApplyResources(this.butCancel, "butCancel");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -72,6 +72,9 @@ namespace OBVIZA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Help";
             this.Load += new System.EventHandler(this.frmHelp_Load);
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmHelp));
+            resources.ApplyResources(this.butOK, "butOK");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
 

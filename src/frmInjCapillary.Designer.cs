@@ -263,6 +263,19 @@ namespace OBVIZA
             ((System.ComponentModel.ISupportInitialize)(this.numTubes)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridCapillary)).EndInit();
             this.panelBottom.ResumeLayout(false);
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmInjCapillary));
+            resources.ApplyResources(this.lblDiameters, "lblDiameters");
+            resources.ApplyResources(this.lblTubes, "lblTubes");
+            resources.ApplyResources(this.lblTdisLimit, "lblTdisLimit");
+            resources.ApplyResources(this.butCalculate, "butCalculate");
+            resources.ApplyResources(this.colDiameter, "colDiameter");
+            resources.ApplyResources(this.colFlow, "colFlow");
+            resources.ApplyResources(this.colLength, "colLength");
+            resources.ApplyResources(this.colExitPress, "colExitPress");
+            resources.ApplyResources(this.colRemark, "colRemark");
+            resources.ApplyResources(this.lblNote, "lblNote");
+            resources.ApplyResources(this.butClose, "butClose");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
 
         }

@@ -161,6 +161,17 @@ namespace OBVIZA
             this.Text = "P-h diagram setup";
             this.grpCurves.ResumeLayout(false);
             this.grpCurves.PerformLayout();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPHSetup));
+            resources.ApplyResources(this.grpCurves, "grpCurves");
+            resources.ApplyResources(this.chkSaturation, "chkSaturation");
+            resources.ApplyResources(this.chkIsotherm, "chkIsotherm");
+            resources.ApplyResources(this.chkIsochore, "chkIsochore");
+            resources.ApplyResources(this.chkIsentrope, "chkIsentrope");
+            resources.ApplyResources(this.chkQuality, "chkQuality");
+            resources.ApplyResources(this.chkLabels, "chkLabels");
+            resources.ApplyResources(this.butOK, "butOK");
+            resources.ApplyResources(this.butCancel, "butCancel");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
 

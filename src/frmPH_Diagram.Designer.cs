@@ -91,6 +91,11 @@ namespace OBVIZA
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Create P-h diagram";
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPH_Diagram));
+            resources.ApplyResources(this.labRefrigerant, "labRefrigerant");
+            resources.ApplyResources(this.butOK, "butOK");
+            resources.ApplyResources(this.butCancel, "butCancel");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -295,6 +295,17 @@ namespace OBVIZA
             this.panelInput.PerformLayout();
             this.panelBottom.ResumeLayout(false);
             this.panelBottom.PerformLayout();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSEPR_CDU));
+            resources.ApplyResources(this.butCalculate, "butCalculate");
+            resources.ApplyResources(this.colAmbient, "colAmbient");
+            resources.ApplyResources(this.colHours, "colHours");
+            resources.ApplyResources(this.colCapacity, "colCapacity");
+            resources.ApplyResources(this.colPower, "colPower");
+            resources.ApplyResources(this.colCooling, "colCooling");
+            resources.ApplyResources(this.colEnergy, "colEnergy");
+            resources.ApplyResources(this.lblNote, "lblNote");
+            resources.ApplyResources(this.butClose, "butClose");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
 
         }

@@ -251,6 +251,21 @@ namespace OBVIZA
             this.panelInput.PerformLayout();
             this.panelBottom.ResumeLayout(false);
             this.panelBottom.PerformLayout();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTubeCal));
+            resources.ApplyResources(this.lblSuc, "lblSuc");
+            resources.ApplyResources(this.lblSucMin, "lblSucMin");
+            resources.ApplyResources(this.lblLiq, "lblLiq");
+            resources.ApplyResources(this.lblDis, "lblDis");
+            resources.ApplyResources(this.butCalculate, "butCalculate");
+            resources.ApplyResources(this.colSize, "colSize");
+            resources.ApplyResources(this.colOD, "colOD");
+            resources.ApplyResources(this.colID, "colID");
+            resources.ApplyResources(this.colSuction, "colSuction");
+            resources.ApplyResources(this.colLiquid, "colLiquid");
+            resources.ApplyResources(this.colDischarge, "colDischarge");
+            resources.ApplyResources(this.lblNote, "lblNote");
+            resources.ApplyResources(this.butClose, "butClose");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
 
         }

@@ -179,6 +179,15 @@ namespace OBVIZA
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Units";
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmUnits));
+            resources.ApplyResources(this.labTemp, "labTemp");
+            resources.ApplyResources(this.labPress, "labPress");
+            resources.ApplyResources(this.labPressType, "labPressType");
+            resources.ApplyResources(this.labPower, "labPower");
+            resources.ApplyResources(this.labMassF, "labMassF");
+            resources.ApplyResources(this.butOK, "butOK");
+            resources.ApplyResources(this.butCancel, "butCancel");
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
 
