@@ -87,6 +87,27 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
+        public void The_main_window_captions_follow_the_chosen_language()
+        {
+            Global_Var.Copy_App_Data();
+            Global_Var.UI_Lang = "zh-TW";
+            Global_Var.Write_Lang_Condig();
+            try
+            {
+                var f = App.Start();
+                Assert.Equal("設定(&S)", App.Get<ToolStripMenuItem>(f, "meuSettings").Text);
+                Assert.Equal("搜尋", App.Get<TabPage>(f, "tabPageSearch").Text);
+                Assert.Equal("蒸發溫度 (°C)", App.Get<Label>(f, "lblTe").Text);
+                f.Close();
+            }
+            finally
+            {
+                Global_Var.UI_Lang = "en";
+                Global_Var.Write_Lang_Condig();
+            }
+        }
+
+        [Fact]
         public void F1_opens_the_help_of_the_focused_input_and_About_shows_the_version()
         {
             var f = App.Start();
