@@ -60,11 +60,16 @@ namespace OBVIZA
         {
         }
 
+        // 图片（1134×369）按 Zoom 缩放居中：状态点在 pictureBox1 中对应的指示灯位置
+        private Point LED_Location(Point p)
+        {
+            float k = Math.Min(pictureBox1.Width / 1134f, pictureBox1.Height / 369f);
+            return new Point((int)((pictureBox1.Width - 1134 * k) / 2 + p.X * k) - 9, (int)((pictureBox1.Height - 369 * k) / 2 + p.Y * k) - 9);
+        }
+
         private void picLED_Paint(object sender, PaintEventArgs e)
         {
-            float k = Math.Min(pictureBox1.Width / 1134f, pictureBox1.Height / 369f);   // 图片按 Zoom 缩放居中
-            picLED_PH.Left = (int)((pictureBox1.Width - 1134 * k) / 2 + LED_Point_PH.X * k) - 9;
-            picLED_PH.Top = (int)((pictureBox1.Height - 369 * k) / 2 + LED_Point_PH.Y * k) - 9;
+            picLED_PH.Location = LED_Location(LED_Point_PH);
 
             Graphics g = e.Graphics;
 
@@ -122,9 +127,7 @@ namespace OBVIZA
 
         private void picLED_Sys_Paint(object sender, PaintEventArgs e)
         {
-            float k = Math.Min(pictureBox1.Width / 1134f, pictureBox1.Height / 369f);
-            picLED_Sys.Left = (int)((pictureBox1.Width - 1134 * k) / 2 + LED_Point_Sys.X * k) - 9;
-            picLED_Sys.Top = (int)((pictureBox1.Height - 369 * k) / 2 + LED_Point_Sys.Y * k) - 9;
+            picLED_Sys.Location = LED_Location(LED_Point_Sys);
 
             Graphics g = e.Graphics;
 

@@ -452,13 +452,14 @@ namespace Spire.Doc
         public string FontName { set { Font = value; } }
         public bool Bold { set { IsBold = value; } }
 
+        // One surface to measure on, made once rather than for every word.
+        private static readonly Graphics Measure = Graphics.FromImage(new Bitmap(1, 1));
+
         // Width in points of text in this format (Arial 10.5 pt unless set), measured with the font's own glyphs.
         internal float TextWidth(string text)
         {
-            using (var bmp = new Bitmap(1, 1))
-            using (Graphics g = Graphics.FromImage(bmp))
             using (var f = new System.Drawing.Font(Font ?? "Arial", 1000f, IsBold == true ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel))
-                return g.MeasureString(text, f, PointF.Empty, StringFormat.GenericTypographic).Width / 1000f * (Size ?? 10.5f);
+                return Measure.MeasureString(text, f, PointF.Empty, StringFormat.GenericTypographic).Width / 1000f * (Size ?? 10.5f);
         }
 
         internal void WriteTo(CT_R r)
