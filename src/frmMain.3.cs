@@ -374,6 +374,7 @@ namespace OBVIZA
             int ColCount = Convert.ToInt32(Math.Ceiling(((Global_Var.MaxTe - Global_Var.MinTe) / Global_Var.Delta_Te)));
             int RowCount = Convert.ToInt32(Math.Ceiling(((Global_Var.MaxTc - Global_Var.MinTc) / Global_Var.Delta_Tc)));
             dataSheet.DataSource = null;
+            dataSheet.Rows.Clear();
             dataSheet.ColumnCount = ColCount + 3;
             dataSheet.RowCount = (RowCount + 1) * 6 + 4;
 

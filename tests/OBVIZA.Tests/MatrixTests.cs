@@ -83,7 +83,10 @@ namespace OBVIZA.Tests
         {
             var f = Fill("XAS060-A1-101", "7.2", "54.4");
             Assert.All(Cells(f, "-20.0", "60.0").Concat(Cells(f, "10.0", "20.0")), Assert.Null);
-            Assert.All(Cells(f, "-10.0", "60.0"), Assert.NotNull);
+            Assert.All(Cells(f, "-10.0", "60.0").Concat(Cells(f, "-10.0", "65.0")), Assert.NotNull);
+            App.Get<ComboBox>(f, "comModeList").SelectedItem = "XHV100-A1-101";   // at Tc 65 its envelope starts at Te -5
+            App.Get<Button>(f, "button2").PerformClick();
+            Assert.All(Cells(f, "-10.0", "65.0"), Assert.Null);
             f.Close();
         }
 
