@@ -25,6 +25,7 @@ namespace OBVIZA
                 MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Evap_Temp_Too_High_Msg"), Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 temp_selected = Global_Var.Show_Temp(Global_Var.Envelope_Sel.max_X);
                 textBox_Selected.Text = String.Format("{0:#0.00}", temp_selected);
+                te_limit = Global_Var.Envelope_Sel.max_X;
             }
 
             if (te_limit < Global_Var.Envelope_Sel.min_X)
@@ -32,6 +33,7 @@ namespace OBVIZA
                 MessageBox.Show(Global_Var.Msg_Dict["Evap_Temp_Too_Low_Msg"], Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 temp_selected = Global_Var.Show_Temp(Global_Var.Envelope_Sel.min_X);
                 textBox_Selected.Text = String.Format("{0:#0.00}", temp_selected);
+                te_limit = Global_Var.Envelope_Sel.min_X;
             }
 
             if (Global_Var.ConstSH == true)

@@ -726,7 +726,7 @@ namespace OBVIZA
                 res.t_liq = REFPROP.CRefProp.t_liq - sc;
                 REFPROP.CRefProp.Get_State_Prop_By_TP(refname, res.t_liq, res.pc * 1e3);
                 res.h_liq = REFPROP.CRefProp.h_sta;
-                res.d_liq = REFPROP.CRefProp.D_Liq;
+                res.d_liq = REFPROP.CRefProp.D_sta;
                 REFPROP.CRefProp.Get_State_Prop_By_HQ(refname, res.h_liq, 0);
                 res.p_bubble = REFPROP.CRefProp.P_Sta;
                 REFPROP.CRefProp.Get_Sat_Prop_By_Press(refname, REFPROP.CRefProp.P_Sta);
@@ -1063,7 +1063,7 @@ namespace OBVIZA
         public static Report_Template Get_Report_Template()
         {
             Report_Template defaultTemplate = Report_Templates[0];
-            return Report_Templates.Where(c => c.Lange == Global_Var.UI_Lang && c.Enable == true).FirstOrDefault();
+            return Report_Templates.Where(c => c.Lange == Global_Var.UI_Lang && c.Enable == true).DefaultIfEmpty(defaultTemplate).First();
         }
         public static void Load_Report_Template()
         {

@@ -403,6 +403,8 @@ namespace OBVIZA
             }
             g.DrawString("h [kJ/kg]", font, Brushes.Black, PlotRect.Left + PlotRect.Width / 2, PlotRect.Bottom + 22, center);
             g.DrawString("p [bar]", font, Brushes.Black, 4, PlotRect.Top - 18);
+            center.Dispose();
+            right.Dispose();
         }
 
         #endregion

@@ -20,9 +20,9 @@ namespace OBVIZA
             get { return IsEVIMode; }
             set { IsEVIMode = value; }
         }
-        private static double SH;
-        private static double SC;
-        private static double RG;
+        private double SH;
+        private double SC;
+        private double RG;
         private Global_Var.Envelope_Data Envelope_Run;
         public Global_Var.Envelope_Data Envelope
         {
@@ -50,7 +50,7 @@ namespace OBVIZA
             get { return RG; }
             set { RG = value; }
         }
-        private static bool isConstSH;
+        private bool isConstSH;
         public bool ConstSH
         {
             get { return isConstSH; }

@@ -60,7 +60,7 @@ namespace OBVIZA
             {
                 r.Width = r.Width + 4;
                 r.Height = r.Height - 4;
-                e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", new Font("Arial", 8), Brushes.Gray, r.Right + 5, r.Top - 2);
+                using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", font, Brushes.Gray, r.Right + 5, r.Top - 2);
             }
             else
             {
@@ -72,7 +72,7 @@ namespace OBVIZA
                         DataRow[] dr_models = table_TB.Select(sel_cond);
                         if (dr_models.Count() > 0)
                         {
-                            e.Graphics.DrawString($"{dr_models[0]["匹数"]}", new Font("Arial", 8), Brushes.Blue, r.Right + 5, r.Top - 2);
+                            using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"{dr_models[0]["匹数"]}", font, Brushes.Blue, r.Right + 5, r.Top - 2);
                         }
 
                     }
@@ -82,7 +82,7 @@ namespace OBVIZA
                         DataRow[] dr_models = joinGarnedorModelDataTable.Select(sel_cond);
                         if (dr_models.Count() > 0)
                         {
-                            e.Graphics.DrawString($"{dr_models[0]["匹数"]}", new Font("Arial", 8), Brushes.Blue, r.Right + 5, r.Top - 2);
+                            using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"{dr_models[0]["匹数"]}", font, Brushes.Blue, r.Right + 5, r.Top - 2);
                         }
                     }
                 }
@@ -94,8 +94,8 @@ namespace OBVIZA
 
             if ((e.State & TreeNodeStates.Selected) == TreeNodeStates.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.DarkBlue), e.Bounds);
-                e.Graphics.DrawString(e.Node.Text, treeView1.Font, new SolidBrush(Color.White), e.Bounds.Location);
+                e.Graphics.FillRectangle(Brushes.DarkBlue, e.Bounds);
+                e.Graphics.DrawString(e.Node.Text, treeView1.Font, Brushes.White, e.Bounds.Location);
             }
             else
             {
@@ -116,7 +116,7 @@ namespace OBVIZA
 
             if (e.Node.GetNodeCount(true) > 0)
             {
-                e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", new Font("Arial", 8), Brushes.Gray, r.Right + 5, r.Top - 2);
+                using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", font, Brushes.Gray, r.Right + 5, r.Top - 2);
             }
             else
             {
@@ -129,7 +129,7 @@ namespace OBVIZA
                         DataRow[] dr_models = table_TB.Select(sel_cond);
                         if (dr_models.Count() > 0)
                         {
-                            e.Graphics.DrawString($"{dr_models[0]["匹数"]}", new Font("Arial", 8), Brushes.Blue, r.Right + 5, r.Top - 2);
+                            using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"{dr_models[0]["匹数"]}", font, Brushes.Blue, r.Right + 5, r.Top - 2);
                         }
 
                     }
@@ -139,7 +139,7 @@ namespace OBVIZA
                         DataRow[] dr_models = joinGarnedorModelDataTable.Select(sel_cond);
                         if (dr_models.Count() > 0)
                         {
-                            e.Graphics.DrawString($"{dr_models[0]["匹数"]}", new Font("Arial", 8), Brushes.Blue, r.Right + 5, r.Top - 2);
+                            using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"{dr_models[0]["匹数"]}", font, Brushes.Blue, r.Right + 5, r.Top - 2);
                         }
                     }
                 }
@@ -151,8 +151,8 @@ namespace OBVIZA
 
             if ((e.State & TreeNodeStates.Selected) == TreeNodeStates.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.DarkBlue), e.Bounds);
-                e.Graphics.DrawString(e.Node.Text, treeView4.Font, new SolidBrush(Color.White), e.Bounds.Location);
+                e.Graphics.FillRectangle(Brushes.DarkBlue, e.Bounds);
+                e.Graphics.DrawString(e.Node.Text, treeView4.Font, Brushes.White, e.Bounds.Location);
             }
             else
             {
@@ -189,7 +189,7 @@ namespace OBVIZA
 
             if (e.Node.GetNodeCount(true) > 0)
             {
-                e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", new Font("Arial", 8), Brushes.Gray, r.Right + 5, r.Top - 2);
+                using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", font, Brushes.Gray, r.Right + 5, r.Top - 2);
             }
             else
             {
@@ -202,7 +202,7 @@ namespace OBVIZA
                         DataRow[] dr_models = table_TB.Select(sel_cond);
                         if (dr_models.Count() > 0)
                         {
-                            e.Graphics.DrawString($"{dr_models[0]["匹数"]}", new Font("Arial", 8), Brushes.Blue, r.Right + 5, r.Top - 2);
+                            using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"{dr_models[0]["匹数"]}", font, Brushes.Blue, r.Right + 5, r.Top - 2);
                         }
 
                     }
@@ -212,7 +212,7 @@ namespace OBVIZA
                         DataRow[] dr_models = joinGarnedorModelDataTable.Select(sel_cond);
                         if (dr_models.Count() > 0)
                         {
-                            e.Graphics.DrawString($"{dr_models[0]["匹数"]}", new Font("Arial", 8), Brushes.Blue, r.Right + 5, r.Top - 2);
+                            using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"{dr_models[0]["匹数"]}", font, Brushes.Blue, r.Right + 5, r.Top - 2);
                         }
                     }
                 }
@@ -224,8 +224,8 @@ namespace OBVIZA
 
             if ((e.State & TreeNodeStates.Selected) == TreeNodeStates.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.DarkBlue), e.Bounds);
-                e.Graphics.DrawString(e.Node.Text, treeView3.Font, new SolidBrush(Color.White), e.Bounds.Location);
+                e.Graphics.FillRectangle(Brushes.DarkBlue, e.Bounds);
+                e.Graphics.DrawString(e.Node.Text, treeView3.Font, Brushes.White, e.Bounds.Location);
             }
             else
             {
@@ -245,7 +245,7 @@ namespace OBVIZA
 
             if (e.Node.GetNodeCount(true) > 0)
             {
-                e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", new Font("Arial", 8), Brushes.Gray, r.Right + 5, r.Top - 2);
+                using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"({e.Node.GetNodeCount(true)})", font, Brushes.Gray, r.Right + 5, r.Top - 2);
             }
             else
             {
@@ -258,7 +258,7 @@ namespace OBVIZA
                         DataRow[] dr_models = table_TB.Select(sel_cond);
                         if (dr_models.Count() > 0)
                         {
-                            e.Graphics.DrawString($"{dr_models[0]["匹数"]}", new Font("Arial", 8), Brushes.Blue, r.Right + 5, r.Top - 2);
+                            using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"{dr_models[0]["匹数"]}", font, Brushes.Blue, r.Right + 5, r.Top - 2);
                         }
 
                     }
@@ -268,7 +268,7 @@ namespace OBVIZA
                         DataRow[] dr_models = joinGarnedorModelDataTable.Select(sel_cond);
                         if (dr_models.Count() > 0)
                         {
-                            e.Graphics.DrawString($"{dr_models[0]["匹数"]}", new Font("Arial", 8), Brushes.Blue, r.Right + 5, r.Top - 2);
+                            using (Font font = new Font("Arial", 8)) e.Graphics.DrawString($"{dr_models[0]["匹数"]}", font, Brushes.Blue, r.Right + 5, r.Top - 2);
                         }
                     }
                 }
@@ -280,8 +280,8 @@ namespace OBVIZA
 
             if ((e.State & TreeNodeStates.Selected) == TreeNodeStates.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.DarkBlue), e.Bounds);
-                e.Graphics.DrawString(e.Node.Text, treeView2.Font, new SolidBrush(Color.White), e.Bounds.Location);
+                e.Graphics.FillRectangle(Brushes.DarkBlue, e.Bounds);
+                e.Graphics.DrawString(e.Node.Text, treeView2.Font, Brushes.White, e.Bounds.Location);
             }
             else
             {
@@ -616,21 +616,23 @@ namespace OBVIZA
         private void Get_Grid_Table(string filename, out double[] ET, out double[] CT)
         {
             FileInfo file = new FileInfo(filename);
-            StreamReader sr = file.OpenText();
-            string str_line;
-            if ((str_line = sr.ReadLine()) != null)
+            using (StreamReader sr = file.OpenText())
             {
-                string[] ET_str = str_line.Split(',');
-                ET = new double[ET_str.Count()];
-                for (int i = 0; i < ET_str.Count(); i++) ET[i] = Convert.ToDouble(ET_str[i]);
-                str_line = sr.ReadLine();
-                string[] CT_str = str_line.Split(',');
-                CT = new double[CT_str.Count()];
-                for (int i = 0; i < CT_str.Count(); i++) CT[i] = Convert.ToDouble(CT_str[i]);
-                return;
+                string str_line;
+                if ((str_line = sr.ReadLine()) != null)
+                {
+                    string[] ET_str = str_line.Split(',');
+                    ET = new double[ET_str.Count()];
+                    for (int i = 0; i < ET_str.Count(); i++) ET[i] = Convert.ToDouble(ET_str[i]);
+                    str_line = sr.ReadLine();
+                    string[] CT_str = str_line.Split(',');
+                    CT = new double[CT_str.Count()];
+                    for (int i = 0; i < CT_str.Count(); i++) CT[i] = Convert.ToDouble(CT_str[i]);
+                    return;
+                }
+                ET = new double[0];
+                CT = new double[0];
             }
-            ET = new double[0];
-            CT = new double[0];
         }
 
         //根据压缩机的查询条件搜索压缩机的制冷量、功率等各个参数

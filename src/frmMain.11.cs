@@ -292,21 +292,21 @@ namespace OBVIZA
 
                 double brand_pwr = 0;
                 item = drs_Report[nRs]["输入功率"].ToString();
-                if (item.Length > 1)
+                if (item.Length > 0)
                 {
                     brand_pwr = double.Parse(item);
                 }
 
                 double brand_cap = 0;
                 item = drs_Report[nRs]["制冷量"].ToString();
-                if (item.Length > 1)
+                if (item.Length > 0)
                 {
                     brand_cap = double.Parse(item);
                 }
 
                 double brand_amps = 0;
                 item = drs_Report[nRs]["运行电流"].ToString();
-                if (item.Length > 1)
+                if (item.Length > 0)
                 {
                     brand_amps = double.Parse(item);
                 }
@@ -545,7 +545,8 @@ namespace OBVIZA
 
             Check_Data(comp_model,ref_name,frequency,vol,out  power, out cap, out amps, out moc,out h_pd);
 
-            lra = Convert.ToDouble(drs[0]["堵转电流"].ToString());
+            if (drs[0]["堵转电流"] != DBNull.Value)
+                lra = Convert.ToDouble(drs[0]["堵转电流"].ToString());
             init_oil = Convert.ToDouble(drs[0]["初次注油"].ToString()) * 1000;
             double DP = Convert.ToDouble(drs[0]["排气量"]);//cm3
             double display = 0;
@@ -644,6 +645,10 @@ namespace OBVIZA
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                sqlConnection.Dispose();
             }
 
             return true;

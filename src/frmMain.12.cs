@@ -40,7 +40,7 @@ namespace OBVIZA
                 }
 
                 strSql = DataRows[j]["产品型号"].ToString();
-                if (strSql.Length > 1)
+                if (strSql.Length > 3)
                 {
                     li_pingtai.Add(strSql.Substring(strSql.Length - 4, 4));
                 }
@@ -76,6 +76,11 @@ namespace OBVIZA
             Report_Form.ListBOMConfig.Items.AddRange(q.ToArray());
             Report_Form.ListPlat.Items.AddRange(q1.ToArray());
             Report_Form.ShowDialog();
+            if (!Report_Form.IsOK)
+            {
+                Report_Form.Dispose();
+                return;
+            }
 
             string str_App = "";
             string str_Model = "";
@@ -225,7 +230,7 @@ namespace OBVIZA
                             row++;
 
                             //设置各列对齐
-                            string strRa = Global_Var.Getzm(col) + ((i) * 29 + 2).ToString() + ":" + Global_Var.Getzm(col) + row.ToString();
+                            string strRa = Global_Var.Getzm(col) + ((i) * (4 + 29) + 2).ToString() + ":" + Global_Var.Getzm(col) + row.ToString();
                             //列宽
                             sheet.Range[strRa].Style.Font.Size = 15;//设置字体
                             sheet.Range[strRa].Style.HorizontalAlignment = HorizontalAlignType.Left;//左对齐
@@ -236,7 +241,7 @@ namespace OBVIZA
                             //获取工况
                             string str_RefCond = "冷媒 like '%" + Report_Form.ListRefrigerant.Items[i1].ToString() + "%'";
                             //合并查询条件
-                            str_App = str_AppCond + " AND " + str_Ener + " AND " + str_RefCond + " AND " + str_Model;
+                            str_App = str_AppCond + (str_Ener.Length > 1 ? " AND " + str_Ener : "") + " AND " + str_RefCond + (str_Model.Length > 1 ? " AND " + str_Model : "");
 
                             //查询数据
                             drs_Report = Global_Var.table_TB.Select(str_App);
@@ -437,7 +442,7 @@ namespace OBVIZA
                                     row++;
 
                                     //设置各列对齐
-                                    strRa = Global_Var.Getzm( col) + ((i) * 29 + 2).ToString() + ":" + Global_Var.Getzm( col) + row.ToString();
+                                    strRa = Global_Var.Getzm( col) + ((i) * (4 + 29) + 2).ToString() + ":" + Global_Var.Getzm( col) + row.ToString();
                                     //列宽
                                     sheet.Range[strRa].Style.Font.Size = 15;//设置字体
                                     sheet.Range[strRa].Style.HorizontalAlignment = HorizontalAlignType.Center;//居中
@@ -455,6 +460,7 @@ namespace OBVIZA
             }
 
             //保存文件excel文件
+            Report_Form.Dispose();
             workbook.SaveToFile("data/tech_res_60Hz.xlsx", ExcelVersion.Version2013);
         }
 

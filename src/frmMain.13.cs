@@ -78,6 +78,11 @@ namespace OBVIZA
             frm.ListRefrigerant.Items.AddRange(MyRef2.ToArray());
             frm.listApplication.Items.AddRange(MyAx2.ToArray());
             frm.ShowDialog();
+            if (!frm.IsOK)
+            {
+                frm.Dispose();
+                return;
+            }
 
             sREF = "";
             sAPP = "";
@@ -395,8 +400,8 @@ namespace OBVIZA
                                     {
                                         sREF = sREF + "-101";
                                     }
-                                    volt1 = "50";
-                                    freg1 = "380";
+                                    volt1 = "60";
+                                    freg1 = "460";
                                     Check_Data(sREF, refri, volt1, freg1, out dTest1,
                                         out dTest2, out vcc, out mocMAX, out lra);
                                     sheet.Range[row, ii].Value = vcc.ToString();   // 运行电流
@@ -445,6 +450,7 @@ namespace OBVIZA
                     }
                 }
             }
+            frm.Dispose();
             workbook.SaveToFile(@"data/电参数" + ".xlsx", Spire.Xls.ExcelVersion.Version2013);
         }
 

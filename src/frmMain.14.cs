@@ -15,6 +15,7 @@ namespace OBVIZA
     {
         
 
+        // imgToResize 为调用处从文件载入的图片，缩放后即释放，以解除对图片文件的占用
         private static System.Drawing.Image ResizeImage(System.Drawing.Image imgToResize, Size size)
         {
             //获取图片宽度
@@ -57,6 +58,7 @@ namespace OBVIZA
             //绘制缩小比例的图片
             g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
             g.Dispose();
+            imgToResize.Dispose();
             return bitmap;
 
         }
@@ -82,7 +84,7 @@ namespace OBVIZA
                 _电制 = result[i]["电制"].ToString();
                 if (_电制.Length > 1) _电制sum.Add(_电制.Trim());
                 _型号= result[i]["产品型号"].ToString();
-                if (_型号.Length  > 1) _BOM代号sum.Add(_型号.Substring(_型号.Length - 4, 4));
+                if (_型号.Length  > 3) _BOM代号sum.Add(_型号.Substring(_型号.Length - 4, 4));
                 _型号= result[i]["平台名称"].ToString();
                 if (_型号.Length > 1) _平台sum.Add(_型号);
                 _冷媒 = Global_Var.Get_Ref_Name(result[i]["冷媒"].ToString());
@@ -107,6 +109,11 @@ namespace OBVIZA
             frm.ListBOMConfig.Items.AddRange(distinctElements_BOM代号.ToArray());
             frm.ListPlat.Items.AddRange(distinctElements_平台.ToArray());
             frm.ShowDialog();
+            if (!frm.IsOK)
+            {
+                frm.Dispose();
+                return;
+            }
 
             string str_SQL_筛选条件 = "";
             string str_SQL_筛选ALL = "";
@@ -189,7 +196,7 @@ namespace OBVIZA
                         {
                             str_SQL_筛选ALL = "电制 like '%" + frm.listPowerSource.Items[j] + "%'";
                             DataRow[] temp_drs_Report = Global_Var.table_TB.Select(str_SQL_筛选ALL);
-                            if (temp_drs_Report.Count()>1)
+                            if (temp_drs_Report.Count()>0)
                             {
                                 _型号 = temp_drs_Report[0]["产品型号"].ToString();
                                 string[] spl = _型号.Split('-');
@@ -393,6 +400,7 @@ namespace OBVIZA
 
 
 
+            frm.Dispose();
             workbook.SaveToFile("data/性能参数表.xlsx", ExcelVersion.Version2016);
 
         }

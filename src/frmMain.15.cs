@@ -489,6 +489,7 @@ namespace OBVIZA
                 Global_Var.ph_Diagram.Load_PH_Visibility();
                 picDiagram.Refresh();
             }
+            PHSetup.Dispose();
         }
 
         private void toolStripButton1_Click_1(object sender, EventArgs e)

@@ -53,6 +53,8 @@ namespace OBVIZA
 
                 // 保存图片
                 bmp.Save(saveFileDialog.FileName, imageFormat);
+                g.Dispose();
+                bmp.Dispose();
             }
         }
 
@@ -75,11 +77,11 @@ namespace OBVIZA
 
             if (LedFlash)
             {
-                g.FillEllipse(new System.Drawing.SolidBrush(Color.Yellow), 2, 2, 14, 14);
+                g.FillEllipse(Brushes.Yellow, 2, 2, 14, 14);
             }
             else
             {
-                g.FillEllipse(new System.Drawing.SolidBrush(Color.Blue), 2, 2, 14, 14);
+                g.FillEllipse(Brushes.Blue, 2, 2, 14, 14);
             }
         }
 
@@ -133,11 +135,11 @@ namespace OBVIZA
 
             if (LedFlash)
             {
-                g.FillEllipse(new System.Drawing.SolidBrush(Color.Yellow), 2, 2, 14, 14);
+                g.FillEllipse(Brushes.Yellow, 2, 2, 14, 14);
             }
             else
             {
-                g.FillEllipse(new System.Drawing.SolidBrush(Color.Blue), 2, 2, 14, 14);
+                g.FillEllipse(Brushes.Blue, 2, 2, 14, 14);
             }
         }
 
@@ -407,11 +409,14 @@ namespace OBVIZA
                 }
                 else
                 {
-                    for (int i = 0; i < comPowerSource.Items.Count; i++)
+                    if (getCheckedBoxItemsCount(comPowerSource) >= comPowerSource.Items.Count - 1)
                     {
-                        comPowerSource.CheckBoxItems[i].Checked = false;
+                        for (int i = 0; i < comPowerSource.Items.Count; i++)
+                        {
+                            comPowerSource.CheckBoxItems[i].Checked = false;
+                        }
+                        comPowerSource.Text = "All";
                     }
-                    comPowerSource.Text = "All";
                 }
             }
             else
@@ -594,16 +599,12 @@ namespace OBVIZA
             DataRow[] drs = Global_Var.table_TB.Select("");
 
             List<string> powerList = new List<string>();
-            powerList.Sort();
 
             List<string> refList = new List<string>();
-            refList.Sort();
 
             List<string> produceCodeList = new List<string>();
-            produceCodeList.Sort();
 
             List<string> productCodeList = new List<string>();
-            productCodeList.Sort();
 
             //获取数据填充进去
             for (int i = 0; i < drs.Count(); i++)
@@ -621,7 +622,7 @@ namespace OBVIZA
                 }
 
                 option = drs[i]["产品型号"].ToString();
-                if (option.Length > 1)
+                if (option.Length > 3)
                 {
                     produceCodeList.Add(option.Substring(option.Length - 4, 4));
                 }
@@ -632,6 +633,10 @@ namespace OBVIZA
                     productCodeList.Add(option);
                 }
             }
+            powerList.Sort();
+            refList.Sort();
+            produceCodeList.Sort();
+            productCodeList.Sort();
 
             List<string> sort_power_list = powerList.Distinct().ToList();
             List<string> sort_ref_list = refList.Distinct().ToList();
@@ -659,7 +664,10 @@ namespace OBVIZA
             if (
                 frm.IsOK == false
                 )
+            {
+                frm.Dispose();
                 return appendSQLApp;
+            }
             else
             {
                 res = true;
@@ -787,6 +795,7 @@ namespace OBVIZA
                         appendSQLApp = sqlcondition_6;
                 }
 
+                frm.Dispose();
                 return appendSQLApp;
             }
         }

@@ -52,7 +52,7 @@ namespace OBVIZA
                     refList.Add(strRef.Trim());
                 }
                 strApp = drs[i]["产品型号"].ToString();
-                if (strApp.Length > 1)
+                if (strApp.Length > 3)
                 {
                     Config_List.Add(strApp.Substring(strApp.Length - 4, 4));
                 }
@@ -92,6 +92,7 @@ namespace OBVIZA
             ret = "";
             if (!myfrm.IsOK)
             {
+                myfrm.Dispose();
                 return ret;
             }
             res = true;
@@ -269,6 +270,7 @@ namespace OBVIZA
                     ret = Str_filter_Platform;
                 }
             }
+            myfrm.Dispose();
             return ret;
         }
 
@@ -325,6 +327,9 @@ namespace OBVIZA
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
             gr.DrawString(text, f, b, r, sf);
+            sf.Dispose();
+            f.Dispose();
+            gr.Dispose();
         }
 
         private void Init_Show_Process(int count)
@@ -605,6 +610,7 @@ namespace OBVIZA
             string htmlTempName = "PerformanceParameterTable";
             if (!File.Exists(templateName))
             {
+                Stop_Show_Process();
                 return;
             }
             String path = Environment.CurrentDirectory + "/" + templateName;
@@ -671,6 +677,7 @@ namespace OBVIZA
             string htmlTempName = "PerformanceParameterTable";
             if (!File.Exists(templateName))
             {
+                Stop_Show_Process();
                 return;
             }
             String path = Environment.CurrentDirectory + "/" + templateName;

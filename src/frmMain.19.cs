@@ -184,7 +184,7 @@ namespace OBVIZA
                     sheet.Range[myRow, myCol].Value = "重量(kg)";
                     myRow += 1;
 
-                    strFont = Global_Var.Getzm(myCol) + (tmpj * 29 + 2).ToString() + ":" + Global_Var.Getzm(myCol) + myRow;
+                    strFont = Global_Var.Getzm(myCol) + (tmpj * 30 + 2).ToString() + ":" + Global_Var.Getzm(myCol) + myRow;
                     sheet.Range[strFont].Style.Font.Size = 15;
                     sheet.Range[strFont].Style.HorizontalAlignment = Spire.Xls.HorizontalAlignType.Left;
                     sheet.Range[strFont].Style.VerticalAlignment = Spire.Xls.VerticalAlignType.Center;
@@ -343,7 +343,7 @@ namespace OBVIZA
                             myRow += 1;
                             sheet.Range[myRow, myCol].Value = drs_Report[m]["压缩机重量"].ToString();
                             myRow += 1;
-                            strFont = Global_Var.Getzm(myCol) + (tmpj * 29 + 2).ToString() + ":" + Global_Var.Getzm(myCol) + myRow;
+                            strFont = Global_Var.Getzm(myCol) + (tmpj * 30 + 2).ToString() + ":" + Global_Var.Getzm(myCol) + myRow;
                             sheet.Range[strFont].Style.Font.Size = 15;
 
                             sheet.Range[strFont].Style.HorizontalAlignment = Spire.Xls.HorizontalAlignType.Center;

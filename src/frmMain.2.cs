@@ -381,6 +381,7 @@ namespace OBVIZA
         }
         private void Load_PH_Picture(bool isEVI)
         {
+            Image old = pictureBox1.BackgroundImage;
             if (isEVI)
             {
                 if (Global_Var.EVI_EXV_Logic == 0)
@@ -390,6 +391,7 @@ namespace OBVIZA
             }
             else
                 pictureBox1.BackgroundImage = Image.FromFile("Images/PH-EVI_NONE.jpg");
+            old?.Dispose();
         }
 
         private string Get_Mode_Short_Name(string modes)

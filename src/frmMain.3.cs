@@ -68,6 +68,7 @@ namespace OBVIZA
             Update_Layout();
             Update_PH_Status();
             if (setting.DialogResult == DialogResult.OK) Create_Chart();
+            setting.Dispose();
         }
 
         private void txtTe_TextChanged(object sender, EventArgs e)
@@ -103,6 +104,7 @@ namespace OBVIZA
                     MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Evap_Temp_Too_High_Msg"), Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question); // "蒸发温度过高，可能会导致数据错误", "输入错误"
                     data = Global_Var.Show_Temp(Global_Var.Envelope_Sel.max_X); // 20231218
                     txtBox.Text = string.Format("{0:#0.00}", data); // 为文本框赋值为两位小数
+                    temp = Global_Var.Envelope_Sel.max_X;
                 }
 
                 if (temp < Global_Var.Envelope_Sel.min_X) // 20231218
@@ -110,6 +112,7 @@ namespace OBVIZA
                     MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Evap_Temp_Too_Low_Msg"), Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question); // "蒸发温度过低，可能会导致数据错误", "输入错误"
                     data = Global_Var.Show_Temp(Global_Var.Envelope_Sel.min_X); // 20231218
                     txtBox.Text = string.Format("{0:#0.00}", data); // 为文本框赋值为两位小数
+                    temp = Global_Var.Envelope_Sel.min_X;
                 }
 
 
@@ -361,6 +364,13 @@ namespace OBVIZA
 
         private void button2_Click_1(object sender, EventArgs e)
         {
+            double d;
+            if (!double.TryParse(txtdTe.Text, out d) || d <= 0 || !double.TryParse(txtdTc.Text, out d) || d <= 0 || !double.TryParse(txtTe0.Text, out d)
+                || !double.TryParse(txtTe1.Text, out d) || !double.TryParse(txtTc0.Text, out d) || !double.TryParse(txtTc1.Text, out d))
+            {
+                MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OK);
+                return;
+            }
             // 首先进行参数赋值
             Global_Var.Delta_Te = Global_Var.Save_TD(Convert.ToDouble(txtdTe.Text));
             Global_Var.Delta_Tc = Global_Var.Save_TD(Convert.ToDouble(txtdTc.Text));

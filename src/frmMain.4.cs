@@ -167,9 +167,9 @@ namespace OBVIZA
             temp = Global_Var.Getzm(1) + (lines + 2).ToString() + ":" + Global_Var.Getzm(rows) + (lines + 8).ToString();
             sheet.Range[temp].Merge();
             string _notes = "";
-            _notes = _notes + "Noninal HorsePower: " + dr[0]["匹数"].ToString() + "\n";
+            _notes = _notes + "Noninal HorsePower: " + (dr.Length > 0 ? dr[0]["匹数"].ToString() : "") + "\n";
             _notes = _notes + "Test Power: " + comFrequency.Text + "Hz-" + txtVolts.Text + "V\n";
-            _notes = _notes + "Run Capacitor: " + dr[0]["运行电容"].ToString() + "\n";
+            _notes = _notes + "Run Capacitor: " + (dr.Length > 0 ? dr[0]["运行电容"].ToString() : "") + "\n";
             _notes = _notes + "Refrigerant: " + Global_Var.Get_Ref_Name(comRefList.Text) + "\n";
             if (!Global_Var.ConstSH)
             {
@@ -567,6 +567,7 @@ namespace OBVIZA
             byte[] resultimg = new byte[img.Length];
             resultimg = img.ToArray();
             nrow["运行范围"] = Convert.ToBase64String(resultimg);
+            Image1.Dispose();
             img.Close();
 
             double saft_td = Convert.ToDouble(dr[0]["最大排温"]);

@@ -157,7 +157,7 @@ namespace OBVIZA
             row["制热量"] = txtCapHeat.Text;
             row["输入功率"] = txtPower.Text;
             row["制冷COP"] = txtCOPCool.Text;
-            row["制热COP"] = txtCOPCool.Text;
+            row["制热COP"] = (Global_Var.Cap_Heat / Global_Var.Power_Input).ToString("0.00");
             row["运行电流"] = txtRunCurrent.Text;
             row["质量流量"] = txtMF.Text;
             row["等熵效率"] = txtIsentro.Text;
@@ -170,6 +170,7 @@ namespace OBVIZA
             cbyte = st.ToArray();
             string strDBImage = Convert.ToBase64String(cbyte);
             row["运行范围"] = strDBImage;
+            btp.Dispose();
             st.Close();
             dt.Rows.Add(row);
             form.reportViewer1.LocalReport.ReportPath = "SinglePointReport.rdlc";

@@ -315,6 +315,7 @@ namespace OBVIZA
             spireDoc.LoadFromFile(drawing);
 
             System.Drawing.Image bitmap = spireDoc.SaveAsImage(0);
+            spireDoc.Close();
             //添加快
             Spire.Doc.Fields.DocPicture doc_picture = sec.AddParagraph().AppendPicture(bitmap);
             doc_picture.Rotation = 270;
@@ -342,6 +343,7 @@ namespace OBVIZA
             spireDoc.LoadFromFile(drawing);
 
             System.Drawing.Image bitmap = spireDoc.SaveAsImage(0);
+            spireDoc.Close();
             //添加快
             Spire.Doc.Fields.DocPicture doc_picture = sec.AddParagraph().AppendPicture(bitmap);
             doc_picture.Rotation = 270;
@@ -368,6 +370,7 @@ namespace OBVIZA
             spireDoc.LoadFromFile(drawing);
 
             System.Drawing.Image bitmap = spireDoc.SaveAsImage(0);
+            spireDoc.Close();
             //添加快
             Spire.Doc.Fields.DocPicture doc_picture = sec.AddParagraph().AppendPicture(bitmap);
             doc_picture.Rotation = 270;

@@ -511,6 +511,7 @@ namespace OBVIZA
             if (!File.Exists(strLayout_Path))
             {
                 MessageBox.Show(strLayout_Path + " is Not Exist");
+                return false;
             }
 
             Aspose.Pdf.Document pDocument = new Aspose.Pdf.Document(strLayout_Path);
@@ -520,6 +521,7 @@ namespace OBVIZA
             if (!File.Exists(wdiPath))
             {
                 MessageBox.Show(wdiPath + " is Not Exist");
+                return false;
             }
 
             Aspose.Pdf.Document pWiDocument = new Aspose.Pdf.Document(wdiPath);
@@ -529,6 +531,7 @@ namespace OBVIZA
             if (!File.Exists(sypPath))
             {
                 MessageBox.Show(sypPath + " is Not Exist");
+                return false;
             }
 
             Aspose.Pdf.Document psyDocument = new Aspose.Pdf.Document(sypPath);
@@ -592,11 +595,13 @@ namespace OBVIZA
             if (!File.Exists(filePath))
             {
                 MessageBox.Show(filePath + " is Not Exist");
+                return false;
             }
 
             if (!File.Exists(strAccePath))
             {
                 MessageBox.Show(strAccePath + " is Not Exist");
+                return false;
             }
 
             Aspose.Pdf.Document cDocument = new Aspose.Pdf.Document(filePath);
@@ -618,6 +623,12 @@ namespace OBVIZA
 
             cDocument.Save(saveFileName);
             cDocument.Save(saveFinalName);
+            cDocument.Dispose();
+            aDocument.Dispose();
+            strAccDocument.Dispose();
+            pDocument.Dispose();
+            pWiDocument.Dispose();
+            psyDocument.Dispose();
 
             //清空temp文件夹**.docx文件
             Delete_Temp_File();

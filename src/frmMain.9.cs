@@ -201,7 +201,7 @@ namespace OBVIZA
 
             string temp = "";
             temp = "";
-            if (getCheckedBoxItemsCount(comPowerSource) > 0)
+            if (getCheckedBoxItemsCount(comPowerSource) > 0 && !comPowerSource.CheckBoxItems[0].Checked)
             {
                 bool blnfirst = true;
                 for (int i = 0; i < comPowerSource.Items.Count; i++)
@@ -225,7 +225,7 @@ namespace OBVIZA
 
             string temp1;
             temp1 = "";
-            if (getCheckedBoxItemsCount(comRefrigerant) > 0)
+            if (getCheckedBoxItemsCount(comRefrigerant) > 0 && !comRefrigerant.CheckBoxItems[0].Checked)
             {
                 bool blnfirst = true;
                 for (int i = 0; i < comRefrigerant.Items.Count; i++)
@@ -355,7 +355,6 @@ namespace OBVIZA
 
             // Step2: add conditions to combo box - electric type
             List<string> powerCol = new List<string>();
-            powerCol.Sort();
 
             for (int i = 0; i < drowCol.Count(); i++)
             {
@@ -365,6 +364,7 @@ namespace OBVIZA
                     powerCol.Add(temp.Trim());
                 }
             }
+            powerCol.Sort();
             List<string> powerColDistinct = powerCol.Distinct().ToList();
 
             temp = "";
@@ -382,7 +382,6 @@ namespace OBVIZA
 
             // Step3: add conditions to combo box - refrigerant type
             List<string> refrigerationCol = new List<string>();
-            refrigerationCol.Sort();
 
             for (int i = 0; i < drowCol.Count(); i++)
             {
@@ -392,6 +391,7 @@ namespace OBVIZA
                     refrigerationCol.Add(temp);
                 }
             }
+            refrigerationCol.Sort();
             List<string> refrigerationColDistinct = refrigerationCol.Distinct().ToList();
 
             temp = "";
@@ -737,7 +737,7 @@ namespace OBVIZA
                 }
 
                 //判断上方
-                for (int i = e.RowIndex; i > 0; i--)
+                for (int i = e.RowIndex; i >= 0; i--)
                 {
                     if (dataSheet.Rows[i].Cells[e.ColumnIndex].Value != null)
                     {

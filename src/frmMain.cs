@@ -56,7 +56,7 @@ namespace OBVIZA
                 }
                 //获取bom配置
                 SEA = dt[j]["BRAND"].ToString();
-                if (SEA.Length > 1)
+                if (SEA.Length > 3)
                 {
                     str2.Add(SEA.Substring(SEA.Length - 4, 4));
                 }
@@ -96,7 +96,10 @@ namespace OBVIZA
             fSpec.ShowDialog();
             string str = "";
             if (!fSpec.IsOK)
+            {
+                fSpec.Dispose();
                 return str;
+            }
             res = true;
             string str4 = "";
             Global_Var.Export_App_List.Clear();
@@ -273,6 +276,7 @@ namespace OBVIZA
                     str = str6;
                 }
             }
+            fSpec.Dispose();
             return str;
         }
 
@@ -330,13 +334,9 @@ namespace OBVIZA
             string str1 = "";
             DataRow[] dt = Global_Var.joinGarnedorModelDataTable.Select("");
             List<string> Power = new List<string>();
-            Power.Sort();
             List<string> ref_str = new List<string>();
-            ref_str.Sort();
             List<string> str2 = new List<string>();
-            str2.Sort();
             List<string> str3 = new List<string>();
-            str3.Sort();
 
             for (int j = 0; j < dt.Count(); j++)
             {
@@ -354,7 +354,7 @@ namespace OBVIZA
                 }
                 //获取bom配置
                 SEA = dt[j]["BRAND"].ToString();
-                if (SEA.Length > 1)
+                if (SEA.Length > 3)
                 {
                     str2.Add(SEA.Substring(SEA.Length - 4, 4));
                 }
@@ -374,6 +374,10 @@ namespace OBVIZA
                     str3.Add(value);
                 }
             }
+            Power.Sort();
+            ref_str.Sort();
+            str2.Sort();
+            str3.Sort();
             var power = Power.Distinct().ToList();
             var ref_str1 = ref_str.Distinct().ToList();
             var str23 = str2.Distinct().ToList();
@@ -393,7 +397,10 @@ namespace OBVIZA
             fSpec.ShowDialog();
             string str = "";
             if (!fSpec.IsOK)
+            {
+                fSpec.Dispose();
                 return str;
+            }
             res = true;
 
             sc = fSpec.SC;sh = fSpec.SH;rg = fSpec.RG;isConstSH = fSpec.isConstSH;IsMetric = fSpec.IsMetric;     
@@ -515,6 +522,7 @@ namespace OBVIZA
                     str = str2_BOM;
                 }
             }
+            fSpec.Dispose();
             return str;
         }
 

@@ -423,6 +423,7 @@ namespace OBVIZA
             if (!File.Exists(LayoutPath))
             {
                 MessageBox.Show(LayoutPath + " is Not Exist");
+                return false;
             }
             //Load The pdf
             Aspose.Pdf.Document PdfLayout = new Aspose.Pdf.Document(LayoutPath);
@@ -431,6 +432,7 @@ namespace OBVIZA
             if (!File.Exists(wirePath))
             {
                 MessageBox.Show(wirePath + " is Not Exist");
+                return false;
             }
             Aspose.Pdf.Document PdfWire = new Aspose.Pdf.Document(wirePath);
             //System Schematic pdf
@@ -438,6 +440,7 @@ namespace OBVIZA
             if (!File.Exists(SyschPath))
             {
                 MessageBox.Show(SyschPath + " is Not Exist");
+                return false;
             }
             Aspose.Pdf.Document PdfSysch = new Aspose.Pdf.Document(SyschPath);
             doc.SaveToFile(wordfile, Spire.Doc.FileFormat.Docx);
@@ -466,10 +469,12 @@ namespace OBVIZA
             if (!File.Exists(rawfile))
             {
                 MessageBox.Show(rawfile + " is Not Exist");
+                return false;
             }
             if (!File.Exists(AppPath))
             {
                 MessageBox.Show(AppPath + " is Not Exist");
+                return false;
             }
             Aspose.Pdf.Document pdf_raw = new Aspose.Pdf.Document(rawfile);
             Aspose.Pdf.Document pdf_Accessory = new Aspose.Pdf.Document(acc_file);
@@ -483,6 +488,12 @@ namespace OBVIZA
             if(select_BR[0]["平台名称"].ToString()== "238平台")
                 pdf_raw.Pages.Add(PdfApp.Pages);
             pdf_raw.Save(finalfile);
+            pdf_raw.Dispose();
+            pdf_Accessory.Dispose();
+            PdfApp.Dispose();
+            PdfLayout.Dispose();
+            PdfWire.Dispose();
+            PdfSysch.Dispose();
             //Delete ALL Temp File
             Delete_Temp_File();
             return true;

@@ -7,7 +7,7 @@ using PdfSharp.Pdf.IO;
 namespace Aspose.Pdf
 {
     /// <summary>A PDF read into memory (the file is not kept open), whose pages can be appended to and saved.</summary>
-    public class Document
+    public class Document : IDisposable
     {
         private readonly PageCollection _Pages = new PageCollection();
 
@@ -42,6 +42,12 @@ namespace Aspose.Pdf
                     output.AddPage(page);
                 output.Save(outputFileName);
             }
+        }
+
+        /// <summary>Releases the pages read into memory.</summary>
+        public void Dispose()
+        {
+            _Pages.Items.Clear();
         }
     }
 

@@ -19,6 +19,12 @@ namespace Spire.Pdf
             _FileName = filename;
         }
 
+        /// <summary>Releases the PDF read into memory.</summary>
+        public void Close()
+        {
+            _Data = null;
+        }
+
         /// <summary>Renders page <paramref name="pageIndex"/> (0-based).</summary>
         public Image SaveAsImage(int pageIndex)
         {

@@ -13,8 +13,9 @@ namespace OBVIZA.Tests
         public void Start_fills_trees_model_list_and_filters_from_the_data()
         {
             var f = App.Start();
-            Assert.Equal(Global_Var.table_TB.Rows.Count, App.Get<ComboBox>(f, "comModeList").Items.Count);
-            Assert.Equal(Global_Var.table_TB.Rows.Count, Leaves(App.Get<TreeView>(f, "treeView1")));
+            int models = Global_Var.table_TB.Select().Select(r => r["产品型号"]).Distinct().Count();   // XFL070-A1-105 at 50 and 60 Hz
+            Assert.Equal(models, App.Get<ComboBox>(f, "comModeList").Items.Count);
+            Assert.Equal(models, Leaves(App.Get<TreeView>(f, "treeView1")));
             Assert.Equal(4, App.Get<TreeView>(f, "treeView1").Nodes.Count);
             Assert.Contains("R32", App.Get<CheckBoxComboBox>(f, "cmbRefrigeration").Items.Cast<string>());
             Assert.Contains("R410A", App.Get<CheckBoxComboBox>(f, "comRefrigerant").Items.Cast<string>());
@@ -42,7 +43,7 @@ namespace OBVIZA.Tests
             var f = App.Start();
             App.Get<RadioButton>(f, "Garnedor_conditionRadioButton").Checked = true;
             var list = App.Get<ComboBox>(f, "comModeList");
-            Assert.Equal(Global_Var.joinGarnedorModelDataTable.Rows.Count, list.Items.Count);
+            Assert.Equal(Global_Var.joinGarnedorModelDataTable.Select().Select(r => r["BRAND"]).Distinct().Count(), list.Items.Count);
             Assert.Contains("GHA060T-101", list.Items.Cast<string>());
             list.SelectedItem = "GHA060T-101";
             Assert.Equal("XAS060-A1-101", f.Sel_Comp_Name);

@@ -43,7 +43,7 @@ namespace OBVIZA.Tests
                 if (mark == "Recommended") first = false;
                 Assert.Equal(mark, r[7]);
             }
-            Assert.Contains("Recommended valve: EXV-22", res);
+            Assert.Contains("Recommended valve: EXV-18", res);   // inlet density of the subcooled liquid
             f.Close();
         }
 

@@ -95,6 +95,11 @@ namespace OBVIZA.Tests
             Assert.Equal(new[] { "XAS050-C1-100", "" }, Row(s, 2, 4, 2));
             var op = Point(f, "XAS050-C1-100");
             Assert.Equal(new[] { op("txtCapCool"), op("txtPower") }, new[] { Cell(s, 8, 4), Cell(s, 10, 4) });
+            Run(f, "规格参数60HzToolStripMenuItem", "R410A", "XA");                          // no supply or BOM ticked: none left out
+            Assert.Equal(new[] { "XAS040-B1-100", "XAS060-A1-101", "XAS050-C1-100", "" }, Row(Sheet("data/tech_res_60Hz.xlsx", "XA", t0), 2, 4, 4));
+            File.Delete("data/tech_res_60Hz.xlsx");
+            App.Modal(() => App.Get<ToolStripMenuItem>(f, "规格参数60HzToolStripMenuItem").PerformClick());   // the dialog closed
+            Assert.False(File.Exists("data/tech_res_60Hz.xlsx"));
             f.Close();
         }
 
@@ -102,13 +107,15 @@ namespace OBVIZA.Tests
         public void J28_electrical_table_gives_the_rating_current_per_power_code()
         {
             var f = App.Start(); var t0 = DateTime.Now;
-            Run(f, "电参数ToolStripMenuItem", "R410A", "XAD");
-            var s = Sheet("data/电参数.xlsx", "XAD", t0);
-            Assert.Equal("XAD060", Cell(s, 7, 1));
-            Assert.Equal(new[] { "-1", "-1" }, Row(s, 7, 2, 2));          // no XAD060-C1-100 in the data
-            Assert.Equal("52", Cell(s, 7, 12));                          // LRA of XAD060-A1-100
-            Assert.InRange(double.Parse(Cell(s, 7, 13)), 11.0 * 0.95, 11.0 * 1.05);   // computed MOC, as the catalogue's 11.0 A
-            var op = Point(f, "XAD060-A1-100");
+            Run(f, "电参数ToolStripMenuItem", "R410A", "XFL");
+            var s = Sheet("data/电参数.xlsx", "XFL", t0);
+            Assert.Equal(new[] { "XFL070", "A", "460-3-60" }, new[] { Cell(s, 7, 1), Cell(s, 3, 11), Cell(s, 4, 11) });
+            Assert.Equal(new[] { "-1", "-1" }, Row(s, 7, 2, 2));          // no XFL070-C1-105 in the data
+            Assert.Equal("48", Cell(s, 7, 12));                          // LRA of XFL070-A1-105 at 460 V 60 Hz, as its header says (42 at 50 Hz)
+            Assert.InRange(double.Parse(Cell(s, 7, 13)), 9.4 * 0.95, 9.4 * 1.05);   // computed MOC, as the catalogue's 9.4 A
+            App.Get<ComboBox>(f, "comModeList").SelectedItem = "XFL070-A1-105";
+            App.Get<ComboBox>(f, "comFrequency").SelectedItem = "60";
+            var op = Point(f, "XFL070-A1-105", "-35", "40", "10", "0");
             Assert.Equal(op("txtRunCurrent"), double.Parse(Cell(s, 7, 11)).ToString("#0.00"));
             f.Close();
         }
@@ -126,6 +133,9 @@ namespace OBVIZA.Tests
             var op = Point(f, "XAS040-B1-100", "0", "45");
             Assert.Equal(op("txtCapCool"), Cell(s, r, 13));
             Assert.InRange(double.Parse(op("txtPower")) / 1000 - double.Parse(Cell(s, r, 14)), -0.05, 0.05);
+            File.Delete("data/性能参数表.xlsx");
+            App.Modal(() => App.Get<ToolStripMenuItem>(f, "性能参数表ToolStripMenuItem").PerformClick());   // the dialog closed
+            Assert.False(File.Exists("data/性能参数表.xlsx"));
             f.Close();
         }
 

@@ -28,6 +28,14 @@ namespace OBVIZA.Tests
             Assert.Contains(shown, s => s.Contains("数据库连接失败!"));
             Assert.IsType<SqlException>(thrown);
             f.Close();
+            f = Choose("XDS045-B1-100");                                    // no locked-rotor current in the catalogue
+            App.Modal(() =>
+            {
+                try { App.Get<ToolStripMenuItem>(f, "产线数据ToolStripMenuItem").PerformClick(); }
+                catch (Exception ex) { thrown = ex; }
+            });
+            Assert.IsType<SqlException>(thrown);
+            f.Close();
         }
 
         [Fact]

@@ -103,7 +103,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void Range_inputs_refuse_letters_and_on_Enter_keep_within_the_envelope()
+        public void Range_inputs_refuse_letters_and_on_Enter_keep_within_the_envelope_and_Fill_refuses_a_zero_step()
         {
             var f = App.Start();
             App.Get<ComboBox>(f, "comModeList").SelectedItem = "XAS060-A1-101";   // envelope Te -25…15, Tc 20…65 °C
@@ -122,6 +122,10 @@ namespace OBVIZA.Tests
             var shown = App.Modal(() => { Key("txtTe0", '\r'); Key("txtTc1", '\r'); Key("txtdTc", '\r'); });
             Assert.Equal(new[] { "-25.00", "65.00", "1.00" }, new[] { "txtTe0", "txtTc1", "txtdTc" }.Select(b => Text(f, b)));
             Assert.Equal(new[] { "Evap_Temp_Too_Low_Msg", "Cond_Temp_Too_High_Msg" }.Select(k => Global_Var.Msg_Dict["Input_Error_MSG_Title"] + ": " + Global_Var.Msg_Dict[k]), shown);
+            App.Get<TextBox>(f, "txtdTe").Text = "0";
+            App.Get<TabControl>(f, "tabToolMain").SelectedIndex = 3;
+            shown = App.Modal(() => App.Get<Button>(f, "button2").PerformClick());
+            Assert.Equal(new[] { Global_Var.Msg_Dict["Input_Error_MSG_Title"] + ": " + Global_Var.Msg_Dict["Input_Error_MSG_Title"] }, shown);
             f.Close();
         }
     }

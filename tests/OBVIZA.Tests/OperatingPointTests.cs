@@ -43,6 +43,8 @@ namespace OBVIZA.Tests
             Assert.InRange(pe, 1000 * 0.97, 1000 * 1.03);   // kPa, R410A at 7.2 °C
             Assert.InRange(pc, 3400 * 0.97, 3400 * 1.03);   // kPa, R410A at 54.4 °C
             Assert.Equal(Num(f, "txtCapCool") / Num(f, "txtPower"), cop, 1);
+            REFPROP.CRefProp.Get_Sat_Prop_By_Press("R410A.MIX", Global_Var.Press_Cond * 1000);
+            Assert.True(Global_Var.Density_Liq > REFPROP.CRefProp.D_Liq * 1.01);   // the liquid subcooled by 8.3 K is denser than at saturation
             Assert.Equal(9, App.Get<ListView>(f, "listPHInfor").Items.Count);
             Assert.True(App.Get<Button>(f, "butSingleReport").Enabled);
             f.Close();
@@ -103,6 +105,12 @@ namespace OBVIZA.Tests
             var shown = App.Modal(() => Enter(f, "txtTe", "40"));
             Assert.Contains(shown, s => s.Contains(Global_Var.Msg_Dict["Evap_Temp_Too_High_Msg"]));
             Assert.Equal(Global_Var.Show_Temp(Global_Var.Envelope_Sel.max_X), Num(f, "txtTe"), 2);
+            Assert.InRange(Num(f, "txtTempRG") - Num(f, "txtTe") - Num(f, "txtSH"), -0.02, 0.02);   // return gas from the clamped value
+            var te = App.Get<TextBox>(f, "txtTe");
+            te.Text = "-60";
+            shown = App.Modal(() => App.Call(f, "txtTe_Leave", te, EventArgs.Empty));
+            Assert.Contains(shown, s => s.Contains(Global_Var.Msg_Dict["Evap_Temp_Too_Low_Msg"]));
+            Assert.InRange(Num(f, "txtTempRG") - Num(f, "txtTe") - Num(f, "txtSH"), -0.02, 0.02);
             shown = App.Modal(() => Enter(f, "txtTc", "5"));
             Assert.Contains(shown, s => s.Contains(Global_Var.Msg_Dict["Cond_Temp_Too_Low_Msg"]));
             f.Close();
@@ -133,6 +141,7 @@ namespace OBVIZA.Tests
             });
             Assert.Contains("压机型号=XAS060-A1-101", lines);
             Assert.Contains("输入功率=" + App.Get<TextBox>(f, "txtPower").Text, lines);
+            Assert.Equal(Num(f, "txtCOPCool") + 1, double.Parse(lines.Single(l => l.StartsWith("制热COP=")).Substring(6)), 1);
             f.Close();
         }
 

@@ -119,6 +119,18 @@ namespace OBVIZA.Tests
             f.Close();
         }
 
+        [Fact]
+        public void Unchecking_one_power_source_after_All_keeps_the_others()
+        {
+            var f = App.Start();
+            var c = App.Get<CheckBoxComboBox>(f, "comPowerSource");
+            c.CheckBoxItems[0].Checked = true;                                            // All
+            c.CheckBoxItems[c.Items.IndexOf("380-415V/3Ph/50Hz")].Checked = false;
+            Assert.Equal(c.Items.Count - 2, f.getCheckedBoxItemsCount(c));                // that one and All cleared
+            Assert.Equal(new[] { "XAS110-D1-105", "XFJ120-E1-101" }, Models(Search(f, "39545")));
+            f.Close();
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

@@ -75,6 +75,30 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
+        public void A_missing_drawing_is_named_and_its_sheet_is_not_made()
+        {
+            string layout = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layout", "201-0163-00EN.pdf");   // XAS060 and XFL070 (163 platform)
+            File.Move(layout, layout + ".away");
+            try
+            {
+                var f = Choose("XAS060-A1-101");
+                Exception ex = null;
+                var shown = App.Modal(() => { try { Click(f, "ExportSingle"); } catch (Exception e) { ex = e; } });
+                Assert.Null(ex);
+                Assert.Contains(shown, s => s.EndsWith("/Layout/201-0163-00EN.pdf is Not Exist"));
+                App.Get<RadioButton>(f, "Garnedor_conditionRadioButton").Checked = true;
+                shown = App.Modal(() => { try { Click(f, "ExportMulti"); } catch (Exception e) { ex = e; } }, Filter("R410A", "-105"));
+                Assert.Null(ex);
+                Assert.Contains(shown, s => s.EndsWith("/Layout/201-0163-00EN.pdf is Not Exist"));
+                f.Close();
+            }
+            finally
+            {
+                File.Move(layout + ".away", layout);
+            }
+        }
+
+        [Fact]
         public void J21_batch_spec_sheets_take_the_filtered_models_and_brand_names()
         {
             var f = Choose(null);
