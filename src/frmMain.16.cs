@@ -565,10 +565,9 @@ namespace OBVIZA
 
             bool flag = Report_Export(Sel_Comp_Name, this.comRefList.Text, this.comFrequency.Text, this.txtVolts.Text);
 
-            MessageBox.Show(Global_Var.Get_Dictionary_Resource(GetType(), "Export_Specific_File"), "Information", MessageBoxButtons.OK);
-
             if (flag == true)
             {
+                MessageBox.Show(Global_Var.Get_Dictionary_Resource(GetType(), "Export_Specific_File"), "Information", MessageBoxButtons.OK);
                 string _path = Global_Var.Report_Save_Path;
                 ProcessStartInfo psi = new ProcessStartInfo("explorer.exe");
                 psi.Arguments = _path;

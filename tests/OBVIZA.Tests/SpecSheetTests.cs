@@ -86,6 +86,7 @@ namespace OBVIZA.Tests
                 var shown = App.Modal(() => { try { Click(f, "ExportSingle"); } catch (Exception e) { ex = e; } });
                 Assert.Null(ex);
                 Assert.Contains(shown, s => s.EndsWith("/Layout/201-0163-00EN.pdf is Not Exist"));
+                Assert.DoesNotContain(shown, s => s.Contains(Msg("Export_Specific_File")));
                 App.Get<RadioButton>(f, "Garnedor_conditionRadioButton").Checked = true;
                 shown = App.Modal(() => { try { Click(f, "ExportMulti"); } catch (Exception e) { ex = e; } }, Filter("R410A", "-105"));
                 Assert.Null(ex);
