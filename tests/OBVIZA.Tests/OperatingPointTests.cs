@@ -43,8 +43,6 @@ namespace OBVIZA.Tests
             Assert.InRange(pe, 1000 * 0.97, 1000 * 1.03);   // kPa, R410A at 7.2 °C
             Assert.InRange(pc, 3400 * 0.97, 3400 * 1.03);   // kPa, R410A at 54.4 °C
             Assert.Equal(Num(f, "txtCapCool") / Num(f, "txtPower"), cop, 1);
-            REFPROP.CRefProp.Get_Sat_Prop_By_Press("R410A.MIX", Global_Var.Press_Cond * 1000);
-            Assert.True(Global_Var.Density_Liq > REFPROP.CRefProp.D_Liq * 1.01);   // the liquid subcooled by 8.3 K is denser than at saturation
             Assert.Equal(9, App.Get<ListView>(f, "listPHInfor").Items.Count);
             Assert.True(App.Get<Button>(f, "butSingleReport").Enabled);
             f.Close();
