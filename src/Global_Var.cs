@@ -231,7 +231,7 @@ namespace OBVIZA
             Point pt = new Point(0, 0);
             if (isEVI)
             {
-                if (EVILogic == 1)
+                if (EVILogic == EVI_DOWN_STREAM)
                 {
                     for (int i = 0; i < Points_EVI_Down.DataX.Count; i++)
                     {
@@ -827,7 +827,7 @@ namespace OBVIZA
             /*             计算EXV eveporator h                                        */
             /*                                                                    */
             /**********************************************************************/
-            if (Global_Var.EVI_EXV_Logic == 0)
+            if (Global_Var.EVI_EXV_Logic == EVI_UPPER_STREAM)
             {
                 res.h_evi = res.h_liq;
             }
@@ -847,7 +847,7 @@ namespace OBVIZA
             /*                                                                    */
             /**********************************************************************/
             res.cap_add = 0;
-            if (Global_Var.EVI_EXV_Logic == 0)
+            if (Global_Var.EVI_EXV_Logic == EVI_UPPER_STREAM)
             {
                 res.mf_inj = res.massf * (res.h_liq - res.h_liq2) / (res.h_inj - res.h_evi);
             }
@@ -1331,11 +1331,11 @@ namespace OBVIZA
             public List<Polygon> ptPolygons;           // 主区域
         };
 
-        private static void Copy_File(string tempPath, string targetpath)
+        private static void Copy_File(string sourcePath, string targetpath)
         {
-            foreach (String fileSoruce in Directory.GetFiles(tempPath))
+            foreach (String fileSource in Directory.GetFiles(sourcePath))
             {
-                FileInfo fileInfo = new FileInfo(fileSoruce);
+                FileInfo fileInfo = new FileInfo(fileSource);
                 if (fileInfo.Name == "system.lang")
                 {
                     if (!File.Exists(System.IO.Path.Combine(targetpath, fileInfo.Name)))
