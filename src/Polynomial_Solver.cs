@@ -95,10 +95,10 @@ namespace OBVIZA
             List<Global_Var.Condition_Pts> conditionPts = new List<Global_Var.Condition_Pts>();
             for (double i = Global_Var.MinTe; i < Global_Var.MaxTe; i += Global_Var.Delta_Te)
             {
-                double k;
-                double m;
-                k = 0.0;
-                m = 0.0;
+                double sh;
+                double sc;
+                sh = 0.0;
+                sc = 0.0;
                 curCondition.te = i;
                 for (double j = Global_Var.MaxTc; j > Global_Var.MinTc; j -= Global_Var.Delta_Tc)
                 {
@@ -107,21 +107,21 @@ namespace OBVIZA
                             curCondition.tc = j;
                             if (!isConstSH)
                             {
-                                k = RG - i;
-                                if (k <= 0)
+                                sh = RG - i;
+                                if (sh <= 0)
                                 {
                                     if (IsRemove)
                                         break;
-                                    k = SH;
+                                    sh = SH;
                                 }
                             }
                             else
                             {
-                                k = SH;
+                                sh = SH;
                             }
-                            curCondition.sh = k;
-                            m = SC;
-                            curCondition.sc = m;
+                            curCondition.sh = sh;
+                            sc = SC;
+                            curCondition.sc = sc;
                             if (Global_Var.Is_PtIn_Envelope(new XYZ(i, j), Envelope_Run))
                             {
                                 conditionPts.Add(curCondition);
@@ -147,8 +147,8 @@ namespace OBVIZA
             out_result = default(Global_Var.Condition_Result);
             for (int k = 0; k < conditionPts.Count; k++)
             {
-                double te = conditionPts[k].tc;
-                double tc = conditionPts[k].te;
+                double tc = conditionPts[k].tc;
+                double te = conditionPts[k].te;
                 double sc = conditionPts[k].sc;
                 double sh = conditionPts[k].sh;
                 if (Global_Var.EVI_Press_Logic == 2)
@@ -156,7 +156,7 @@ namespace OBVIZA
                     Global_Var.EVI_Press_Logic = 1;
                 }
 
-                Global_Var.Cal_Single_Condition(sRefName, tc, te, sh, sc, Global_Var.Inj_TD, Global_Var.Inj_SH, 0.0, IsEVIMode, out out_result);
+                Global_Var.Cal_Single_Condition(sRefName, te, tc, sh, sc, Global_Var.Inj_TD, Global_Var.Inj_SH, 0.0, IsEVIMode, out out_result);
                 curCondition = conditionPts[k];
                 curCondition.power = out_result.power;
                 curCondition.massf = (out_result.massf) * 3600.0;
@@ -192,8 +192,8 @@ namespace OBVIZA
                 giveZ2[k] = conditionPts[k].power;
                 if (IsMetric)
                 {
-                    giveX[k] = conditionPts[k].te - 273.15;
-                    giveY[k] = conditionPts[k].tc - 273.15;
+                    giveX[k] = conditionPts[k].te - Global_Var.CtoK;
+                    giveY[k] = conditionPts[k].tc - Global_Var.CtoK;
                     giveZ[k] = conditionPts[k].massf;
                     giveZ3[k] = conditionPts[k].cap_cool;
                     giveZ4[k] = conditionPts[k].volf;
@@ -204,11 +204,11 @@ namespace OBVIZA
                 {
                     giveX[k] = Global_Var.K2F(conditionPts[k].te);
                     giveY[k] = Global_Var.K2F(conditionPts[k].tc);
-                    giveZ[k] = conditionPts[k].massf / 0.45359237;
+                    giveZ[k] = conditionPts[k].massf / Global_Var.LBMtoKG;
                     giveZ3[k] = conditionPts[k].cap_cool / 0.2928104;
-                    giveZ4[k] = (conditionPts[k].volf / 0.02831684659199999) / 60;
-                    giveZ5[k] = (conditionPts[k].inj_p / 0.0068947572931683625);
-                    giveZ6[k] = conditionPts[k].inj_m / 0.45359237;
+                    giveZ4[k] = (conditionPts[k].volf / Global_Var.FT3toM3) / 60;
+                    giveZ5[k] = (conditionPts[k].inj_p / Global_Var.PSIAtoMPA);
+                    giveZ6[k] = conditionPts[k].inj_m / Global_Var.LBMtoKG;
                 }
                 weight[k] = 1.0;
             }
@@ -251,9 +251,9 @@ namespace OBVIZA
                 pwr[0] = ((from t in conditionPts
                           select t.power).Average());
                 mass[0] = ((from t in conditionPts
-                           select t.massf).Average()) / 0.45359237;
+                           select t.massf).Average()) / Global_Var.LBMtoKG;
                 pv[0] = ((from t in conditionPts
-                         select t.volf).Average()) / 0.02831684659199999 / 60;
+                         select t.volf).Average()) / Global_Var.FT3toM3 / 60;
                 pa[0] = (from t in conditionPts
                          select t.amps).Average();
                 cap[0] = ((from t in conditionPts

@@ -35,10 +35,10 @@ namespace OBVIZA
             Power.Sort();
             List<string> ref_str = new List<string>();
             ref_str.Sort();
-            List<string> str2 = new List<string>();
-            str2.Sort();
-            List<string> str3 = new List<string>();
-            str3.Sort();
+            List<string> bom_str = new List<string>();
+            bom_str.Sort();
+            List<string> plat_str = new List<string>();
+            plat_str.Sort();
 
             for (int j = 0; j < dt.Count(); j++)
             {
@@ -58,7 +58,7 @@ namespace OBVIZA
                 SEA = dt[j]["BRAND"].ToString();
                 if (SEA.Length > 3)
                 {
-                    str2.Add(SEA.Substring(SEA.Length - 4, 4));
+                    bom_str.Add(SEA.Substring(SEA.Length - 4, 4));
                 }
                 //获取平台名称
                 SEA = dt[j]["平台名称"].ToString();
@@ -73,13 +73,13 @@ namespace OBVIZA
                     {
                         value = Utility.Garnedor_dataPlatformToUIPlatform(SEA);
                     }
-                    str3.Add(value);
+                    plat_str.Add(value);
                 }
             }
             var power = Power.Distinct().ToList();
             var ref_str1 = ref_str.Distinct().ToList();
-            var str23 = str2.Distinct().ToList();
-            var str33 = str3.Distinct().ToList();
+            var bom_str1 = bom_str.Distinct().ToList();
+            var plat_str1 = plat_str.Distinct().ToList();
             fSpec.listPowerSource.Items.AddRange(power.ToArray());
             fSpec.ListRefrigerant.Items.AddRange(ref_str1.ToArray());
             fSpec.listApplication.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "XA_Application"));
@@ -88,8 +88,8 @@ namespace OBVIZA
             fSpec.listApplication.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "XH_Application"));
             fSpec.listApplication.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "XR_Application"));
             fSpec.listApplication.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "XW_Application"));
-            fSpec.ListBOMConfig.Items.AddRange(str23.ToArray());
-            fSpec.ListPlat.Items.AddRange(str33.ToArray());
+            fSpec.ListBOMConfig.Items.AddRange(bom_str1.ToArray());
+            fSpec.ListPlat.Items.AddRange(plat_str1.ToArray());
             fSpec.listMachineType.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "Scroll_Liq_Injection"));
             fSpec.listMachineType.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "Scroll_Vap_Injection"));
             fSpec.listMachineType.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "Scroll_Cap_Digital"));
@@ -101,7 +101,7 @@ namespace OBVIZA
                 return str;
             }
             res = true;
-            string str4 = "";
+            string App_SEA = "";
             Global_Var.Export_App_List.Clear();
             Global_Var.Export_App_List = fSpec.Get_Application_List();
             if (Global_Var.Export_App_List.Count > 0)
@@ -112,14 +112,14 @@ namespace OBVIZA
                     if (IsAdd)
                     {
                         IsAdd = false;
-                        str4 = "(应用代号 like '%" + Global_Var.Export_App_List[i].ToString() + "%'";
+                        App_SEA = "(应用代号 like '%" + Global_Var.Export_App_List[i].ToString() + "%'";
                     }
                     else
                     {
-                        str4 = str4 + " OR 应用代号 like '%" + Global_Var.Export_App_List[i].ToString() + "%'";
+                        App_SEA = App_SEA + " OR 应用代号 like '%" + Global_Var.Export_App_List[i].ToString() + "%'";
                     }
                 }
-                str4 = str4 + ")";
+                App_SEA = App_SEA + ")";
             }
             Power_SEA = "";
             Global_Var.Export_Power_List.Clear();
@@ -167,7 +167,7 @@ namespace OBVIZA
                 }
                 Refgerant_SEA = Refgerant_SEA + ")";
             }
-            string str5 = "";
+            string BOM_SEA = "";
             Global_Var.Export_BOM_List.Clear();
             if (Global_Var.getCheckedItemsCount(fSpec.ListBOMConfig) > 0)
             {
@@ -180,17 +180,17 @@ namespace OBVIZA
                         if (flag3)
                         {
                             flag3 = false;
-                            str5 = "(BRAND like '%" + fSpec.ListBOMConfig.Items[m].ToString() + "%'";
+                            BOM_SEA = "(BRAND like '%" + fSpec.ListBOMConfig.Items[m].ToString() + "%'";
                         }
                         else
                         {
-                            str5 = str5 + " OR BRAND like '%" + fSpec.ListBOMConfig.Items[m].ToString() + "%'";
+                            BOM_SEA = BOM_SEA + " OR BRAND like '%" + fSpec.ListBOMConfig.Items[m].ToString() + "%'";
                         }
                     }
                 }
-                str5 = str5 + ")";
+                BOM_SEA = BOM_SEA + ")";
             }
-            string str6 = "";
+            string Plat_SEA = "";
             if (Global_Var.getCheckedItemsCount(fSpec.ListPlat) > 0)
             {
                 bool flag = true;
@@ -204,12 +204,12 @@ namespace OBVIZA
                             {
                                 flag = false;
                                 var platform = Utility.uiPlatformToDataPlatform(fSpec.ListPlat.Items[n].ToString());
-                                str6 = "(平台名称 like '%" + platform + "%'";
+                                Plat_SEA = "(平台名称 like '%" + platform + "%'";
                             }
                             else
                             {
                                 var platform = Utility.uiPlatformToDataPlatform(fSpec.ListPlat.Items[n].ToString());
-                                str6 = str6 + " OR 平台名称 like '%" + platform + "%'";
+                                Plat_SEA = Plat_SEA + " OR 平台名称 like '%" + platform + "%'";
                             }
                         }
                         else if (Garnedor_conditionRadioButton.Checked)
@@ -218,17 +218,17 @@ namespace OBVIZA
                             {
                                 flag = false;
                                 var platform = Utility.Garnedor_uiPlatformToDataPlatform(fSpec.ListPlat.Items[n].ToString());
-                                str6 = "(平台名称 like '%" + platform + "%'";
+                                Plat_SEA = "(平台名称 like '%" + platform + "%'";
                             }
                             else
                             {
                                 var platform = Utility.Garnedor_uiPlatformToDataPlatform(fSpec.ListPlat.Items[n].ToString());
-                                str6 = str6 + " OR 平台名称 like '%" + platform + "%'";
+                                Plat_SEA = Plat_SEA + " OR 平台名称 like '%" + platform + "%'";
                             }
                         }
                     }
                 }
-                str6 = str6 + ")";
+                Plat_SEA = Plat_SEA + ")";
             }
             if (Power_SEA.Length > 1)
                 str = Power_SEA;
@@ -243,37 +243,37 @@ namespace OBVIZA
                     str = Refgerant_SEA;
                 }
             }
-            if (str4.Length > 1)
+            if (App_SEA.Length > 1)
             {
                 if (str.Length > 1)
                 {
-                    str = str + " AND " + str4;
+                    str = str + " AND " + App_SEA;
                 }
                 else
                 {
-                    str = str4;
+                    str = App_SEA;
                 }
             }
-            if (str5.Length > 1)
+            if (BOM_SEA.Length > 1)
             {
                 if (str.Length > 1)
                 {
-                    str = str + " AND " + str5;
+                    str = str + " AND " + BOM_SEA;
                 }
                 else
                 {
-                    str = str5;
+                    str = BOM_SEA;
                 }
             }
-            if (str6.Length > 1)
+            if (Plat_SEA.Length > 1)
             {
                 if (str.Length > 1)
                 {
-                    str = str + " AND " + str6;
+                    str = str + " AND " + Plat_SEA;
                 }
                 else
                 {
-                    str = str6;
+                    str = Plat_SEA;
                 }
             }
             fSpec.Dispose();
@@ -287,7 +287,7 @@ namespace OBVIZA
         {
             string frequency;
             string voltage;
-            string SqlCondition;
+            string comp_name;
             string refgerant;
             string bom;
             statusSearch.Focus();
@@ -301,15 +301,15 @@ namespace OBVIZA
                     break;
                 }
                 Application.DoEvents();
-                SqlCondition = drs_Report[i]["产品型号"].ToString();
+                comp_name = drs_Report[i]["产品型号"].ToString();
                 refgerant = drs_Report[i]["冷媒"].ToString();
                 frequency = drs_Report[i]["频率"].ToString();
                 voltage = drs_Report[i]["电压"].ToString();
                 bom = drs_Report[i]["BRAND"].ToString();
-                this.Sel_Comp_Name = SqlCondition;
+                this.Sel_Comp_Name = comp_name;
                 comFrequency.Text = frequency;
                 comRefList.Text = refgerant;
-                Report_Garnedor_Export(SqlCondition, refgerant, frequency, voltage, bom);
+                Report_Garnedor_Export(comp_name, refgerant, frequency, voltage, bom);
                 Show_Progress_Content(bom, i);
             }
             Stop_Show_Process();
@@ -331,12 +331,12 @@ namespace OBVIZA
             string SEA = "";
             string Power_SEA = "";
             string Refgerant_SEA = "";
-            string str1 = "";
+            string App_SEA = "";
             DataRow[] dt = Global_Var.joinGarnedorModelDataTable.Select("");
             List<string> Power = new List<string>();
             List<string> ref_str = new List<string>();
-            List<string> str2 = new List<string>();
-            List<string> str3 = new List<string>();
+            List<string> bom_str = new List<string>();
+            List<string> plat_str = new List<string>();
 
             for (int j = 0; j < dt.Count(); j++)
             {
@@ -356,7 +356,7 @@ namespace OBVIZA
                 SEA = dt[j]["BRAND"].ToString();
                 if (SEA.Length > 3)
                 {
-                    str2.Add(SEA.Substring(SEA.Length - 4, 4));
+                    bom_str.Add(SEA.Substring(SEA.Length - 4, 4));
                 }
                 //获取平台名称
                 SEA = dt[j]["平台名称"].ToString();
@@ -371,17 +371,17 @@ namespace OBVIZA
                     {
                         value = Utility.Garnedor_dataPlatformToUIPlatform(SEA);
                     }
-                    str3.Add(value);
+                    plat_str.Add(value);
                 }
             }
             Power.Sort();
             ref_str.Sort();
-            str2.Sort();
-            str3.Sort();
+            bom_str.Sort();
+            plat_str.Sort();
             var power = Power.Distinct().ToList();
             var ref_str1 = ref_str.Distinct().ToList();
-            var str23 = str2.Distinct().ToList();
-            var str33 = str3.Distinct().ToList();
+            var bom_str1 = bom_str.Distinct().ToList();
+            var plat_str1 = plat_str.Distinct().ToList();
             fSpec.listPowerSource.Items.AddRange(power.ToArray());
             fSpec.ListRefrigerant.Items.AddRange(ref_str1.ToArray());
             fSpec.listApplication.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "XA_Application"));
@@ -390,7 +390,7 @@ namespace OBVIZA
             fSpec.listApplication.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "XH_Application"));
             fSpec.listApplication.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "XR_Application"));
             fSpec.listApplication.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "XW_Application"));
-            fSpec.ListBOMConfig.Items.AddRange(str23.ToArray());
+            fSpec.ListBOMConfig.Items.AddRange(bom_str1.ToArray());
             fSpec.listMachineType.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "Scroll_Liq_Injection"));
             fSpec.listMachineType.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "Scroll_Vap_Injection"));
             fSpec.listMachineType.Items.Add(Global_Var.Get_Dictionary_Resource(this.GetType(), "Scroll_Cap_Digital"));
@@ -414,14 +414,14 @@ namespace OBVIZA
                     if (IsAdd)
                     {
                         IsAdd = false;
-                        str1 = "(应用代号 like '%" + lstApplication[i].ToString() + "%'";
+                        App_SEA = "(应用代号 like '%" + lstApplication[i].ToString() + "%'";
                     }
                     else
                     {
-                        str1 = str1 + " OR 应用代号 like '%" + lstApplication[i].ToString() + "%'";
+                        App_SEA = App_SEA + " OR 应用代号 like '%" + lstApplication[i].ToString() + "%'";
                     }
                 }
-                str1 = str1 + ")";
+                App_SEA = App_SEA + ")";
             }
             Power_SEA = "";
             if (Global_Var.getCheckedItemsCount(fSpec.listPowerSource) > 0)
@@ -500,15 +500,15 @@ namespace OBVIZA
                     str = Refgerant_SEA;
                 }
             }
-            if (str1.Length > 1)
+            if (App_SEA.Length > 1)
             {
                 if (str.Length > 1)
                 {
-                    str = str + " AND " + str1;
+                    str = str + " AND " + App_SEA;
                 }
                 else
                 {
-                    str = str1;
+                    str = App_SEA;
                 }
             }
             if (str2_BOM.Length > 1)
