@@ -394,52 +394,52 @@ namespace OBVIZA
             double temp;
 
             temp = Global_Var.MinTe;
-            int row = 2;
+            int col = 2;
             while (temp < Global_Var.MaxTe)
             {
-                dataSheet.Rows[1].Cells[row].Value = Global_Var.Show_Temp(temp).ToString("0.0");
-                dataSheet.Rows[1].Cells[row].Style.BackColor = Color.LightBlue;
+                dataSheet.Rows[1].Cells[col].Value = Global_Var.Show_Temp(temp).ToString("0.0");
+                dataSheet.Rows[1].Cells[col].Style.BackColor = Color.LightBlue;
                 temp += Global_Var.Delta_Te;
-                row++;
+                col++;
             }
-            dataSheet.Rows[1].Cells[row].Value = Global_Var.Show_Temp(Global_Var.MaxTe).ToString("0.0");
+            dataSheet.Rows[1].Cells[col].Value = Global_Var.Show_Temp(Global_Var.MaxTe).ToString("0.0");
             DataGridViewCellStyle cellStyle = dataSheet.Rows[1].DefaultCellStyle;
             cellStyle.Font = new Font(dataSheet.Font, FontStyle.Bold);
             cellStyle.BackColor = Color.LightBlue;
 
             // 冷凝温度值
             temp = Global_Var.MaxTc;
-            int col = 2;
+            int row = 2;
             while (temp > Global_Var.MinTc)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    dataSheet.Rows[col].Cells[0].Value = Global_Var.Show_Temp(temp).ToString("0.0");
-                    col++;
+                    dataSheet.Rows[row].Cells[0].Value = Global_Var.Show_Temp(temp).ToString("0.0");
+                    row++;
                 }
                 temp -= Global_Var.Delta_Tc;
             }
 
             for (int i = 0; i < 6; i++)
             {
-                dataSheet.Rows[col].Cells[0].Value = Global_Var.Show_Temp(Global_Var.MinTc).ToString("0.0");
-                col++;
+                dataSheet.Rows[row].Cells[0].Value = Global_Var.Show_Temp(Global_Var.MinTc).ToString("0.0");
+                row++;
             }
 
             // 设置数据表字段
-            col = 2;
+            row = 2;
             string sAppType = Get_App_Type(Sel_Comp_Name);
             for (int i = 0; i < dataSheet.RowCount - 6; i += 6)
             {
                 if (sAppType == "H")
-                    dataSheet.Rows[col + i].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Heating_Cap") + "(" + Global_Var.Units_Power + ")"; // "制热量(kW)";
+                    dataSheet.Rows[row + i].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Heating_Cap") + "(" + Global_Var.Units_Power + ")"; // "制热量(kW)";
                 else
-                    dataSheet.Rows[col + i].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Cooling_Cap") + "(" + Global_Var.Units_Power + ")"; // "制冷量(kW)"; // 20231215
-                dataSheet.Rows[col + i + 1].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Power") + "(W)"; // "功率(W)";
-                dataSheet.Rows[col + i + 2].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Current") + "(A)"; // "电流(A)";
-                dataSheet.Rows[col + i + 3].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_MFlow") + "(" + Global_Var.Units_MassF + ")"; // "流量(" + Global_Var.Units_MassF + ")";
-                dataSheet.Rows[col + i + 4].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_COP"); // "性能系数";
-                dataSheet.Rows[col + i + 5].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_IsentropicEff"); // "等熵效率";
+                    dataSheet.Rows[row + i].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Cooling_Cap") + "(" + Global_Var.Units_Power + ")"; // "制冷量(kW)"; // 20231215
+                dataSheet.Rows[row + i + 1].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Power") + "(W)"; // "功率(W)";
+                dataSheet.Rows[row + i + 2].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Current") + "(A)"; // "电流(A)";
+                dataSheet.Rows[row + i + 3].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_MFlow") + "(" + Global_Var.Units_MassF + ")"; // "流量(" + Global_Var.Units_MassF + ")";
+                dataSheet.Rows[row + i + 4].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_COP"); // "性能系数";
+                dataSheet.Rows[row + i + 5].Cells[1].Value = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_IsentropicEff"); // "等熵效率";
             }
 
 
@@ -473,14 +473,14 @@ namespace OBVIZA
             // 给数据进行赋值
 
             Global_Var.Condition_Result cr = new Global_Var.Condition_Result();
-            row = 2;
-            for (; row < dataSheet.ColumnCount; row++)
+            col = 2;
+            for (; col < dataSheet.ColumnCount; col++)
             {
-                col = 2;
-                for (; col < dataSheet.RowCount - 6; col += 6)
+                row = 2;
+                for (; row < dataSheet.RowCount - 6; row += 6)
                 {
-                    string vstr_t = dataSheet.Rows[1].Cells[row].Value.ToString();
-                    string vstr_c = dataSheet.Rows[col].Cells[0].Value.ToString();
+                    string vstr_t = dataSheet.Rows[1].Cells[col].Value.ToString();
+                    string vstr_c = dataSheet.Rows[row].Cells[0].Value.ToString();
 
                     temp = Global_Var.Save_Temp(Convert.ToDouble(vstr_t));
                     double tc = Global_Var.Save_Temp(Convert.ToDouble(vstr_c));
@@ -494,22 +494,22 @@ namespace OBVIZA
                         // 正常计算性能
                         Global_Var.Cal_Single_Condition(comRefList.Text, temp, tc, Global_Var.Temp_SH, Global_Var.Temp_SC, Global_Var.Inj_TD, Global_Var.Inj_SH, 0, IsEVIMode, out cr);
                         if (sAppType == "H")
-                            dataSheet.Rows[col].Cells[row].Value = Global_Var.Show_Power(cr.cap_heat).ToString("0");
+                            dataSheet.Rows[row].Cells[col].Value = Global_Var.Show_Power(cr.cap_heat).ToString("0");
                         else
-                            dataSheet.Rows[col].Cells[row].Value = Global_Var.Show_Power(cr.cap_cool).ToString("0");
-                        dataSheet.Rows[col + 1].Cells[row].Value = cr.power.ToString("0");
-                        dataSheet.Rows[col + 2].Cells[row].Value = cr.amps.ToString("0.0");
-                        dataSheet.Rows[col + 3].Cells[row].Value = Global_Var.Show_MassF(cr.massf).ToString("0.0");
+                            dataSheet.Rows[row].Cells[col].Value = Global_Var.Show_Power(cr.cap_cool).ToString("0");
+                        dataSheet.Rows[row + 1].Cells[col].Value = cr.power.ToString("0");
+                        dataSheet.Rows[row + 2].Cells[col].Value = cr.amps.ToString("0.0");
+                        dataSheet.Rows[row + 3].Cells[col].Value = Global_Var.Show_MassF(cr.massf).ToString("0.0");
                         if (sAppType == "H") // 如果是加热型的话，+1
                         {
                             double cop_temp = cr.cop + 1;
-                            dataSheet.Rows[col + 4].Cells[row].Value = cop_temp.ToString("0.00");
+                            dataSheet.Rows[row + 4].Cells[col].Value = cop_temp.ToString("0.00");
 
                         }
                         else
-                            dataSheet.Rows[col + 4].Cells[row].Value = cr.cop.ToString("0.00");
+                            dataSheet.Rows[row + 4].Cells[col].Value = cr.cop.ToString("0.00");
 
-                        dataSheet.Rows[col + 5].Cells[row].Value = cr.isen.ToString("0.00");
+                        dataSheet.Rows[row + 5].Cells[col].Value = cr.isen.ToString("0.00");
                     }
                 }
             }

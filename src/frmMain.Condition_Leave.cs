@@ -18,40 +18,40 @@ namespace OBVIZA
             double temp_selected = Convert.ToDouble(textBox_Selected.Text.ToString());
             textBox_Selected.Text = String.Format("{0:#0.00}", temp_selected);
 
-            double te_limit = Global_Var.Save_Temp(Convert.ToDouble(txtTe.Text));
-            if (te_limit > Global_Var.Envelope_Sel.max_X)
+            double te = Global_Var.Save_Temp(Convert.ToDouble(txtTe.Text));
+            if (te > Global_Var.Envelope_Sel.max_X)
             {
 
                 MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Evap_Temp_Too_High_Msg"), Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 temp_selected = Global_Var.Show_Temp(Global_Var.Envelope_Sel.max_X);
                 textBox_Selected.Text = String.Format("{0:#0.00}", temp_selected);
-                te_limit = Global_Var.Envelope_Sel.max_X;
+                te = Global_Var.Envelope_Sel.max_X;
             }
 
-            if (te_limit < Global_Var.Envelope_Sel.min_X)
+            if (te < Global_Var.Envelope_Sel.min_X)
             {
                 MessageBox.Show(Global_Var.Msg_Dict["Evap_Temp_Too_Low_Msg"], Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 temp_selected = Global_Var.Show_Temp(Global_Var.Envelope_Sel.min_X);
                 textBox_Selected.Text = String.Format("{0:#0.00}", temp_selected);
-                te_limit = Global_Var.Envelope_Sel.min_X;
+                te = Global_Var.Envelope_Sel.min_X;
             }
 
             if (Global_Var.ConstSH == true)
             {
                 double SH = Global_Var.Save_TD(Convert.ToDouble(txtSH.Text));
-                double Tempinlet = te_limit + SH;
+                double Tempinlet = te + SH;
                 txtTempRG.Text = Global_Var.Show_Temp(Tempinlet).ToString("0.00");
             }
             else
             {
                 // 压缩机入口温度
                 double Tempinlet = Global_Var.Save_Temp(Convert.ToDouble(txtTempRG.Text));
-                double SHt = Tempinlet - te_limit;
+                double SHt = Tempinlet - te;
                 if (SHt < 0)
                 {
                     MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "RG_Temp_Too_Low_Msg"), Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     SHt = 0;
-                    Tempinlet = te_limit;
+                    Tempinlet = te;
                 }
 
                 txtTempRG.Text = Global_Var.Show_Temp(Tempinlet).ToString("0.00");
@@ -77,8 +77,8 @@ namespace OBVIZA
             double temp_selected = Convert.ToDouble(textBox_Selected.Text.ToString());
             textBox_Selected.Text = String.Format("{0:#0.00}", temp_selected);
 
-            double temp_limit = Global_Var.Save_Temp(Convert.ToDouble(txtTc.Text));
-            if (temp_limit > Global_Var.Envelope_Sel.max_Y)
+            double tc = Global_Var.Save_Temp(Convert.ToDouble(txtTc.Text));
+            if (tc > Global_Var.Envelope_Sel.max_Y)
             {
 
                 MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Cond_Temp_Too_High_Msg"), Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -86,7 +86,7 @@ namespace OBVIZA
                 textBox_Selected.Text = String.Format("{0:#0.00}", temp_selected);
             }
 
-            if (temp_limit < Global_Var.Envelope_Sel.min_Y)
+            if (tc < Global_Var.Envelope_Sel.min_Y)
             {
                 MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Cond_Temp_Too_Low_Msg"), Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 temp_selected = Global_Var.Show_Temp(Global_Var.Envelope_Sel.min_Y);

@@ -73,11 +73,11 @@ namespace OBVIZA
             book.CreateEmptySheets(1);
             Worksheet sheet = book.Worksheets[0];
             sheet.Name = "Coefficients";
-            int rows = dataSheet.ColumnCount;
+            int cols = dataSheet.ColumnCount;
             int lines = dataSheet.Rows.Count;
             for (int j = 0; j < lines; j++)
             {
-                for (int i = 0; i < rows; i++)
+                for (int i = 0; i < cols; i++)
                 {
                     if (dataSheet.Rows[j].Cells[i].Value != null)
                         sheet.Range[j + 2, i + 1].Text = dataSheet.Rows[j].Cells[i].Value.ToString();
@@ -91,10 +91,10 @@ namespace OBVIZA
             temp = Global_Var.Getzm(2) + "4:" + Global_Var.Getzm(2) + (lines - 1).ToString();
             sheet.Range[temp].Style.Font.Size = 12;
             sheet.Range[temp].Style.Font.IsBold = true;
-            temp = Global_Var.Getzm(3) + "3:" + Global_Var.Getzm(rows) + "3";
+            temp = Global_Var.Getzm(3) + "3:" + Global_Var.Getzm(cols) + "3";
             sheet.Range[temp].Style.Font.Size = 12;
             sheet.Range[temp].Style.Font.IsBold = true;
-            temp = Global_Var.Getzm(1) + "1:" + Global_Var.Getzm(rows) + "1";
+            temp = Global_Var.Getzm(1) + "1:" + Global_Var.Getzm(cols) + "1";
             sheet.Range[temp].Merge();
             if (Dormevo_conditionRadioButton.Checked)
             {
@@ -108,7 +108,7 @@ namespace OBVIZA
             sheet.Range["A1"].Style.Font.Size = 20;
             sheet.Range["A1"].Style.Font.IsBold = true;
             sheet.Range["A1"].Style.HorizontalAlignment = HorizontalAlignType.Center;
-            temp = Global_Var.Getzm(3) + "2:" + Global_Var.Getzm(rows) + "2";
+            temp = Global_Var.Getzm(3) + "2:" + Global_Var.Getzm(cols) + "2";
             sheet.Range[temp].Merge();
             sheet.Range["C2"].Text = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Table_Title_X") + "(°" + Global_Var.Units_Temp + ")";
             sheet.Range["C2"].Style.Font.Size = 14;
@@ -129,7 +129,7 @@ namespace OBVIZA
             sheet.Range["B2"].Style.HorizontalAlignment = HorizontalAlignType.Center;
             sheet.Range["B2"].Style.VerticalAlignment = VerticalAlignType.Center;
 
-            temp = Global_Var.Getzm(1) + (lines + 1).ToString() + ":" + Global_Var.Getzm(rows) + (lines + 1).ToString();
+            temp = Global_Var.Getzm(1) + (lines + 1).ToString() + ":" + Global_Var.Getzm(cols) + (lines + 1).ToString();
             sheet.Range[temp].Merge();
             sheet.Range[Global_Var.Getzm(1) + (lines + 1).ToString()].Text = "Notes";
             sheet.Range[Global_Var.Getzm(1) + (lines + 1).ToString()].Style.Font.Size = 14;
@@ -146,7 +146,7 @@ namespace OBVIZA
                 sheet.Range[Global_Var.Getzm(1) + (4 + i).ToString()].Style.HorizontalAlignment = HorizontalAlignType.Center;
                 sheet.Range[Global_Var.Getzm(1) + (4 + i).ToString()].Style.VerticalAlignment = VerticalAlignType.Center;
             }
-            temp = Global_Var.Getzm(1) + "1:" + Global_Var.Getzm(rows) + lines.ToString();
+            temp = Global_Var.Getzm(1) + "1:" + Global_Var.Getzm(cols) + lines.ToString();
             sheet.Range[temp].Style.HorizontalAlignment = HorizontalAlignType.Center;
             sheet.Range[temp].Style.VerticalAlignment = VerticalAlignType.Center;
             sheet.Range[temp].AutoFitColumns();
@@ -164,7 +164,7 @@ namespace OBVIZA
             }
 
 
-            temp = Global_Var.Getzm(1) + (lines + 2).ToString() + ":" + Global_Var.Getzm(rows) + (lines + 8).ToString();
+            temp = Global_Var.Getzm(1) + (lines + 2).ToString() + ":" + Global_Var.Getzm(cols) + (lines + 8).ToString();
             sheet.Range[temp].Merge();
             string _notes = "";
             _notes = _notes + "Noninal HorsePower: " + (dr.Length > 0 ? dr[0]["匹数"].ToString() : "") + "\n";
@@ -230,8 +230,8 @@ namespace OBVIZA
                     TextBox t = sender as TextBox;
                     double b;
                     if (double.TryParse(t.Text.ToString(), out b) == false) return;
-                    double Temp = Convert.ToDouble(t.Text.ToString());
-                    t.Text = string.Format("{0:#0.00}", Temp);
+                    double press = Convert.ToDouble(t.Text.ToString());
+                    t.Text = string.Format("{0:#0.00}", press);
                     //环包线背压
                     CRefProp.Get_Sat_Prop_By_Temp(comRefList.Text, Global_Var.Envelope_Sel.max_X);
                     double max_Evap_Press = CRefProp.P_Vap / 1000;
@@ -244,8 +244,8 @@ namespace OBVIZA
                             Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"),
                             MessageBoxButtons.OKCancel,
                             MessageBoxIcon.Question);
-                        Temp = Global_Var.Show_Pressure(max_Evap_Press);
-                        t.Text = string.Format("{0:#0.00}", Temp);
+                        press = Global_Var.Show_Pressure(max_Evap_Press);
+                        t.Text = string.Format("{0:#0.00}", press);
                     }
                     if (new_Evap_Press < min_Evap_Press)
                     {
@@ -253,8 +253,8 @@ namespace OBVIZA
                             Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"),
                             MessageBoxButtons.OKCancel,
                             MessageBoxIcon.Question);
-                        Temp = Global_Var.Show_Pressure(min_Evap_Press);
-                        t.Text = string.Format("{0:#0.00}", Temp);
+                        press = Global_Var.Show_Pressure(min_Evap_Press);
+                        t.Text = string.Format("{0:#0.00}", press);
                     }
                     Global_Var.Press_Evap = Global_Var.Save_Pressure(Convert.ToDouble(t.Text));
                     CRefProp.Get_Sat_Prop_By_Press(comRefList.Text, Global_Var.Press_Evap * 1000);
@@ -301,8 +301,8 @@ namespace OBVIZA
                     TextBox t = sender as TextBox;
                     double b;
                     if (double.TryParse(t.Text.ToString(), out b) == false) return;
-                    double Temp = Convert.ToDouble(t.Text.ToString());
-                    t.Text = string.Format("{0:#0.00}", Temp);
+                    double press = Convert.ToDouble(t.Text.ToString());
+                    t.Text = string.Format("{0:#0.00}", press);
                     //环包线背压
                     CRefProp.Get_Sat_Prop_By_Temp(comRefList.Text, Global_Var.Envelope_Sel.max_Y);
                     double max_Cond_Press = CRefProp.P_Vap / 1000;
@@ -315,8 +315,8 @@ namespace OBVIZA
                             Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"),
                             MessageBoxButtons.OKCancel,
                             MessageBoxIcon.Question);
-                        Temp = Global_Var.Show_Pressure(max_Cond_Press);
-                        t.Text = string.Format("{0:#0.00}", Temp);
+                        press = Global_Var.Show_Pressure(max_Cond_Press);
+                        t.Text = string.Format("{0:#0.00}", press);
                     }
                     if (new_Cond_Press < min_Cond_Press)
                     {
@@ -324,8 +324,8 @@ namespace OBVIZA
                             Global_Var.Get_Dictionary_Resource(this.GetType(), "Input_Error_MSG_Title"),
                             MessageBoxButtons.OKCancel,
                             MessageBoxIcon.Question);
-                        Temp = Global_Var.Show_Pressure(min_Cond_Press);
-                        t.Text = string.Format("{0:#0.00}", Temp);
+                        press = Global_Var.Show_Pressure(min_Cond_Press);
+                        t.Text = string.Format("{0:#0.00}", press);
                     }
                     //以内部参数保存数据
                     Global_Var.Press_Cond = Global_Var.Save_Pressure(Convert.ToDouble(t.Text));

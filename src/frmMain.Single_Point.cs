@@ -374,7 +374,7 @@ namespace OBVIZA
             ov = "V=" + (1 / CRefProp.D_sta).ToString("0.00000");
             ord = "rho=" + (1 * CRefProp.D_sta).ToString("0.000");
             
-            ot = "T=" + (CRefProp.t_sta - 273.15).ToString("0.000");
+            ot = "T=" + (CRefProp.t_sta - Global_Var.CtoK).ToString("0.000");
             ToolTipText = ToolTipText + ot + "\n" + sp + "\n" + sh + "\n" + ov + "\n" + ord + "\n" + os + "\n" + ox;
 
             return ToolTipText;
@@ -394,9 +394,9 @@ namespace OBVIZA
             old?.Dispose();
         }
 
-        private string Get_Mode_Short_Name(string modes)
+        private string Get_Mode_Short_Name(string comp_name)
         {
-            var parts = modes.Split('-');
+            var parts = comp_name.Split('-');
             string series = parts[0];
             string platformName = parts[1];
             string hp = parts[2];
@@ -524,8 +524,8 @@ namespace OBVIZA
 
             Global_Var.ph_Diagram.CycleRef = comRefList.Text;
             Global_Var.ph_Diagram.WorkCycle.LabelText = "Condition:";
-            Global_Var.ph_Diagram.WorkCycle.LabelText += (Global_Var.Temp_Evap - 273.15).ToString("0.0");
-            Global_Var.ph_Diagram.WorkCycle.LabelText += "/" + (Global_Var.Temp_Cond - 273.15).ToString("0.0");
+            Global_Var.ph_Diagram.WorkCycle.LabelText += (Global_Var.Temp_Evap - Global_Var.CtoK).ToString("0.0");
+            Global_Var.ph_Diagram.WorkCycle.LabelText += "/" + (Global_Var.Temp_Cond - Global_Var.CtoK).ToString("0.0");
             Global_Var.ph_Diagram.WorkCycle.LabelText += "/" + (Global_Var.Temp_SH).ToString("0.0");
             Global_Var.ph_Diagram.WorkCycle.LabelText += "/" + (Global_Var.Temp_SC).ToString("0.0");
 
