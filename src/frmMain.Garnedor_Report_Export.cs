@@ -63,7 +63,7 @@ namespace OBVIZA
             string str_port_code = ls_Result[2];
             string str_cap_type;
             string strAppCode = str_app_code.Substring(0, 2);
-            string strInjTemp = "";
+            string str_inj_type = "";
 
             string str_weld_fitting = "";
             string str_sight_glass = "";
@@ -91,7 +91,7 @@ namespace OBVIZA
             dou_Std_Subcool = Convert.ToDouble(dr00[0]["标况SC"]);
             dou_Env_EvapTemp = Convert.ToDouble(dr00[0]["HL_ET"]); //L23
             dou_Env_CondTemp = Convert.ToDouble(dr00[0]["HL_CT"]);
-            double dou_MOC = Convert.ToDouble(dr00[0]["最大排温"]);
+            double dou_MaxDisTemp = Convert.ToDouble(dr00[0]["最大排温"]);
             str_InjEnHed = dr00[0]["标况补气"].ToString();
 
 
@@ -109,7 +109,7 @@ namespace OBVIZA
 
             rTemplate = Global_Var.Get_Report_Template();
 
-            Object obj = rTemplate.Template + ".docx";
+            Object fileLoad = rTemplate.Template + ".docx";
             //应用代号
             if ("Template_SP" == rTemplate.Template)
             {
@@ -131,18 +131,18 @@ namespace OBVIZA
             }
 
             //产品类型
-            strInjTemp = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None"); //全部改为矢量
+            str_inj_type = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None"); //全部改为矢量
             //文件名后缀
             string str_file_name_sufix = Global_Var.Get_Dictionary_Resource(GetType(), "Str_File_Suffix");
             if (str_app_code.Substring(2, 1) == "V")
             {
                 if (str_port_code == "181" || str_port_code == "580")
                 {
-                    strInjTemp = Global_Var.Get_Dictionary_Resource(GetType(), "Str_LiqInj");
+                    str_inj_type = Global_Var.Get_Dictionary_Resource(GetType(), "Str_LiqInj");
                 }
                 else
                 {
-                    strInjTemp = Global_Var.Get_Dictionary_Resource(GetType(), "Str_VaporInj");
+                    str_inj_type = Global_Var.Get_Dictionary_Resource(GetType(), "Str_VaporInj");
                 }
             }
 
@@ -159,7 +159,7 @@ namespace OBVIZA
 
             if (str_app_code.Substring(2, 1) == "L")
             {
-                strInjTemp = Global_Var.Get_Dictionary_Resource(GetType(), "Str_LiqInj");
+                str_inj_type = Global_Var.Get_Dictionary_Resource(GetType(), "Str_LiqInj");
             }
 
 
@@ -206,14 +206,14 @@ namespace OBVIZA
                 str_voltlock = Global_Var.Get_Dictionary_Resource(GetType(), "Str_Yes");
             }
 
-            if (!File.Exists((String)obj))
+            if (!File.Exists((String)fileLoad))
             {
                 return false;
             }
 
             Global_Var.EVI_Press_Logic = 1;
             string str_Path;
-            str_Path = System.Environment.CurrentDirectory + "/" + (String)obj;
+            str_Path = System.Environment.CurrentDirectory + "/" + (String)fileLoad;
             Spire.Doc.Document document = new Spire.Doc.Document();
             document.LoadFromFile(str_Path);
             if (dr00[0]["量产"].ToString() == "N")
@@ -278,7 +278,7 @@ namespace OBVIZA
             document.Replace("Var_PRESSH", dr00[0]["最大排气压力"].ToString(), false, false);
             document.Replace("Var_PRESSL", dr00[0]["最大吸气压力"].ToString(), false, false);
             document.Replace("Var_FITTING", str_weld_fitting, false, false);
-            document.Replace("Var_INJRCTION", strInjTemp, false, false);
+            document.Replace("Var_INJRCTION", str_inj_type, false, false);
             document.Replace("Var_SG", str_sight_glass, false, false);
             document.Replace("Var_TH", str_voltlock, false, false);
 
@@ -398,20 +398,20 @@ namespace OBVIZA
             Global_Var.EVI_Press_Logic = 1;
             if (strAppCode == "XF" || strAppCode == "XC")
             {
-                Global_Var.Cal_Single_Condition(refname, dou_Std_EvapTemp + 273.15, dou_Std_CondTemp + 273.15,
+                Global_Var.Cal_Single_Condition(refname, dou_Std_EvapTemp + Global_Var.CtoK, dou_Std_CondTemp + Global_Var.CtoK,
                     dou_Std_Superheat, dou_Std_Subcool,
                     5.6, 5.6, 0, IsEVIMode, out conditionResult); //一个EIVMode
             }
             else
             {
                 IsEVIMode = false;
-                Global_Var.Cal_Single_Condition(refname, dou_Std_EvapTemp + 273.15, dou_Std_CondTemp + 273.15,
+                Global_Var.Cal_Single_Condition(refname, dou_Std_EvapTemp + Global_Var.CtoK, dou_Std_CondTemp + Global_Var.CtoK,
                     dou_Std_Superheat, dou_Std_Subcool,
                     5.6, 5.6, 0, false, out conditionResult); //一个EIVMode
             }
 
-            Global_Var.Temp_Evap = dou_Std_EvapTemp + 273.15;
-            Global_Var.Temp_Cond = dou_Std_CondTemp + 273.15;
+            Global_Var.Temp_Evap = dou_Std_EvapTemp + Global_Var.CtoK;
+            Global_Var.Temp_Cond = dou_Std_CondTemp + Global_Var.CtoK;
 
             Create_Chart();
             String strCapVal;
@@ -442,7 +442,7 @@ namespace OBVIZA
             }
 
             //计算环境温度条件工况值
-            Global_Var.Cal_Single_Condition(refname, dou_Env_EvapTemp + 273.15, dou_Env_CondTemp + 273.15,
+            Global_Var.Cal_Single_Condition(refname, dou_Env_EvapTemp + Global_Var.CtoK, dou_Env_CondTemp + Global_Var.CtoK,
                 dou_Std_Superheat, dou_Std_Subcool, 5.6, 5.6, 0, IsEVIMode,
                 out conditionResult_Env); //一个EIVMode
 
@@ -457,7 +457,7 @@ namespace OBVIZA
                 chart1.Titles[0].Text = Global_Var.Get_Dictionary_Resource(GetType(), "Envelope_Title_Text") +
                                         brandModelName;
             }
-            Paste_Envelope_Chart(document, dou_MOC);
+            Paste_Envelope_Chart(document, dou_MaxDisTemp);
 
             string filePath = String.Empty;
             string tempDocPath=string.Empty;

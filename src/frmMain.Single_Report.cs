@@ -216,19 +216,19 @@ namespace OBVIZA
         private TreeNode FindNode(TreeNode node, string name)
         {
             TreeNode result = null;
-            foreach (TreeNode node2 in node.Nodes)
+            foreach (TreeNode child in node.Nodes)
             {
-                if (node2.Nodes.Count != 0)
+                if (child.Nodes.Count != 0)
                 {
-                    result = this.FindNode(node2, name);
+                    result = this.FindNode(child, name);
                     if (result != null)
                     {
                         return result;
                     }
                 }
-                if (string.Equals(node2.Text, name))
+                if (string.Equals(child.Text, name))
                 {
-                    return node2;
+                    return child;
                 }
             }
             return result;
@@ -356,11 +356,11 @@ namespace OBVIZA
             paragraph.AppendText(Global_Var.Show_Temp(Global_Var.MinTc).ToString("0"));
 
 
-            Global_Var.Condition_Result szResult = new Global_Var.Condition_Result { };
+            Global_Var.Condition_Result cal_result = new Global_Var.Condition_Result { };
 
             string szTe, szTc;
 
-            double fTempVal = 11.1, fCoolingProd = 0.0;
+            double tempSC = 11.1, tempSH = 0.0;
             double Cal_Te, Cal_Tc;
 
             DataRow[] sel = Global_Var.table_RT.Select(sel_string);
@@ -403,39 +403,39 @@ namespace OBVIZA
                     {
                         if ((app == "XR") || (app == "XF") || (app == "XC"))
                         {
-                            fCoolingProd = 11.1;
-                            fTempVal = 0;
+                            tempSH = 11.1;
+                            tempSC = 0;
                         }
                         else
                         {
-                            fCoolingProd = 11.1;
-                            fTempVal = 8.3;
+                            tempSH = 11.1;
+                            tempSC = 8.3;
 
                         }
                         if (Global_Var.EVI_Press_Logic == 2)
                         {
                             Global_Var.EVI_Press_Logic = 1; //压比计算时： 1--计算中压 2--使用输入中压
                         }
-                        Global_Var.Cal_Single_Condition(refname, Cal_Te, Cal_Tc, fCoolingProd, fTempVal, 5.6, 5.6, 0.0, IsEVIMode, out szResult);
+                        Global_Var.Cal_Single_Condition(refname, Cal_Te, Cal_Tc, tempSH, tempSC, 5.6, 5.6, 0.0, IsEVIMode, out cal_result);
                         if ((app == "XW") || (app == "XD"))
                         {
                             paragraph = table4.Rows[j1].Cells[i1].AddParagraph();
-                            TextRange text5 =paragraph.AppendText((szResult.cap_heat / 1000).ToString("0.00"));
-                            text5.CharacterFormat.FontSize = 8;
-                            text5.CharacterFormat.FontName = "Arial";
+                            TextRange txtCap =paragraph.AppendText((cal_result.cap_heat / 1000).ToString("0.00"));
+                            txtCap.CharacterFormat.FontSize = 8;
+                            txtCap.CharacterFormat.FontName = "Arial";
                         }
                         else
                         {
                             paragraph = table4.Rows[j1].Cells[i1].AddParagraph();
-                            TextRange text5 = paragraph.AppendText((szResult.cap_cool / 1000).ToString("0.00"));
-                            text5.CharacterFormat.FontSize = 8;
-                            text5.CharacterFormat.FontName = "Arial";
+                            TextRange txtCap = paragraph.AppendText((cal_result.cap_cool / 1000).ToString("0.00"));
+                            txtCap.CharacterFormat.FontSize = 8;
+                            txtCap.CharacterFormat.FontName = "Arial";
                         }
 
                         paragraph = table4.Rows[(j + (1) + j1 + 1)].Cells[i1].AddParagraph();
-                        TextRange text4 = paragraph.AppendText((szResult.power / 1000).ToString("0.00"));
-                        text4.CharacterFormat.FontSize = 8;
-                        text4.CharacterFormat.FontName = "Arial";
+                        TextRange txtPWR = paragraph.AppendText((cal_result.power / 1000).ToString("0.00"));
+                        txtPWR.CharacterFormat.FontSize = 8;
+                        txtPWR.CharacterFormat.FontName = "Arial";
                     }
                 }
             }

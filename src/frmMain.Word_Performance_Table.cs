@@ -235,10 +235,10 @@ namespace OBVIZA
 
                 for (; j < Num_Tc + 1 + 2 ; j++)
                 {
-                    string Str_Temp_C = tb1.Rows[1].Cells[i].Paragraphs[0].Text;
-                    string Str_Temp_E = tb1.Rows[j].Cells[1].Paragraphs[0].Text;
-                    Temp_i = Global_Var.Save_Temp(Convert.ToDouble(Str_Temp_C));
-                    Temp_j = Global_Var.Save_Temp(Convert.ToDouble(Str_Temp_E));
+                    string Str_Te = tb1.Rows[1].Cells[i].Paragraphs[0].Text;
+                    string Str_Tc = tb1.Rows[j].Cells[1].Paragraphs[0].Text;
+                    Temp_i = Global_Var.Save_Temp(Convert.ToDouble(Str_Te));
+                    Temp_j = Global_Var.Save_Temp(Convert.ToDouble(Str_Tc));
 
 
 
@@ -280,14 +280,14 @@ namespace OBVIZA
                         if (app == "XW" || app == "XD")
                         {
                             p = tb1.Rows[j].Cells[i].AddParagraph();
-                            TextRange txtCap = p.AppendText(Convert.ToDouble(rst.cap_heat / 1000d).ToString("0.00"));
+                            TextRange txtCap = p.AppendText((rst.cap_heat / 1000d).ToString("0.00"));
                             txtCap.CharacterFormat.FontSize = 8;
                             txtCap.CharacterFormat.FontName = "Arial";
                         }
                         else
                         {
                             p = tb1.Rows[j].Cells[i].AddParagraph();
-                            TextRange txtCap = p.AppendText(Convert.ToDouble(rst.cap_cool / 1000d).ToString("0.00"));
+                            TextRange txtCap = p.AppendText((rst.cap_cool / 1000d).ToString("0.00"));
                             txtCap.CharacterFormat.FontSize = 8;
                             txtCap.CharacterFormat.FontName = "Arial";
                         }
@@ -296,7 +296,7 @@ namespace OBVIZA
 
                         p = tb1.Rows[Num_Tc + 1 + j + 1].Cells[i].AddParagraph();
                         tb1.Rows[Num_Tc + 1 + j + 1].Cells[i].CellFormat.BackColor = rTemplate.ContentColor;
-                        TextRange txtPWR = p.AppendText(Convert.ToDouble(rst.power / 1000d).ToString("0.00"));
+                        TextRange txtPWR = p.AppendText((rst.power / 1000d).ToString("0.00"));
                         txtPWR.CharacterFormat.FontSize = 8;
                         txtPWR.CharacterFormat.FontName = "Arial";
                     }

@@ -41,16 +41,16 @@ namespace OBVIZA
             string filename_Emb = comp_name;
             string[] mode = comp_name.Split('-');
             string mode_series = mode[0];
-            string mode_cool = mode[1];
+            string platform_code = mode[1];
             string mode_ext = mode[2];
-            string platform = mode_series.Substring(0, 2);
-            string platform_3 = mode_series.Substring(0, 3);
+            string app_code = mode_series.Substring(0, 2);
+            string app_code_3 = mode_series.Substring(0, 3);
             string str_type = "";
             string str_weld = "";
             string str_sglass = "";
             string str_thermostat = "";
-            double capa_value_heat;
-            double p_value_heat;
+            double et_rated;
+            double ct_rated;
             double sh_value_heat;
             double sc_value_heat;
             double et_hotiso;
@@ -60,8 +60,8 @@ namespace OBVIZA
             string str_rpm = "";
             double disp_value=System.Convert.ToDouble(select_BR[0]["排气量"]);
             double disp_value_show = 0.0;
-            capa_value_heat = System.Convert.ToDouble(select_BR[0]["标况ET"]);
-            p_value_heat = System.Convert.ToDouble(select_BR[0]["标况CT"]);
+            et_rated = System.Convert.ToDouble(select_BR[0]["标况ET"]);
+            ct_rated = System.Convert.ToDouble(select_BR[0]["标况CT"]);
             sh_value_heat = System.Convert.ToDouble(select_BR[0]["标况SH"]);
             sc_value_heat = System.Convert.ToDouble(select_BR[0]["标况SC"]);
             et_hotiso= System.Convert.ToDouble(select_BR[0]["HL_ET"]);
@@ -91,23 +91,23 @@ namespace OBVIZA
             }
             if (rTemplate.Template == "Garnedor_En")
             {
-                DataRow[] timelinefiles_CP;
+                DataRow[] cross_rows;
                 if (string.IsNullOrEmpty(refname))
                 {
-                    timelinefiles_CP = Global_Var.Data_Cross[5].data.Select("DORMEVO like '%" + filename_Emb + "%'");
+                    cross_rows = Global_Var.Data_Cross[5].data.Select("DORMEVO like '%" + filename_Emb + "%'");
                 }
                 else
                 {
                     string[] spref = refname.Split('.');
-                    timelinefiles_CP = Global_Var.Data_Cross[5].data.Select("DORMEVO like '%" + filename_Emb + "%' and REF like '%" + spref[0] + "%'");
+                    cross_rows = Global_Var.Data_Cross[5].data.Select("DORMEVO like '%" + filename_Emb + "%' and REF like '%" + spref[0] + "%'");
                 }
-                if (timelinefiles_CP.Count() > 0)
+                if (cross_rows.Count() > 0)
                 {
-                    filename_Emb = timelinefiles_CP[0]["BRAND"].ToString();
+                    filename_Emb = cross_rows[0]["BRAND"].ToString();
                 }
                 filename_Dormevo = filename_Emb;
             }
-            if (platform == "XW" || platform == "XD")
+            if (app_code == "XW" || app_code == "XD")
             {
                 str_type = Global_Var.Get_Dictionary_Resource(GetType(), "Str_Heating_Cap");
             }
@@ -295,7 +295,7 @@ namespace OBVIZA
             PR_Code = select_RT[0]["数据编码"].ToString();
             Load_Run_Envelope(comp_name, refname, fre, PR_Code);
             Global_Var.EVI_Press_Logic = 1;
-            Adding_Perfor_Table(doc, platform, "数据编码='" + PR_Code + "'");
+            Adding_Perfor_Table(doc, app_code, "数据编码='" + PR_Code + "'");
             // Process special status for the table layout
             Spire.Doc.Table table5 = doc.Sections[1].Tables[4] as Spire.Doc.Table;
             float cellwidth = 38;
@@ -313,7 +313,7 @@ namespace OBVIZA
             table5.AutoFit(AutoFitBehaviorType.AutoFitToContents);
             //Put Notice value, tips for pressure switch or EVI
             string enots = "";
-            if (platform == "XF" || platform == "XR" || platform == "XC")
+            if (app_code == "XF" || app_code == "XR" || app_code == "XC")
             {
                 if (mode_series.Substring(2, 1) == "V")
                 {
@@ -358,25 +358,25 @@ namespace OBVIZA
                 Global_Var.EVI_Press_Logic = 1;
             }
             Global_Var.EVI_Press_Logic = 1;
-            if (platform == "XF" || platform == "XC")
+            if (app_code == "XF" || app_code == "XC")
             {
                 
-                Global_Var.Cal_Single_Condition(refname, (capa_value_heat + 273.15), (p_value_heat + 273.15), sh_value_heat, sc_value_heat, 5.6, 5.6, 0.0, IsEVIMode, out cal_result);
+                Global_Var.Cal_Single_Condition(refname, (et_rated + Global_Var.CtoK), (ct_rated + Global_Var.CtoK), sh_value_heat, sc_value_heat, 5.6, 5.6, 0.0, IsEVIMode, out cal_result);
             }
             else
             {
                 IsEVIMode = false;
-                Global_Var.Cal_Single_Condition(refname, (capa_value_heat + 273.15), (p_value_heat + 273.15), sh_value_heat, sc_value_heat, 5.6, 5.6, 0.0, false, out cal_result);
+                Global_Var.Cal_Single_Condition(refname, (et_rated + Global_Var.CtoK), (ct_rated + Global_Var.CtoK), sh_value_heat, sc_value_heat, 5.6, 5.6, 0.0, false, out cal_result);
             }
 
 
-            Global_Var.Temp_Evap = capa_value_heat + 273.15;
-            Global_Var.Temp_Cond = p_value_heat + 273.15;
+            Global_Var.Temp_Evap = et_rated + Global_Var.CtoK;
+            Global_Var.Temp_Cond = ct_rated + Global_Var.CtoK;
             Create_Chart();
 
             string cop_str = "";
             string capa_str = "";
-            if (platform == "XW" || platform == "XD")
+            if (app_code == "XW" || app_code == "XD")
             {
                 capa_str = cal_result.cap_heat.ToString("0");
                 cop_str = (cal_result.cop+1.0).ToString("0.00");
@@ -395,7 +395,7 @@ namespace OBVIZA
             {
                 Global_Var.EVI_Press_Logic = 1;
             }
-            Global_Var.Cal_Single_Condition(refname, (et_hotiso + 273.15), (ct_hotiso + 273.15), sh_value_heat, sc_value_heat, 5.6, 5.6, 0.0, IsEVIMode, out cal_result_hot_iso);
+            Global_Var.Cal_Single_Condition(refname, (et_hotiso + Global_Var.CtoK), (ct_hotiso + Global_Var.CtoK), sh_value_heat, sc_value_heat, 5.6, 5.6, 0.0, IsEVIMode, out cal_result_hot_iso);
             chart1.Titles[0].Text = Global_Var.Get_Dictionary_Resource(GetType(), "Envelope_Title_Text")+filename_Emb;
             Paste_Envelope_Chart(doc, discharge_temp);
 
@@ -458,7 +458,7 @@ namespace OBVIZA
                     series_code += "-181";
                 }
             }
-            string platformpath = tempPath + series_code + "/" + mode_cool.Substring(0, 1) + "/" + Global_Var.Get_Ref_Name(refname) + "/" + select_BR[0]["平台名称"].ToString() + "/";
+            string platformpath = tempPath + series_code + "/" + platform_code.Substring(0, 1) + "/" + Global_Var.Get_Ref_Name(refname) + "/" + select_BR[0]["平台名称"].ToString() + "/";
 
            string finalfile = Global_Var.Report_Save_Path + "/" + filename_Emb + " "+fre+ "Hz-"+ volts + "V " + Global_Var.Get_Ref_Name(refname) + "(" + select_BR[0]["匹数"].ToString() + ") " + str_fileSuffix + ".pdf";
 
