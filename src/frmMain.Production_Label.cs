@@ -15,15 +15,15 @@ namespace OBVIZA
     {
         private  double Calculate_MOC(string comp_name, string refname,string fre,string volts)
         {
-            double dif_m_oil_charge;
+            double moc;
             string s_fliter = "产品型号='" + comp_name + "'" + "and 冷媒 like'%" + refname + "%'" + "and 频率='" + fre + "'";
-            dif_m_oil_charge = -1;
+            moc = -1;
             DataRow[] drs = Global_Var.table_TB.Select(s_fliter);
             int count = drs.Count();
 
             if (count <= 0)
             {
-                return dif_m_oil_charge;
+                return moc;
             }
 
             s_fliter = "数据编码='" + drs[0]["数据编码"] + "'";
@@ -34,12 +34,12 @@ namespace OBVIZA
 
             if( count_rating <= 0)
             {
-                return dif_m_oil_charge;
+                return moc;
             }
 
             if (count_rating > 1)
             {
-                return dif_m_oil_charge;
+                return moc;
             }
 
             for (int ik = 0; ik < 10; ik++)
@@ -104,18 +104,18 @@ namespace OBVIZA
                 Global_Var.EVI_Press_Logic = 1;
             }
 
-            Global_Var.Cal_Single_Condition(refname, HL_ET + 273.15, HL_CT + 273.15, dbl_SH, dbl_SC, 5.6, 5.6, 0, IsEVIMode, out single_res);
+            Global_Var.Cal_Single_Condition(refname, HL_ET + Global_Var.CtoK, HL_CT + Global_Var.CtoK, dbl_SH, dbl_SC, 5.6, 5.6, 0, IsEVIMode, out single_res);
 
             if (comp_category == "B1" || comp_category == "C1")
             {
-                dif_m_oil_charge = single_res.amps * 1.15;
+                moc = single_res.amps * 1.15;
             }
             else
             {
-                dif_m_oil_charge = single_res.amps * 1.10;
+                moc = single_res.amps * 1.10;
             }
 
-            return dif_m_oil_charge;
+            return moc;
         }
 
         private void Check_Data(string comp_name, string refname, string fre,string volts,out double pwr, out double cap, out double amps, out double moc,out double lra)
@@ -209,7 +209,7 @@ namespace OBVIZA
                 Global_Var.EVI_Press_Logic = 1;
             }
 
-            Global_Var.Cal_Single_Condition(refname, dbl_ET + 273.15, dbl_CT + 273.15, dbl_SH, dbl_SC, 5.6, 5.6, 0, IsEVIMode, out single_res);
+            Global_Var.Cal_Single_Condition(refname, dbl_ET + Global_Var.CtoK, dbl_CT + Global_Var.CtoK, dbl_SH, dbl_SC, 5.6, 5.6, 0, IsEVIMode, out single_res);
 
             if (seled_comp_series =="XW" || seled_comp_series=="XD")
             {
@@ -243,9 +243,9 @@ namespace OBVIZA
             drs_Report = Global_Var.table_TB.Select(sFilter);
             Report_Index = 0;
 
-            Workbook sheet = new Workbook();
-            sheet.CreateEmptySheets(1);
-            Worksheet worksheet = sheet.Worksheets[0];
+            Workbook workbook = new Workbook();
+            workbook.CreateEmptySheets(1);
+            Worksheet worksheet = workbook.Worksheets[0];
             worksheet.Name = "Datasheet";
             int nRs;
             worksheet.Range[1, 1].Value = "产品型号";
@@ -358,7 +358,7 @@ namespace OBVIZA
 
             }
             Stop_Show_Process();
-            sheet.SaveToFile("data/参数检查.xlsx", ExcelVersion.Version2013);
+            workbook.SaveToFile("data/参数检查.xlsx", ExcelVersion.Version2013);
             MessageBox.Show("Design Rule Check OK");
 
             string sTargetDirectory = Global_Var.Report_Save_Path;
@@ -540,24 +540,24 @@ namespace OBVIZA
             frequency = comFrequency.Text;
             vol = drs[0]["电压"].ToString();
 
-            double h_pd = 0;
-            double h_ps = 0;
+            double calc_lra = 0;
+            double voltage = 0;
 
-            Check_Data(comp_model,ref_name,frequency,vol,out  power, out cap, out amps, out moc,out h_pd);
+            Check_Data(comp_model,ref_name,frequency,vol,out  power, out cap, out amps, out moc,out calc_lra);
 
             if (drs[0]["堵转电流"] != DBNull.Value)
                 lra = Convert.ToDouble(drs[0]["堵转电流"].ToString());
             init_oil = Convert.ToDouble(drs[0]["初次注油"].ToString()) * 1000;
             double DP = Convert.ToDouble(drs[0]["排气量"]);//cm3
             double display = 0;
-            double h_pc = Convert.ToDouble(drs[0]["最大排气压力"].ToString());
-            double h_pe = Convert.ToDouble(drs[0]["最大吸气压力"].ToString());
-            double pe = Convert.ToDouble(drs[0]["MCC"].ToString());
+            double max_dis_press = Convert.ToDouble(drs[0]["最大排气压力"].ToString());
+            double max_suc_press = Convert.ToDouble(drs[0]["最大吸气压力"].ToString());
+            double mcc = Convert.ToDouble(drs[0]["MCC"].ToString());
 
             double weight = Convert.ToDouble(drs[0]["压缩机重量"].ToString());
 
             amps = Convert.ToDouble(drs[0]["最大运行电流"].ToString());
-            h_ps = Convert.ToDouble(drs[0]["电压"].ToString());
+            voltage = Convert.ToDouble(drs[0]["电压"].ToString());
 
             if (frequency == "50")
             {
@@ -617,23 +617,23 @@ namespace OBVIZA
                     + "@days," //29
                     + "'N'" //30
                     +",'有效')";
-                SqlCommand.Parameters.AddWithValue("@comp_model", (object)Sel_Comp_Name ?? string.Empty);
+                SqlCommand.Parameters.AddWithValue("@comp_model", Sel_Comp_Name ?? string.Empty);
                 SqlCommand.Parameters.AddWithValue("@platform", drs[0]["平台名称"].ToString());
                 SqlCommand.Parameters.AddWithValue("@horse_power", drs[0]["匹数"].ToString());
                 SqlCommand.Parameters.AddWithValue("@power", power);
                 SqlCommand.Parameters.AddWithValue("@cap", cap);
-                SqlCommand.Parameters.AddWithValue("@voltage", h_ps);
+                SqlCommand.Parameters.AddWithValue("@voltage", voltage);
                 SqlCommand.Parameters.AddWithValue("@oil_type", drs[0]["润滑油型号"].ToString());
                 SqlCommand.Parameters.AddWithValue("@init_oil", (int)init_oil);
-                SqlCommand.Parameters.AddWithValue("@ref_name", (object)Global_Var.Get_Ref_Name(ref_name) ?? string.Empty);
+                SqlCommand.Parameters.AddWithValue("@ref_name", Global_Var.Get_Ref_Name(ref_name) ?? string.Empty);
                 SqlCommand.Parameters.AddWithValue("@electric", drs[0]["电制"].ToString());
                 SqlCommand.Parameters.AddWithValue("@capacitor", drs[0]["运行电容"].ToString());
                 SqlCommand.Parameters.AddWithValue("@amps", amps);
                 SqlCommand.Parameters.AddWithValue("@lra", lra);
-                SqlCommand.Parameters.AddWithValue("@moc", pe);
+                SqlCommand.Parameters.AddWithValue("@moc", mcc);
                 SqlCommand.Parameters.AddWithValue("@display", display);
-                SqlCommand.Parameters.AddWithValue("@max_suc_press", h_pe);
-                SqlCommand.Parameters.AddWithValue("@max_dis_press", h_pc);
+                SqlCommand.Parameters.AddWithValue("@max_suc_press", max_suc_press);
+                SqlCommand.Parameters.AddWithValue("@max_dis_press", max_dis_press);
                 SqlCommand.Parameters.AddWithValue("@terminal_box", drs[0]["接线盒"].ToString());
                 SqlCommand.Parameters.AddWithValue("@weight", weight);
                 SqlCommand.Parameters.AddWithValue("@days", str_days);
@@ -667,7 +667,7 @@ namespace OBVIZA
                     if (sqlConnection != null)
                     {
                         SqlDataAdapter dataAdapter = new SqlDataAdapter(sqlQuery, sqlConnection);
-                        dataAdapter.SelectCommand.Parameters.AddWithValue("@mode", (object)mode ?? string.Empty);
+                        dataAdapter.SelectCommand.Parameters.AddWithValue("@mode", mode ?? string.Empty);
                         DataTable dt = new DataTable();
                         dataAdapter.Fill(dt);
                         if (dt.Rows.Count >= 1)

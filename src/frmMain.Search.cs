@@ -199,8 +199,8 @@ namespace OBVIZA
             //Building DataTable query for Tables
             string conditionTables = "";
 
-            string temp = "";
-            temp = "";
+            string conditionPower = "";
+            conditionPower = "";
             if (getCheckedBoxItemsCount(comPowerSource) > 0 && !comPowerSource.CheckBoxItems[0].Checked)
             {
                 bool blnfirst = true;
@@ -212,19 +212,19 @@ namespace OBVIZA
                         if (blnfirst)
                         {
                             blnfirst = false;
-                            temp = "(电制 like '%" + txtTemp + "%'";
+                            conditionPower = "(电制 like '%" + txtTemp + "%'";
                         }
                         else
                         {
-                            temp = temp + " OR " + "电制 like '%" + txtTemp + "%'";
+                            conditionPower = conditionPower + " OR " + "电制 like '%" + txtTemp + "%'";
                         }
                     }
                 }
-                temp = temp + ")";
+                conditionPower = conditionPower + ")";
             }
 
-            string temp1;
-            temp1 = "";
+            string conditionRef;
+            conditionRef = "";
             if (getCheckedBoxItemsCount(comRefrigerant) > 0 && !comRefrigerant.CheckBoxItems[0].Checked)
             {
                 bool blnfirst = true;
@@ -236,19 +236,19 @@ namespace OBVIZA
                         if (blnfirst)
                         {
                             blnfirst = false;
-                            temp1 = "(冷媒 like '%" + txtTemp + "%'";
+                            conditionRef = "(冷媒 like '%" + txtTemp + "%'";
                         }
                         else
                         {
-                            temp1 = temp1 + " OR " + "冷媒 like '%" + txtTemp + "%'";
+                            conditionRef = conditionRef + " OR " + "冷媒 like '%" + txtTemp + "%'";
                         }
                     }
                 }
-                temp1 = temp1 + ")";
+                conditionRef = conditionRef + ")";
             }
 
-            string temp2;
-            temp2 = "";
+            string conditionApp;
+            conditionApp = "";
             List<string> applications = Get_Application_Search();
             if (applications.Count > 0)
             {
@@ -258,17 +258,17 @@ namespace OBVIZA
                     if (blnfirst)
                     {
                         blnfirst = false;
-                        temp2 = "(应用代号 like '%" + applications[i] + "%'";
+                        conditionApp = "(应用代号 like '%" + applications[i] + "%'";
                     }
                     else
                     {
-                        temp2 = temp2 + " OR " + "应用代号 like '%" + applications[i] + "%'";
+                        conditionApp = conditionApp + " OR " + "应用代号 like '%" + applications[i] + "%'";
                     }
                 }
-                temp2 = temp2 + ")";
+                conditionApp = conditionApp + ")";
             }
 
-            string temp4 = "";
+            string conditionFreq = "";
             if (getCheckedBoxItemsCount(comFreq) > 0)
             {
                 bool blnfirst = true;
@@ -280,52 +280,52 @@ namespace OBVIZA
                         if (blnfirst)
                         {
                             blnfirst = false;
-                            temp4 = "(频率 like '%" + txtTemp + "%'";
+                            conditionFreq = "(频率 like '%" + txtTemp + "%'";
                         }
                         else
                         {
-                            temp4 = temp4 + " OR " + "频率 like '%" + txtTemp + "%'";
+                            conditionFreq = conditionFreq + " OR " + "频率 like '%" + txtTemp + "%'";
                         }
                     }
                 }
-                temp4 = temp4 + ")";
+                conditionFreq = conditionFreq + ")";
             }
 
-            if (temp.Length > 1)
+            if (conditionPower.Length > 1)
             {
-                conditionTables = temp;
+                conditionTables = conditionPower;
             }
-            if (temp1.Length > 1)
+            if (conditionRef.Length > 1)
             {
                 if (conditionTables.Length > 1)
                 {
-                    conditionTables = conditionTables + " AND " + temp1;
+                    conditionTables = conditionTables + " AND " + conditionRef;
                 }
                 else
                 {
-                    conditionTables = temp1;
+                    conditionTables = conditionRef;
                 }
             }
-            if (temp2.Length > 1)
+            if (conditionApp.Length > 1)
             {
                 if (conditionTables.Length > 1)
                 {
-                    conditionTables = conditionTables + " AND " + temp2;
+                    conditionTables = conditionTables + " AND " + conditionApp;
                 }
                 else
                 {
-                    conditionTables = temp2;
+                    conditionTables = conditionApp;
                 }
             }
-            if (temp4.Length > 1)
+            if (conditionFreq.Length > 1)
             {
                 if (conditionTables.Length > 1)
                 {
-                    conditionTables = conditionTables + " AND " + temp4;
+                    conditionTables = conditionTables + " AND " + conditionFreq;
                 }
                 else
                 {
-                    conditionTables = temp4;
+                    conditionTables = conditionFreq;
                 }
             }
 
@@ -485,16 +485,16 @@ namespace OBVIZA
 
             double T_evap = 0;
             double T_cond = 0;
-            double Tgc = 0;
-            double Tic = 0;
+            double T_sh = 0;
+            double T_sc = 0;
 
             Global_Var.Condition_Result cond;
             cond = default(Global_Var.Condition_Result);
 
             T_evap = Global_Var.Save_Temp(double.Parse(textBox5.Text));
             T_cond = Global_Var.Save_Temp(double.Parse(textBox4.Text));
-            Tgc = Global_Var.Save_TD(double.Parse(textBox3.Text));
-            Tic = Global_Var.Save_TD(double.Parse(textBox2.Text));
+            T_sh = Global_Var.Save_TD(double.Parse(textBox3.Text));
+            T_sc = Global_Var.Save_TD(double.Parse(textBox2.Text));
 
             Set_Result_Header();
 
@@ -584,7 +584,7 @@ namespace OBVIZA
                             Global_Var.EVI_Press_Logic = 1;
                         }
 
-                        Global_Var.Cal_Single_Condition(rows[i]["冷媒"].ToString(), T_evap, T_cond, Tgc, Tic, Global_Var.Inj_TD, Global_Var.Inj_SH, 0, IsEVIMode, out cond);
+                        Global_Var.Cal_Single_Condition(rows[i]["冷媒"].ToString(), T_evap, T_cond, T_sh, T_sc, Global_Var.Inj_TD, Global_Var.Inj_SH, 0, IsEVIMode, out cond);
 
                         if (radioButton1.Checked)
                         {

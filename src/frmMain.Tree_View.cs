@@ -333,10 +333,10 @@ namespace OBVIZA
             sheet1.Range["A1"].Style.VerticalAlignment = VerticalAlignType.Center;
 
             //Xls_Report
-            foreach (System.Windows.Forms.ColumnHeader dataRow in dataCompressor.Columns)
+            foreach (System.Windows.Forms.ColumnHeader column in dataCompressor.Columns)
             {
                 ic++;
-                sheet1.Range[ir + 8, ic].Text = dataRow.Text;
+                sheet1.Range[ir + 8, ic].Text = column.Text;
             }
 
             //write conditions
@@ -682,7 +682,7 @@ namespace OBVIZA
             }
 
 
-            Global_Var.Condition_Result condverr;
+            Global_Var.Condition_Result single_res;
 
             //Check the EVI Mode
             string evi_check = model.Substring(2, 1);
@@ -692,21 +692,21 @@ namespace OBVIZA
             if (model_name == "XW" || model_name == "XD" || model_name == "XA") IsEVIMode = false;
 
             if (Global_Var.EVI_Press_Logic == 2) Global_Var.EVI_Press_Logic = 1;
-            Global_Var.Cal_Single_Condition(refname, EvapTemp + 273.15, CondTemp + 273.15, SuperHeat, SubCoolig, 5.6, 5.6, 0, IsEVIMode, out condverr);
+            Global_Var.Cal_Single_Condition(refname, EvapTemp + Global_Var.CtoK, CondTemp + Global_Var.CtoK, SuperHeat, SubCoolig, 5.6, 5.6, 0, IsEVIMode, out single_res);
             if (model_name == "XW" || model_name == "XD")
             {
-                cap = condverr.cap_heat;
-                double fff = condverr.cop + 1;
-                fff.ToString("#0.00");
+                cap = single_res.cap_heat;
+                double dbl_cop = single_res.cop + 1;
+                dbl_cop.ToString("#0.00");
             }
             else
             {
-                cap = condverr.cap_cool;
-                double fff = condverr.cop + 0;
-                fff.ToString("#0.00");
+                cap = single_res.cap_cool;
+                double dbl_cop = single_res.cop + 0;
+                dbl_cop.ToString("#0.00");
             }
-            pwr = condverr.power;
-            amps = condverr.amps;
+            pwr = single_res.power;
+            amps = single_res.amps;
             return;
         }
 
