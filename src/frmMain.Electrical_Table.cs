@@ -27,8 +27,8 @@ namespace OBVIZA
             double dTest1;
             double dTest2;
             string refri;
-            string volt1;
-            string freg1;
+            string fre;
+            string volts;
             DataRow[] drsREF;
             DataRow[] drsAPP;
             List<string> MyLis = new List<string>();
@@ -313,9 +313,9 @@ namespace OBVIZA
                                     {
                                         sREF = sREF + "-101";
                                     }
-                                    volt1 = "60";
-                                    freg1 = "220";
-                                    Check_Data(sREF, refri, volt1, freg1, out dTest1,
+                                    fre = "60";
+                                    volts = "220";
+                                    Check_Data(sREF, refri, fre, volts, out dTest1,
                                         out dTest2, out vcc, out mocMAX, out lra);
                                     sheet.Range[row, ii].Value = vcc.ToString();   // 运行电流
                                     ii = ii + 1;
@@ -342,9 +342,9 @@ namespace OBVIZA
                                     {
                                         sREF = sREF + "-101";
                                     }
-                                    volt1 = "60";
-                                    freg1 = "220";
-                                    Check_Data(sREF, refri, volt1, freg1, out dTest1,
+                                    fre = "60";
+                                    volts = "220";
+                                    Check_Data(sREF, refri, fre, volts, out dTest1,
                                        out dTest2, out vcc, out mocMAX, out lra);
                                     sheet.Range[row, ii].Value = vcc.ToString();   // 运行电流
                                     ii = ii + 1;
@@ -371,9 +371,9 @@ namespace OBVIZA
                                     {
                                         sREF = sREF + "-101";
                                     }
-                                    volt1 = "60";
-                                    freg1 = "380";
-                                    Check_Data(sREF, refri, volt1, freg1, out dTest1,
+                                    fre = "60";
+                                    volts = "380";
+                                    Check_Data(sREF, refri, fre, volts, out dTest1,
                                         out dTest2, out vcc, out mocMAX, out lra);
                                     sheet.Range[row, ii].Value = vcc.ToString();   // 运行电流
                                     ii = ii + 1;
@@ -400,9 +400,9 @@ namespace OBVIZA
                                     {
                                         sREF = sREF + "-101";
                                     }
-                                    volt1 = "60";
-                                    freg1 = "460";
-                                    Check_Data(sREF, refri, volt1, freg1, out dTest1,
+                                    fre = "60";
+                                    volts = "460";
+                                    Check_Data(sREF, refri, fre, volts, out dTest1,
                                         out dTest2, out vcc, out mocMAX, out lra);
                                     sheet.Range[row, ii].Value = vcc.ToString();   // 运行电流
                                     ii = ii + 1;
@@ -429,9 +429,9 @@ namespace OBVIZA
                                     {
                                         sREF = sREF + "-101";
                                     }
-                                    volt1 = "60";
-                                    freg1 = "575";
-                                    Check_Data(sREF, refri, volt1, freg1, out dTest1,
+                                    fre = "60";
+                                    volts = "575";
+                                    Check_Data(sREF, refri, fre, volts, out dTest1,
                                         out dTest2, out vcc, out mocMAX, out lra);
                                     sheet.Range[row, ii].Value = vcc.ToString();   // 运行电流
                                     ii = ii + 1;

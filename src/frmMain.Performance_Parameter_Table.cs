@@ -322,11 +322,11 @@ namespace OBVIZA
                                                 for (int n = 0; n < CT.Count(); n++)
                                                 {
                                                     worksheet.Range[_RefRow + n, _NAMECOL].Value = CT[n].ToString();
-                                                    curT_Cond = CT[n] + 273.15;
+                                                    curT_Cond = CT[n] + Global_Var.CtoK;
 
                                                     for (int et = 0; et < Te.Count(); et++)
                                                     {
-                                                        curT_Evap = Te[et] + 273.15;
+                                                        curT_Evap = Te[et] + Global_Var.CtoK;
                                                         if (Global_Var.Is_PtIn_Envelope(new XYZ(curT_Evap, curT_Cond), Global_Var.Envelope_Sel))
                                                         {
                                                             string str_BomHead = _型号.Substring(0, 2);

@@ -57,13 +57,13 @@ namespace OBVIZA
                 return;
             }
 
-            string tmpSampleRate = "";
+            string tmpFreq = "";
             string tmpVoltage = "";
             string tmpAPPCode = "";
             string tmpFreqCriteria = "";
             string tmpCriteria = "";
             string tmpModel = "";
-            double tmpGK_Power, tmpCool_Power, tmpMax_Run_Eer, tmpGK_Eer, tmpGK_Current;
+            double tmpGK_Power, tmpCool_Power, tmpMax_Run_Eer, tmpLRA, tmpGK_Current;
             string tmpref = "";
 
             string strFont = "";
@@ -205,9 +205,9 @@ namespace OBVIZA
                             Application.DoEvents();
                             tmpProductName = drs_Report[m]["产品型号"].ToString();
                             tmpRefName = drs_Report[m]["冷媒"].ToString();
-                            tmpSampleRate = drs_Report[m]["频率"].ToString();
+                            tmpFreq = drs_Report[m]["频率"].ToString();
                             tmpVoltage = drs_Report[m]["电压"].ToString();
-                            Check_Data(tmpProductName, tmpRefName, tmpSampleRate, tmpVoltage, out tmpGK_Power, out tmpCool_Power, out tmpGK_Current, out tmpMax_Run_Eer, out tmpGK_Eer);
+                            Check_Data(tmpProductName, tmpRefName, tmpFreq, tmpVoltage, out tmpGK_Power, out tmpCool_Power, out tmpGK_Current, out tmpMax_Run_Eer, out tmpLRA);
                             myRow = tmpj * 30 + 2;
                             myCol = m + 4;
                             sheet.Range[myRow, myCol].Value = tmpProductName;
@@ -357,10 +357,10 @@ namespace OBVIZA
                 }
             }
             //保存Excel并打开所在目录
-            string tmpSvaePath, tmpExcelname;
+            string tmpSavePath, tmpExcelname;
             tmpExcelname = DateTime.Now.ToString("yyyyMMdd HH-mm-ss");
-            tmpSvaePath = Global_Var.Report_Save_Path + "/" + tmpExcelname + "-50Hz样本参数表.xlsx";
-            workbook.SaveToFile(tmpSvaePath, Spire.Xls.ExcelVersion.Version2016);
+            tmpSavePath = Global_Var.Report_Save_Path + "/" + tmpExcelname + "-50Hz样本参数表.xlsx";
+            workbook.SaveToFile(tmpSavePath, Spire.Xls.ExcelVersion.Version2016);
             MessageBox.Show("导出成功", "温馨提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             string tmpPath;
             tmpPath = Global_Var.Report_Save_Path;
