@@ -120,7 +120,7 @@ namespace OBVIZA
 
             //添加表格数据
             string img_path;
-            int num = 0;
+            int acc_count = 0;
             int row_index = 1;
             for (int i = 0; i < rows.Count(); i++)
             {
@@ -179,7 +179,7 @@ namespace OBVIZA
                 tableParagrap25.Format.HorizontalAlignment = HorizontalAlignment.Center;
                 Image image = ResizeImage(Image.FromFile(img_path), new Size(110, 110));
                 tableParagrap25.AppendPicture(image);
-                num++;
+                acc_count++;
                 row_index++;
             }
 
@@ -267,7 +267,7 @@ namespace OBVIZA
                     tableParagrap25.Format.HorizontalAlignment = HorizontalAlignment.Center;
                     Image image = ResizeImage(Image.FromFile(img_path), new Size(110, 110));
                     tableParagrap25.AppendPicture(image);
-                    num++;
+                    acc_count++;
                     row_index++;
             }
 
@@ -330,11 +330,11 @@ namespace OBVIZA
             }
             string V_OR_L, fullname;
             fullname = comp_name;
-            string[] array = comp_name.Split('-');
-            string part1 = array[0];
-            string part2 = array[1];
-            string part3 = array[2];
-            string comp_name1 = part1.Substring(0, 2);
+            string[] parts = comp_name.Split('-');
+            string part1 = parts[0];
+            string part2 = parts[1];
+            string part3 = parts[2];
+            string app = part1.Substring(0, 2);
             string comp_name2 = part1.Substring(0, 3);
             double max_dts = Convert.ToDouble(rows[0]["最大排温"]);
             data_code = rows[0]["数据编码"].ToString();
@@ -370,10 +370,10 @@ namespace OBVIZA
 
             Load_Run_Envelope(comp_name, refname,fre, data_code);
             
-            Add_Matrix_Table(section, comp_name1, refname, "数据编码='" + data_code + "'");
+            Add_Matrix_Table(section, app, refname, "数据编码='" + data_code + "'");
 
             string strnote = "";
-            if (comp_name1 == "XF" || comp_name1 == "XR" || comp_name1 == "XC")
+            if (app == "XF" || app == "XR" || app == "XC")
             {
                 if (part1.Substring(2, 1) == "V")
                 {

@@ -27,7 +27,7 @@ namespace OBVIZA
             frmExportSpec myfrm = new frmExportSpec();
             string ret = "";
             string strApp = "";
-            string strTemp = "";
+            string strVolt = "";
             string strRef = "";
             DataRow[] drs = Global_Var.table_TB.Select("");
             List<string> voltList = new List<string>();
@@ -41,10 +41,10 @@ namespace OBVIZA
             res = false;
             for (int i = 0; i < drs.Count(); i++)
             {
-                strTemp = drs[i]["电制"].ToString();
-                if (strTemp.Length > 1)
+                strVolt = drs[i]["电制"].ToString();
+                if (strVolt.Length > 1)
                 {
-                    voltList.Add(strTemp.Trim());
+                    voltList.Add(strVolt.Trim());
                 }
                 strRef = Global_Var.Get_Ref_Name(drs[i]["冷媒"].ToString());
                 if (strRef.Length > 1)
@@ -375,8 +375,7 @@ namespace OBVIZA
             }
             Stop_Show_Process();
             MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Export_Specific_File"), "Information", System.Windows.Forms.MessageBoxButtons.OK);
-            string ReportName = Global_Var.Report_Save_Path;
-            System.Diagnostics.Process.Start("explorer.exe", ReportName);
+            System.Diagnostics.Process.Start("explorer.exe", Global_Var.Report_Save_Path);
         }
 
 
@@ -406,8 +405,7 @@ namespace OBVIZA
             }
             Stop_Show_Process();
             MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Export_Specific_File"), "Information", System.Windows.Forms.MessageBoxButtons.OK);
-            string ReportName = Global_Var.Report_Save_Path;
-            System.Diagnostics.Process.Start("explorer.exe", ReportName);
+            System.Diagnostics.Process.Start("explorer.exe", Global_Var.Report_Save_Path);
         }
 
         private void StopSearch_Click(object sender, EventArgs e)
@@ -463,8 +461,7 @@ namespace OBVIZA
             Load_Product_Accessories();
             Report_Export(item.Text, item.SubItems[3].Text.Trim(), item.SubItems[1].Text.TrimEnd("Hz".ToCharArray()), item.SubItems[2].Text.TrimEnd("V".ToCharArray()));
             MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Export_Specific_File"), "Information", System.Windows.Forms.MessageBoxButtons.OK);
-            string ReportName = Global_Var.Report_Save_Path;
-            System.Diagnostics.Process.Start("explorer.exe", ReportName);
+            System.Diagnostics.Process.Start("explorer.exe", Global_Var.Report_Save_Path);
         }
 
         private void dataCompressor_MouseUp(object sender, MouseEventArgs e)
@@ -558,8 +555,7 @@ namespace OBVIZA
             Word2Pdf(docFileName, strReportName);
             Delete_Temp_File();
             MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Export_Specific_File"), "Information", System.Windows.Forms.MessageBoxButtons.OK);
-            string ReportName = Global_Var.Report_Save_Path;
-            System.Diagnostics.Process.Start("explorer.exe", ReportName);
+            System.Diagnostics.Process.Start("explorer.exe", Global_Var.Report_Save_Path);
         }
 
         private void meuPerMatrixMerge_Click(object sender, EventArgs e)
@@ -657,8 +653,7 @@ namespace OBVIZA
             Delete_Temp_File();
             Stop_Show_Process();
             MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Export_Specific_File"), "Information", System.Windows.Forms.MessageBoxButtons.OK);
-            string ReportName = Global_Var.Report_Save_Path;
-            System.Diagnostics.Process.Start("explorer.exe", ReportName);
+            System.Diagnostics.Process.Start("explorer.exe", Global_Var.Report_Save_Path);
         }
 
         private void Export_Garnedor_Matrix_Batch()
@@ -726,8 +721,7 @@ namespace OBVIZA
             Delete_Temp_File();
             Stop_Show_Process();
             MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Export_Specific_File"), "Information", System.Windows.Forms.MessageBoxButtons.OK);
-            string ReportName = Global_Var.Report_Save_Path;
-            System.Diagnostics.Process.Start("explorer.exe", ReportName);
+            System.Diagnostics.Process.Start("explorer.exe", Global_Var.Report_Save_Path);
         }
 
         private void ExportByFile_Click(object sender, EventArgs e)
@@ -750,7 +744,7 @@ namespace OBVIZA
             Worksheet sheet = wb.Worksheets[0];
 
             CellRange sheetrange = sheet.Range[sheet.FirstRow, sheet.FirstColumn, sheet.LastRow, sheet.LastColumn];
-            string[] lst = sheet.ExportDataTable(sheetrange, false, true).AsEnumerable().Select((Func<DataRow, string>)(d => d.Field<string>(0))).ToArray();
+            string[] lst = sheet.ExportDataTable(sheetrange, false, true).AsEnumerable().Select(d => d.Field<string>(0)).ToArray();
             for (int i = 0; i < lst.Count(); i++)
             {
             }

@@ -217,7 +217,7 @@ namespace OBVIZA
             List<double> T_out_list = new List<double>();
             List<double> T_exc_list = new List<double>();
             List<double> T_sth_list = new List<double>();
-            List<double> Input_mLst_list = new List<double>();
+            List<double> input_P_list = new List<double>();
             List<double> cal_vo_list = new List<double>();
             List<double> input_vol_list = new List<double>();
             List<double> output_Q_List = new List<double>();
@@ -234,13 +234,13 @@ namespace OBVIZA
                 double InputV = Convert.ToDouble(sheet.Range[i, 6].Value);
                 double OutputQ = Convert.ToDouble(sheet.Range[i, 7].Value);
 
-                CRefProp.Get_Sat_Prop_By_Temp(Ref, T0 + 273.15);
+                CRefProp.Get_Sat_Prop_By_Temp(Ref, T0 + Global_Var.CtoK);
                 double Rvp = CRefProp.P_Vap;
                 double Rtk = T0 + Tsc;
                 double density_Cal = CRefProp.D_Vap;
                 if (Tsc > 0)
                 {
-                    CRefProp.Get_State_Prop_By_TP(Ref, Rtk + 273.15, Rvp);
+                    CRefProp.Get_State_Prop_By_TP(Ref, Rtk + Global_Var.CtoK, Rvp);
                     density_Cal = CRefProp.D_sta;
                 }
 
@@ -249,7 +249,7 @@ namespace OBVIZA
                 T_out_list.Add(T0);
                 T_exc_list.Add(Te);
                 T_sth_list.Add(Tsc);
-                Input_mLst_list.Add(InputP);
+                input_P_list.Add(InputP);
                 cal_vo_list.Add(vo);
                 input_vol_list.Add(InputV);
                 output_Q_List.Add(OutputQ);
@@ -261,7 +261,7 @@ namespace OBVIZA
             double[] X = new double[T_out_list.Count];
             double[] Y = new double[T_out_list.Count];
             double[] Z = new double[T_out_list.Count];
-            double[] P_calc = new double[T_out_list.Count];
+            double[] vo_calc = new double[T_out_list.Count];
             double[] Ez = new double[T_out_list.Count];
 
             for (int i = 0; i < T_out_list.Count; i++)
@@ -269,7 +269,7 @@ namespace OBVIZA
                 X[i] = T_out_list[i];
                 Y[i] = T_exc_list[i];
                 Z[i] = input_vol_list[i];
-                P_calc[i] = cal_vo_list[i];
+                vo_calc[i] = cal_vo_list[i];
                 Ez[i] = 1;
             }
 
@@ -291,7 +291,7 @@ namespace OBVIZA
 
             MPFit.Solve(PolyFunc, T_out_list.Count, 10, par_output_Q, null/*pars*/, null, variables, ref result, null);
 
-            variables.Z = P_calc;
+            variables.Z = vo_calc;
 
             MPFit.Solve(PolyFunc, T_out_list.Count, 10, par_vo, null/*pars*/, null, variables, ref result, null);
 
@@ -563,14 +563,13 @@ namespace OBVIZA
             Global_Var.Load_Report_Template();
             string condition_sql = "产品型号='" + Sel_Comp_Name + "'" + "and 冷媒='" + comRefList.Text + "'" + "and 频率='" + comFrequency.Text + "'";
 
-            bool flag = Report_Export(Sel_Comp_Name, this.comRefList.Text, this.comFrequency.Text, this.txtVolts.Text);
+            bool exported = Report_Export(Sel_Comp_Name, this.comRefList.Text, this.comFrequency.Text, this.txtVolts.Text);
 
-            if (flag == true)
+            if (exported == true)
             {
                 MessageBox.Show(Global_Var.Get_Dictionary_Resource(GetType(), "Export_Specific_File"), "Information", MessageBoxButtons.OK);
-                string _path = Global_Var.Report_Save_Path;
                 ProcessStartInfo psi = new ProcessStartInfo("explorer.exe");
-                psi.Arguments = _path;
+                psi.Arguments = Global_Var.Report_Save_Path;
                 Process.Start(psi);
             }
         }
@@ -589,11 +588,11 @@ namespace OBVIZA
             frmExportPolys frm = new frmExportPolys();
 
             String appendSQLApp = "";
-            String strBackup = "";
+            String strAppFilter = "";
 
             string option = "";
-            string option2 = "";
-            string option3 = "";
+            string strPower = "";
+            string strRef = "";
 
             DataRow[] drs = Global_Var.table_TB.Select("");
 
@@ -608,16 +607,16 @@ namespace OBVIZA
             //获取数据填充进去
             for (int i = 0; i < drs.Count(); i++)
             {
-                option2 = drs[i]["电制"].ToString();
-                if (option2.Length > 1)
+                strPower = drs[i]["电制"].ToString();
+                if (strPower.Length > 1)
                 {
-                    powerList.Add(option2.Trim());
+                    powerList.Add(strPower.Trim());
                 }
 
-                option3 = Global_Var.Get_Ref_Name(drs[i]["冷媒"].ToString());
-                if (option3.Length > 1)
+                strRef = Global_Var.Get_Ref_Name(drs[i]["冷媒"].ToString());
+                if (strRef.Length > 1)
                 {
-                    refList.Add(option3.Trim());
+                    refList.Add(strRef.Trim());
                 }
 
                 option = drs[i]["产品型号"].ToString();
@@ -677,27 +676,27 @@ namespace OBVIZA
                 isConstSH = frm.isConstSH;
                 IsMetric = frm.IsMetric;
 
-                strBackup = "";
+                strAppFilter = "";
 
                 List<String> appfilter = new List<string>();
                 appfilter = frm.Get_Application_List();
                 if (appfilter.Count > 0)
                 {
                     bool isappfilter = true;
-                    strBackup = "";
-                    for (int i = 0; i < (int)appfilter.Count; i++)
+                    strAppFilter = "";
+                    for (int i = 0; i < appfilter.Count; i++)
                     {
                         if (isappfilter)
                         {
                             isappfilter = false;
-                            strBackup = "(应用代号 like '%" + appfilter[i].ToString().Replace("'", "''") + "%'";
+                            strAppFilter = "(应用代号 like '%" + appfilter[i].ToString().Replace("'", "''") + "%'";
                         }
                         else
                         {
-                            strBackup = strBackup + " OR 应用代号 like '%" + appfilter[i].ToString().Replace("'", "''") + "%'";
+                            strAppFilter = strAppFilter + " OR 应用代号 like '%" + appfilter[i].ToString().Replace("'", "''") + "%'";
                         }
                     }
-                    strBackup = strBackup + ")";
+                    strAppFilter = strAppFilter + ")";
                 }
 
                 string sqlcondition_2 = "";
@@ -778,12 +777,12 @@ namespace OBVIZA
                     else
                         appendSQLApp = sqlcondition_5;
                 }
-                if (strBackup.Length > 1)
+                if (strAppFilter.Length > 1)
                 {
                     if (appendSQLApp.Length > 1)
-                        appendSQLApp = appendSQLApp + " AND " + strBackup;
+                        appendSQLApp = appendSQLApp + " AND " + strAppFilter;
                     else
-                        appendSQLApp = strBackup;
+                        appendSQLApp = strAppFilter;
                 }
 
                 if (sqlcondition_6.Length > 1)
