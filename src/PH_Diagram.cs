@@ -121,9 +121,9 @@ namespace OBVIZA
             }
 
             // 等温线：液相段、饱和段（水平）、汽相段
-            for (double tc = -40; tc <= T_Crit - 273.15 + 80; tc += 10)
+            for (double tc = -40; tc <= T_Crit - Global_Var.CtoK + 80; tc += 10)
             {
-                double T = tc + 273.15, psat = 0, hl = 0, hv = 0, pLab;
+                double T = tc + Global_Var.CtoK, psat = 0, hl = 0, hv = 0, pLab;
                 PH_Curve c = New_Curve(1, "T=" + tc, tc.ToString("0") + "°C", Color.FromArgb(200, 60, 60));
                 if (T < T_Crit - 0.3)
                 {
@@ -446,7 +446,7 @@ namespace OBVIZA
         {
             curH = h; curP = p;
             CRefProp.Get_State_Prop_By_PH(RefName, p * 100, h);
-            curT = CRefProp.t_sta - 273.15; curS = CRefProp.s_sta; curD = CRefProp.D_sta; curQ = CRefProp.q_sta;
+            curT = CRefProp.t_sta - Global_Var.CtoK; curS = CRefProp.s_sta; curD = CRefProp.D_sta; curQ = CRefProp.q_sta;
             curV = CRefProp.D_sta > 0 ? 1 / CRefProp.D_sta : 0;
         }
 

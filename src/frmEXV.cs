@@ -69,7 +69,7 @@ namespace OBVIZA
                 return s;
             }
             double mf = cap / 1e3 / dh;   // kg/s
-            // Cal_Single_Condition 给出的泡点压力：SC > 0 时为 kPa（CRefProp.P_Sta，frmMain.2 按 kPa 使用），SC = 0 时为 MPa（= pc）
+            // Cal_Single_Condition 给出的泡点压力：SC > 0 时为 kPa（CRefProp.P_Sta，frmMain.Single_Point 按 kPa 使用），SC = 0 时为 MPa（= pc）
             if (p_bubble > 20)
                 p_bubble = p_bubble / 1e3;
             s += capName + ": " + Eng_Format.Power(cap) + "    Mass flow: " + Eng_Format.MassFlow(mf) + Environment.NewLine;

@@ -15,7 +15,7 @@ namespace OBVIZA
         /// <summary>Suction superheat, K (temperature difference)</summary>
         public double SH = 11.1;
         /// <summary>Return gas temperature, K (absolute, as Polynomial_Solver uses RG - Te with Te in K)</summary>
-        public double RG = 18.3 + 273.15;
+        public double RG = 18.3 + Global_Var.CtoK;
         /// <summary>true: constant superheat; false: constant return gas temperature</summary>
         public bool isConstSH = true;
         /// <summary>true: polynomials in SI units (°C, kg/s, W); false: imperial (°F, lb/h, Btu/h)</summary>
@@ -90,13 +90,13 @@ namespace OBVIZA
             {
                 SC = sc;
                 SH = sh;
-                RG = rg + 273.15;
+                RG = rg + Global_Var.CtoK;
             }
             else
             {
                 SC = sc / 1.8;
                 SH = sh / 1.8;
-                RG = (rg - 32) / 1.8 + 273.15;
+                RG = (rg - 32) / 1.8 + Global_Var.CtoK;
             }
             IsOK = true;
             this.DialogResult = DialogResult.OK;

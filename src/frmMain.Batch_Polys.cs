@@ -31,7 +31,7 @@ namespace OBVIZA
             string[] terms = { "1", "Te", "Tc", "Te²", "Te·Tc", "Tc²", "Te³", "Te²·Tc", "Te·Tc²", "Tc³" };
             Spire.Xls.Workbook workbook = new Spire.Xls.Workbook();
             Spire.Xls.Worksheet sheet = workbook.Worksheets[0];
-            sheet.Range[1, 1].Value = (IsMetric ? "Te/Tc °C, SC " + sc.ToString("0.##") + " K, " + (isConstSH ? "SH " + sh.ToString("0.##") + " K" : "RG " + (rg - 273.15).ToString("0.##") + " °C")
+            sheet.Range[1, 1].Value = (IsMetric ? "Te/Tc °C, SC " + sc.ToString("0.##") + " K, " + (isConstSH ? "SH " + sh.ToString("0.##") + " K" : "RG " + (rg - Global_Var.CtoK).ToString("0.##") + " °C")
                 : "Te/Tc °F, SC " + (sc * 1.8).ToString("0.##") + " °F, " + (isConstSH ? "SH " + (sh * 1.8).ToString("0.##") + " °F" : "RG " + Global_Var.K2F(rg).ToString("0.##") + " °F"));
             string[] heads = { "型号", "冷媒", "频率", "项目", "单位" };
             for (int k = 0; k < 15; k++)

@@ -1,4 +1,4 @@
--- 产线数据 (production label records): the table frmMain.11.cs Insert_Lable fills (32 values, in this order)
+-- 产线数据 (production label records): the table frmMain.Production_Label.cs Insert_Lable fills (32 values, in this order)
 -- and Check_CompMode_Exsiting reads. SQL Server.
 CREATE DATABASE DORMEVO_PR_DB;
 GO

@@ -231,10 +231,10 @@ namespace REFPROP
 
                 // Peneloux volume translation: the saturated liquid volume at Tr = 0.85 matches the Rackett equation.
                 double zl, zv;
-                double t7 = 0.85 * Tc, p7 = Sat_Pressure(t7);
-                Roots_LV(t7, p7, out zl, out zv);
+                double t85 = 0.85 * Tc, p85 = Sat_Pressure(t85);
+                Roots_LV(t85, p85, out zl, out zv);
                 double vRackett = R * Tc / Pc * Math.Pow(zra, 1.0 + Math.Pow(0.15, 2.0 / 7.0));
-                Shift = zl * R * t7 / p7 - vRackett;
+                Shift = zl * R * t85 / p85 - vRackett;
 
                 double p0 = Sat_Pressure(273.15);
                 Roots_LV(273.15, p0, out zl, out zv);

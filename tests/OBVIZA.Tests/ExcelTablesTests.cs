@@ -51,7 +51,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J24_sample_parameter_table_holds_the_50Hz_A1_B1_models_at_rating()
+        public void Sample_parameter_table_holds_the_50Hz_A1_B1_models_at_rating()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             Assert.Contains("温馨提示: 导出成功", Run(f, "hzToolStripMenuItem", "R410A", "XA - Air conditioning"));
@@ -63,7 +63,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J25_50Hz_cross_reference_table_holds_the_A1_B1_models()
+        public void The_50Hz_cross_reference_table_holds_the_A1_B1_models()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             Run(f, "hzABToolStripMenuItem", "R410A", "R32", "XA - Air conditioning");
@@ -75,7 +75,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J26_60Hz_cross_reference_table_holds_the_C1_D1_E1_models()
+        public void The_60Hz_cross_reference_table_holds_the_C1_D1_E1_models()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             Run(f, "hzCDEToolStripMenuItem", "R410A", "R32", "XA - Air conditioning");
@@ -87,7 +87,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J27_60Hz_spec_table_holds_the_chosen_supply_and_BOM()
+        public void The_60Hz_spec_table_holds_the_chosen_supply_and_BOM()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             Run(f, "规格参数60HzToolStripMenuItem", "R410A", "XA", "208-230V/1Ph/60Hz", "-100");
@@ -104,7 +104,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J28_electrical_table_gives_the_rating_current_per_power_code()
+        public void Electrical_table_gives_the_rating_current_per_power_code()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             Run(f, "电参数ToolStripMenuItem", "R410A", "XFL");
@@ -121,7 +121,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J29_performance_table_fills_the_grid_points_inside_the_envelope()
+        public void Performance_table_fills_the_grid_points_inside_the_envelope()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             App.Get<ComboBox>(f, "comModeList").SelectedItem = "XFV090-A1-101";   // an EVI model chosen before must not count
@@ -140,7 +140,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J29_low_temperature_models_use_18_3_C_return_gas_and_no_subcooling()
+        public void Low_temperature_models_use_18_3_C_return_gas_and_no_subcooling()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             Run(f, "性能参数表ToolStripMenuItem", "R410A", "XFL", "380-415V/3Ph/50Hz");
@@ -153,7 +153,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J30_design_rule_check_lists_catalogue_and_computed_values()
+        public void Design_rule_check_lists_catalogue_and_computed_values()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             Assert.Contains(": Design Rule Check OK", Run(f, "meuDataCheck", "R410A", "XA - Air conditioning"));
@@ -167,7 +167,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J30_colours_differences_above_3_percent_red()
+        public void Design_rule_check_colours_differences_above_3_percent_red()
         {
             var f = App.Start(); var t0 = DateTime.Now;
             Run(f, "meuDataCheck", "R410A");
@@ -191,8 +191,8 @@ namespace OBVIZA.Tests
             Run(f, "hzABToolStripMenuItem", ticks);
             Assert.Equal(new[] { "XFL070-A1-105", "" }, Row(Sheet("-50Hz样本参数表.xlsx", "XFL", t0), 2, 4, 2));
             Assert.Equal(new[] { "XFV090-A1-101", "" }, Row(Sheet("-50Hz样本参数表.xlsx", "XFV", t0), 2, 4, 2));   // not its -181 twin
-            var s25 = Sheet("-50Hz型号对照表.xlsx", "XFV", t0);
-            Assert.Equal(new[] { "XFV090-A1-101", "" }, new[] { Cell(s25, 11, 1), Cell(s25, 12, 1) });
+            var crossRef = Sheet("-50Hz型号对照表.xlsx", "XFV", t0);
+            Assert.Equal(new[] { "XFV090-A1-101", "" }, new[] { Cell(crossRef, 11, 1), Cell(crossRef, 12, 1) });
             f.Close();
         }
     }

@@ -28,7 +28,7 @@ namespace OBVIZA.Tests
             double[] vol = { 9.39110923, 0.00392689714, 5.49273591e-05, 4.69474402e-06, 3.30861566e-05, 2.84029351e-06, -6.73199601e-06, -0.00338550738, -2.8641316e-05, -3.91289712e-07 };
             double[] q = { 14000, 480, 6, 0.05, -2, -0.01, 0.02, -90, 0.5, -0.004 };
             double[] vo = { 8.5, 0.02, 1e-4, 2e-6, 3e-5, 1e-6, -5e-6, -0.003, -2e-5, -3e-7 };
-            string path = Path.Combine(Path.GetTempPath(), "J31_fit.xlsx");
+            string path = Path.Combine(Path.GetTempPath(), "fit_test_data.xlsx");
             var wb = new Workbook();
             var s = wb.Worksheets[0];
             string[] head = { "XAS060-A1-101", "2", "1", "R410A.MIX", "SI" };

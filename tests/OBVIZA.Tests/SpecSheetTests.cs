@@ -61,7 +61,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J20_spec_sheet_of_the_current_model_fills_the_template_for_it()
+        public void Spec_sheet_of_the_current_model_fills_the_template_for_it()
         {
             var f = Choose("XAS060-A1-101");
             string docx = Sheet(() => Click(f, "ExportSingle"));
@@ -100,7 +100,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J21_batch_spec_sheets_take_the_filtered_models_and_brand_names()
+        public void Batch_spec_sheets_take_the_filtered_models_and_brand_names()
         {
             var f = Choose(null);
             Assert.StartsWith("XFV090-A1-181", Sheet(() => Click(f, "ExportMulti"), Filter("R410A", "-181")));
@@ -131,7 +131,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J22_spec_sheets_of_a_tree_node_start_with_its_first_model()
+        public void Spec_sheets_of_a_tree_node_start_with_its_first_model()
         {
             var f = Choose(null);
             var tree = App.Get<TreeView>(f, "treeView1");
@@ -144,7 +144,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J6_spec_sheet_of_the_selected_search_result()
+        public void Spec_sheet_of_the_selected_search_result()
         {
             var f = Choose(null);
             App.Get<TabControl>(f, "tabToolMain").SelectedIndex = 1;
@@ -182,7 +182,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J23_accessories_pdf_lists_the_accessories_and_the_digital_valve()
+        public void Accessories_pdf_lists_the_accessories_and_the_digital_valve()
         {
             var f = Choose("XAD060-A1-100");
             App.Get<TabControl>(f, "tabDetails").SelectedIndex = 1;
@@ -199,7 +199,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J18_matrix_pdf_of_the_current_model_holds_its_computed_values()
+        public void Matrix_pdf_of_the_current_model_holds_its_computed_values()
         {
             var f = Choose("XAS060-A1-101");
             Assert.Equal(new[] { "Information: " + Msg("Export_Specific_File") }, App.Modal(() => Click(f, "meuPerMatrixSel")));
@@ -217,7 +217,7 @@ namespace OBVIZA.Tests
         }
 
         [Fact]
-        public void J19_merged_matrix_pdf_has_a_section_for_each_filtered_model()
+        public void Merged_matrix_pdf_has_a_section_for_each_filtered_model()
         {
             var f = Choose(null); var t0 = DateTime.Now.AddSeconds(-1);
             App.Modal(() => Click(f, "meuPerMatrixMerge"), Filter("R32"));
