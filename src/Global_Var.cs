@@ -64,7 +64,7 @@ namespace OBVIZA
 
         public static double H_Liq = 0;          // 排液焓值
         public static double H_Suc = 0;          // 吸气焓值
-        public static double H_Deta = 0;         // 吸气焓差
+        public static double H_Delta = 0;         // 吸气焓差
         public static double H_Dis = 0;          // 排气焓值
         public static double Isen = 0;           // 等熵
 
@@ -216,7 +216,7 @@ namespace OBVIZA
         /*********************************************************************************************/
         /*  写语言配置                                                                        */
         /*********************************************************************************************/
-        public static void Write_Lang_Condig()
+        public static void Write_Lang_Config()
         {
             StreamWriter fs = new StreamWriter(LocalApplicationData + "/config/system.lang");
             fs.WriteLine(UI_Lang);
@@ -923,14 +923,14 @@ namespace OBVIZA
             if (File.Exists(updateFile))
                 Delete_File(updateFile);
         }
-        public static void Delte_Temp_Update()
+        public static void Delete_Temp_Update()
         {
             Delete_Folder(System.IO.Path.GetTempPath() + "/Update");
         }
         public static string Get_Ref_Name(string refNamefull)
         {
-            string[] bufSplite = refNamefull.Split('.');
-            string buf = bufSplite[0];
+            string[] bufSplit = refNamefull.Split('.');
+            string buf = bufSplit[0];
             return buf;
         }
         public static string Get_Dictionary_Resource(Type resourceObject, string name)

@@ -38,7 +38,7 @@ namespace OBVIZA
     /// </summary>
     public static class DoubleBufferDataGridView
     {
-        public static void DoubleBufferedDataGirdView(DataGridView dgv, bool flag)
+        public static void DoubleBufferedDataGridView(DataGridView dgv, bool flag)
         {
             typeof(DataGridView).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .SetValue(dgv, flag, null);

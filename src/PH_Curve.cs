@@ -8,12 +8,12 @@ namespace OBVIZA
         public int ID;               //曲线编号
         public string CurveName;     //曲线名 
         public string LabelText;     //曲线上的标签文字
-        public int DrawWith;         //绘制曲线的宽度  
+        public int DrawWidth;         //绘制曲线的宽度  
         public Color DrawColor;      //绘制曲线的颜色
         public int DrawSize;         //绘制点的大小  
         public bool visLabel;        //是否显示标签  
-        public XYZ LableLoc;         //曲线上方的文字标签的坐标
-        public double LableAngle;    //曲线上方的文字标签的角度  
+        public XYZ LabelLoc;         //曲线上方的文字标签的坐标
+        public double LabelAngle;    //曲线上方的文字标签的角度  
         public List<double> DataP;   //曲线上的抽取的P点数坐标  
         public List<double> DataH;   //曲线上的抽取的H点数坐标  
         public List<string> DataLabels;//曲线上的抽取的标签内容  

@@ -50,7 +50,7 @@ namespace OBVIZA
         private static PH_Curve New_Curve(int id, string name, string label, Color color)
         {
             PH_Curve c = New_Curve();
-            c.ID = id; c.CurveName = name; c.LabelText = label; c.DrawColor = color; c.DrawWith = 1;
+            c.ID = id; c.CurveName = name; c.LabelText = label; c.DrawColor = color; c.DrawWidth = 1;
             return c;
         }
 
@@ -101,7 +101,7 @@ namespace OBVIZA
             double hMax = Math.Ceiling((CRefProp.h_sta > 0 ? CRefProp.h_sta : hV[n - 1] * 1.6) / 50) * 50;
 
             PH_Curve dome = New_Curve(0, "Saturation", "", Color.Black);
-            dome.DrawWith = 2;
+            dome.DrawWidth = 2;
             for (int i = 0; i < n; i++) Add_Point(dome, pS[i], hL[i]);
             for (int i = n - 1; i >= 0; i--) Add_Point(dome, pS[i], hV[i]);
             Curves.Add(dome);
@@ -172,7 +172,7 @@ namespace OBVIZA
             {
                 PH_Curve c = New_Curve(4, "X=" + q / 10.0, "x=" + (q / 10.0).ToString("0.0"), Color.FromArgb(90, 90, 200));
                 for (int i = 0; i < n; i++) Add_Point(c, pS[i], hL[i] + q / 10.0 * (hV[i] - hL[i]));
-                c.LableLoc = new XYZ(c.DataH[n / 6], c.DataP[n / 6]);
+                c.LabelLoc = new XYZ(c.DataH[n / 6], c.DataP[n / 6]);
                 Add_Curve(c);
             }
             FullWin = Make_Rect(hMin, hMax, Math.Log10(pMin), Math.Log10(pMax));
@@ -217,7 +217,7 @@ namespace OBVIZA
             for (int i = start; i < c.DataP.Count; i++)
             {
                 double d = Math.Abs(Math.Log(c.DataP[i] / pLab));
-                if (d < best) { best = d; c.LableLoc = new XYZ(c.DataH[i], c.DataP[i]); }
+                if (d < best) { best = d; c.LabelLoc = new XYZ(c.DataH[i], c.DataP[i]); }
             }
         }
 
@@ -293,7 +293,7 @@ namespace OBVIZA
                 {
                     if (!Visibility[c.ID]) continue;
                     PointF[] pts = To_Points(c);
-                    using (Pen pen = new Pen(c.IsCurveSelect ? Color.OrangeRed : c.DrawColor, c.IsCurveSelect ? 3 : Math.Max(c.DrawWith, 1)))
+                    using (Pen pen = new Pen(c.IsCurveSelect ? Color.OrangeRed : c.DrawColor, c.IsCurveSelect ? 3 : Math.Max(c.DrawWidth, 1)))
                     {
                         if (c.ID == 4) pen.DashStyle = DashStyle.Dash;
                         g.DrawLines(pen, pts);
@@ -315,9 +315,9 @@ namespace OBVIZA
         private void Draw_Curve_Label(Graphics g, Font font, PH_Curve c, PointF[] pts)
         {
             // 标签放在曲线在视窗内可见部分的中点
-            if (c.LableLoc.Y > 0)
+            if (c.LabelLoc.Y > 0)
             {
-                PointF p = new PointF(To_X(c.LableLoc.X), To_Y(c.LableLoc.Y));
+                PointF p = new PointF(To_X(c.LabelLoc.X), To_Y(c.LabelLoc.Y));
                 if (PlotRect.Contains(Point.Round(p))) { Draw_Label_At(g, font, c, p); return; }
             }
             int first = -1, last = -1;

@@ -175,10 +175,10 @@ namespace OBVIZA
                 TR_acc14.CharacterFormat.FontName = "Arial";
 
                 table3[row_index, 6].CellFormat.VerticalAlignment = VerticalAlignment.Middle; //设置列的垂直对齐方式
-                Paragraph tableParagrap25 = table3.Rows[row_index].Cells[6].AddParagraph();
-                tableParagrap25.Format.HorizontalAlignment = HorizontalAlignment.Center;
+                Paragraph tableParagraph25 = table3.Rows[row_index].Cells[6].AddParagraph();
+                tableParagraph25.Format.HorizontalAlignment = HorizontalAlignment.Center;
                 Image image = ResizeImage(Image.FromFile(img_path), new Size(110, 110));
-                tableParagrap25.AppendPicture(image);
+                tableParagraph25.AppendPicture(image);
                 acc_count++;
                 row_index++;
             }
@@ -263,10 +263,10 @@ namespace OBVIZA
                     TR_acc14.CharacterFormat.FontName = "Arial";
 
                     table3[row_index, 6].CellFormat.VerticalAlignment = VerticalAlignment.Middle; //设置列的垂直对齐方式
-                    Paragraph tableParagrap25 = table3.Rows[row_index].Cells[6].AddParagraph();
-                    tableParagrap25.Format.HorizontalAlignment = HorizontalAlignment.Center;
+                    Paragraph tableParagraph25 = table3.Rows[row_index].Cells[6].AddParagraph();
+                    tableParagraph25.Format.HorizontalAlignment = HorizontalAlignment.Center;
                     Image image = ResizeImage(Image.FromFile(img_path), new Size(110, 110));
-                    tableParagrap25.AppendPicture(image);
+                    tableParagraph25.AppendPicture(image);
                     acc_count++;
                     row_index++;
             }

@@ -22,7 +22,7 @@ namespace OBVIZA
     public partial class frmMain : Form
     {
 
-        private string Get_Export_Critiral(out bool res)
+        private string Get_Export_Criteria(out bool res)
         {
             frmExportSpec myfrm = new frmExportSpec();
             string ret = "";
@@ -282,7 +282,7 @@ namespace OBVIZA
 	    if (Dormevo_conditionRadioButton.Checked)
             {
                 bool Selected = false; 
-                string Str_Export = Get_Export_Critiral(out Selected);
+                string Str_Export = Get_Export_Criteria(out Selected);
                 if (!Selected)
                 {
                     return;
@@ -298,7 +298,7 @@ namespace OBVIZA
             else if (Garnedor_conditionRadioButton.Checked)
             {
                 bool Selected = false; 
-                string Str_Export = Get_Garnedor_Export_Critiral(out Selected);
+                string Str_Export = Get_Garnedor_Export_Criteria(out Selected);
                 if (!Selected)
                 {
                     return;
@@ -563,7 +563,7 @@ namespace OBVIZA
             if (Dormevo_conditionRadioButton.Checked)
             {
                 bool Selected = false; 
-                string Str_Export = Get_Export_Critiral(out Selected);
+                string Str_Export = Get_Export_Criteria(out Selected);
                 if (!Selected)
                 {
                     return;
@@ -579,7 +579,7 @@ namespace OBVIZA
             else if (Garnedor_conditionRadioButton.Checked)
             {
                 bool Selected = false;
-                string Str_Export = Get_Garnedor_Export_Critiral(out Selected);
+                string Str_Export = Get_Garnedor_Export_Criteria(out Selected);
                 if (!Selected)
                 {
                     return;

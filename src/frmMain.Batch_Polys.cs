@@ -16,11 +16,11 @@ namespace OBVIZA
             double sc, sh, rg;
             Global_Var.Load_Report_Save_Path();
             bool garnedor = Garnedor_conditionRadioButton.Checked;
-            string critiral = garnedor ? Get_Garnedor_Polys_Critiral(out res, out sc, out sh, out rg, out isConstSH, out IsMetric)
-                : Get_Polys_Critiral(out res, out sc, out sh, out rg, out isConstSH, out IsMetric);
+            string criteria = garnedor ? Get_Garnedor_Polys_Criteria(out res, out sc, out sh, out rg, out isConstSH, out IsMetric)
+                : Get_Polys_Criteria(out res, out sc, out sh, out rg, out isConstSH, out IsMetric);
             if (!res)
                 return;
-            DataRow[] rows = (garnedor ? Global_Var.joinGarnedorModelDataTable : Global_Var.table_TB).Select(critiral);
+            DataRow[] rows = (garnedor ? Global_Var.joinGarnedorModelDataTable : Global_Var.table_TB).Select(criteria);
             if (rows.Count() <= 0)
                 return;
 

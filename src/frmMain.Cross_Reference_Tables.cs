@@ -18,13 +18,13 @@ namespace OBVIZA
         {
             bool Is_Action = false;
             Global_Var.Load_Report_Save_Path();
-            string critiral = this.Get_Export_Critiral(out Is_Action);
+            string criteria = this.Get_Export_Criteria(out Is_Action);
             if (!Is_Action)
             {
                 return;
             }
 
-            this.drs_Report = Global_Var.table_TB.Select(critiral);
+            this.drs_Report = Global_Var.table_TB.Select(criteria);
             frmMain.Report_Index = 0;
             if (this.drs_Report.Count() <= 0)
             {
@@ -177,8 +177,8 @@ namespace OBVIZA
                 {
                     string refname = Global_Var.Export_Ref_List[i].ToString();
                     tmpref = "冷媒 like '%" + Global_Var.Export_Ref_List[i].ToString() + "%'";
-                    critiral = tmpAPPCode + " AND " + tmpCriteria + " AND " + tmpref + " AND (" + tmpModel + ")";
-                    this.drs_Report = Global_Var.table_TB.Select(critiral);
+                    criteria = tmpAPPCode + " AND " + tmpCriteria + " AND " + tmpref + " AND (" + tmpModel + ")";
+                    this.drs_Report = Global_Var.table_TB.Select(criteria);
                     if (this.drs_Report.Count() > 0)
                     {
                         double out_vol = 0.0;
@@ -252,13 +252,13 @@ namespace OBVIZA
         {
             bool Is_Action = false;
             Global_Var.Load_Report_Save_Path();
-            string critiral = this.Get_Export_Critiral(out Is_Action);
+            string criteria = this.Get_Export_Criteria(out Is_Action);
             if (!Is_Action)
             {
                 return;
             }
 
-            this.drs_Report = Global_Var.table_TB.Select(critiral);
+            this.drs_Report = Global_Var.table_TB.Select(criteria);
             frmMain.Report_Index = 0;
             if (this.drs_Report.Count() <= 0)
             {
@@ -411,8 +411,8 @@ namespace OBVIZA
                 {
                     string refname = Global_Var.Export_Ref_List[i].ToString();
                     tmpref = "冷媒 like '%" + Global_Var.Export_Ref_List[i].ToString() + "%'";
-                    critiral = tmpAPPCode + " AND " + tmpCriteria + " AND " + tmpref + " AND (" + tmpModel + ")";
-                    this.drs_Report = Global_Var.table_TB.Select(critiral);
+                    criteria = tmpAPPCode + " AND " + tmpCriteria + " AND " + tmpref + " AND (" + tmpModel + ")";
+                    this.drs_Report = Global_Var.table_TB.Select(criteria);
                     if (this.drs_Report.Count() > 0)
                     {
                         double out_vol = 0.0;

@@ -403,7 +403,7 @@ namespace OBVIZA
             UILangSpanish.Checked = false;
             UILangChineseF.Checked = false;
             Global_Var.UI_Lang = "en";
-            Global_Var.Write_Lang_Condig();
+            Global_Var.Write_Lang_Config();
             System.Windows.Forms.Application.Restart();
         }
 
@@ -415,7 +415,7 @@ namespace OBVIZA
             UILangSpanish.Checked = false;
             UILangChineseF.Checked = false;
             Global_Var.UI_Lang = "zh-Hans";
-            Global_Var.Write_Lang_Condig();
+            Global_Var.Write_Lang_Config();
             System.Windows.Forms.Application.Restart();
         }
 

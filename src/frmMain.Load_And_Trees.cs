@@ -57,7 +57,7 @@ namespace OBVIZA
             //产品数据
             Global_Var.Load_Database();
             Load_Tree_Table();
-            Load_Search_Ctri();
+            Load_Search_Criteria();
 
             Dormevo_conditionRadioButton.Checked = true;
             Load_Tree_View();

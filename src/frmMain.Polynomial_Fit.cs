@@ -181,9 +181,9 @@ namespace OBVIZA
 
             for (i = 0; i < dz.Length; i++)
             {
-                double z_cale = p[0] + p[1] * x[i] + p[2] * x[i] * x[i] + p[3] * x[i] * x[i] * x[i] + p[4] * x[i] * y[i] + p[5] * x[i] * y[i] * y[i] + p[6] * x[i] * x[i] * y[i] + p[7] * y[i] + p[8] * y[i] * y[i] + p[9] * y[i] * y[i] * y[i];
+                double z_calc = p[0] + p[1] * x[i] + p[2] * x[i] * x[i] + p[3] * x[i] * x[i] * x[i] + p[4] * x[i] * y[i] + p[5] * x[i] * y[i] * y[i] + p[6] * x[i] * x[i] * y[i] + p[7] * y[i] + p[8] * y[i] * y[i] + p[9] * y[i] * y[i] * y[i];
 
-                dz[i] = (z[i] - z_cale) / ez[i];
+                dz[i] = (z[i] - z_calc) / ez[i];
             }
 
             return 0;
@@ -576,7 +576,7 @@ namespace OBVIZA
 
         #endregion Export Single Report
 
-        private string Get_Polys_Critiral(out bool res, out double sc, out double sh, out double rg, out bool isConstSH, out bool IsMetric)
+        private string Get_Polys_Criteria(out bool res, out double sc, out double sh, out double rg, out bool isConstSH, out bool IsMetric)
         {
             sc = 0;
             sh = 0;

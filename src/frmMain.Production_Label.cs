@@ -16,9 +16,9 @@ namespace OBVIZA
         private  double Calculate_MOC(string comp_name, string refname,string fre,string volts)
         {
             double moc;
-            string s_fliter = "产品型号='" + comp_name + "'" + "and 冷媒 like'%" + refname + "%'" + "and 频率='" + fre + "'";
+            string s_filter = "产品型号='" + comp_name + "'" + "and 冷媒 like'%" + refname + "%'" + "and 频率='" + fre + "'";
             moc = -1;
-            DataRow[] drs = Global_Var.table_TB.Select(s_fliter);
+            DataRow[] drs = Global_Var.table_TB.Select(s_filter);
             int count = drs.Count();
 
             if (count <= 0)
@@ -26,9 +26,9 @@ namespace OBVIZA
                 return moc;
             }
 
-            s_fliter = "数据编码='" + drs[0]["数据编码"] + "'";
+            s_filter = "数据编码='" + drs[0]["数据编码"] + "'";
 
-            DataRow[] drs_rating =Global_Var.table_RT.Select(s_fliter);
+            DataRow[] drs_rating =Global_Var.table_RT.Select(s_filter);
 
             int count_rating = drs_rating.Count();
 
@@ -120,13 +120,13 @@ namespace OBVIZA
 
         private void Check_Data(string comp_name, string refname, string fre,string volts,out double pwr, out double cap, out double amps, out double moc,out double lra)
         {
-            string s_fliter = "产品型号='" + comp_name + "'" + "and 冷媒 like'%" + refname + "%'" + "and 频率='" + fre + "'";
+            string s_filter = "产品型号='" + comp_name + "'" + "and 冷媒 like'%" + refname + "%'" + "and 频率='" + fre + "'";
             pwr = -1;//-1 not in DB
             cap = -1;
             amps = -1;
             moc = -1;
             lra = -1;
-            DataRow[] drs = Global_Var.table_TB.Select(s_fliter);
+            DataRow[] drs = Global_Var.table_TB.Select(s_filter);
             int count = drs.Count();
 
             if (count <= 0)
@@ -134,9 +134,9 @@ namespace OBVIZA
                 return;
             }
 
-            s_fliter = "数据编码='" + drs[0]["数据编码"] + "'";
+            s_filter = "数据编码='" + drs[0]["数据编码"] + "'";
 
-            DataRow[] drs_rating = Global_Var.table_RT.Select(s_fliter);
+            DataRow[] drs_rating = Global_Var.table_RT.Select(s_filter);
 
             int count_rating = drs_rating.Count();
 
@@ -235,7 +235,7 @@ namespace OBVIZA
         private void MyTest(object sender, EventArgs e)
         {
             bool blCheck = false;
-            string sFilter = Get_Export_Critiral(out blCheck);
+            string sFilter = Get_Export_Criteria(out blCheck);
             if (!blCheck)
             {
                 return;
@@ -267,7 +267,7 @@ namespace OBVIZA
             double cal_pwr;
             double cal_cap;
             double cal_amps; double cal_moc;
-            int colomn_pos;
+            int column_pos;
             string item;
 
             Init_Show_Process(drs_Report.Count());
@@ -287,7 +287,7 @@ namespace OBVIZA
                 string vol = drs_Report[nRs]["电压"].ToString();
                 string platform = drs_Report[nRs]["平台名称"].ToString();
 
-                colomn_pos = 1;
+                column_pos = 1;
                 Show_Progress_Content(model_no,nRs);
 
                 double brand_pwr = 0;
@@ -315,14 +315,14 @@ namespace OBVIZA
                 Global_Var.EVI_Press_Logic = 1;
                 Check_Data(model_no, ref_name,fre,vol,out cal_pwr,out cal_cap,out cal_amps,out cal_moc,out double lra);
 
-                worksheet.Range[nRs + 2, colomn_pos].Value = model_no; colomn_pos++;
-                worksheet.Range[nRs + 2, colomn_pos].Value = ref_name; colomn_pos++; 
-                worksheet.Range[nRs + 2, colomn_pos].Value = fre; colomn_pos++;
-                worksheet.Range[nRs + 2, colomn_pos].Value = vol; colomn_pos++;
-                worksheet.Range[nRs + 2, colomn_pos].Value = platform; colomn_pos++;
-                worksheet.Range[nRs + 2, colomn_pos].Value = brand_pwr.ToString(); colomn_pos++;
-                worksheet.Range[nRs + 2, colomn_pos].Value = brand_cap.ToString(); colomn_pos++;
-                worksheet.Range[nRs + 2, colomn_pos].Value = brand_amps.ToString(); colomn_pos++;
+                worksheet.Range[nRs + 2, column_pos].Value = model_no; column_pos++;
+                worksheet.Range[nRs + 2, column_pos].Value = ref_name; column_pos++; 
+                worksheet.Range[nRs + 2, column_pos].Value = fre; column_pos++;
+                worksheet.Range[nRs + 2, column_pos].Value = vol; column_pos++;
+                worksheet.Range[nRs + 2, column_pos].Value = platform; column_pos++;
+                worksheet.Range[nRs + 2, column_pos].Value = brand_pwr.ToString(); column_pos++;
+                worksheet.Range[nRs + 2, column_pos].Value = brand_cap.ToString(); column_pos++;
+                worksheet.Range[nRs + 2, column_pos].Value = brand_amps.ToString(); column_pos++;
 
                 if (cal_cap>0)
                 {
@@ -330,29 +330,29 @@ namespace OBVIZA
                     double diff_pwr = cal_pwr / brand_pwr - 1;
                     double diff_cap = cal_cap / brand_cap - 1;
 
-                    worksheet.Range[nRs + 2, colomn_pos].Value = cal_pwr.ToString("0.0"); colomn_pos++;
-                    worksheet.Range[nRs + 2, colomn_pos].Value = cal_cap.ToString("0.0"); colomn_pos++;
-                    worksheet.Range[nRs + 2, colomn_pos].Value = cal_amps.ToString("0.0"); colomn_pos++;
+                    worksheet.Range[nRs + 2, column_pos].Value = cal_pwr.ToString("0.0"); column_pos++;
+                    worksheet.Range[nRs + 2, column_pos].Value = cal_cap.ToString("0.0"); column_pos++;
+                    worksheet.Range[nRs + 2, column_pos].Value = cal_amps.ToString("0.0"); column_pos++;
 
-                    worksheet.Range[nRs + 2, colomn_pos].Value = diff_pwr.ToString("P2");
+                    worksheet.Range[nRs + 2, column_pos].Value = diff_pwr.ToString("P2");
                     if (Math.Abs(diff_pwr) > 0.03)
                     {
-                        worksheet.Range[nRs + 2, colomn_pos].Style.KnownColor = ExcelColors.Red;
+                        worksheet.Range[nRs + 2, column_pos].Style.KnownColor = ExcelColors.Red;
                     }
-                    colomn_pos++;
-                    worksheet.Range[nRs + 2, colomn_pos].Value = diff_cap.ToString("P2");
+                    column_pos++;
+                    worksheet.Range[nRs + 2, column_pos].Value = diff_cap.ToString("P2");
 
                     if (Math.Abs(diff_cap) > 0.03)
                     {
-                        worksheet.Range[nRs + 2, colomn_pos].Style.KnownColor = ExcelColors.Red;
+                        worksheet.Range[nRs + 2, column_pos].Style.KnownColor = ExcelColors.Red;
                     }
 
-                    colomn_pos++;
-                    worksheet.Range[nRs + 2, colomn_pos].Value = diff_amps.ToString("P2");
+                    column_pos++;
+                    worksheet.Range[nRs + 2, column_pos].Value = diff_amps.ToString("P2");
 
                     if (Math.Abs(diff_amps) > 0.03)
                     {
-                        worksheet.Range[nRs + 2, colomn_pos].Style.KnownColor = ExcelColors.Red;
+                        worksheet.Range[nRs + 2, column_pos].Style.KnownColor = ExcelColors.Red;
                     }
                 }
 
@@ -515,7 +515,7 @@ namespace OBVIZA
                 return "unknown";
             }
         }
-        private bool Insert_Lable()
+        private bool Insert_Label()
         {
             string s_filter = "产品型号='" + Sel_Comp_Name + "'" + "and 频率='" + comFrequency.Text + "'" + "and 冷媒='" + comRefList.Text + "'";
             DataRow[] drs = Global_Var.table_TB.Select(s_filter);
@@ -654,9 +654,9 @@ namespace OBVIZA
             return true;
         }
 
-        private bool Check_CompMode_Exsiting(string mode)
+        private bool Check_CompMode_Existing(string mode)
         {
-            bool exsited = false;
+            bool existed = false;
             
             
             try
@@ -672,7 +672,7 @@ namespace OBVIZA
                         dataAdapter.Fill(dt);
                         if (dt.Rows.Count >= 1)
                         {
-                            exsited = true;
+                            existed = true;
                         }
                         sqlConnection.Close();
                         sqlConnection.Dispose();
@@ -685,17 +685,17 @@ namespace OBVIZA
             {
                 MessageBox.Show("数据库连接失败!", "提醒", MessageBoxButtons.OK);
             }
-            return exsited;
+            return existed;
         }
 
         private void 产线数据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Check_CompMode_Exsiting(Sel_Comp_Name))
+            if (Check_CompMode_Existing(Sel_Comp_Name))
             {
                 MessageBox.Show("大标签已经存在，确认是否修改?!", "确认是否操作", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 return;
             }
-            if (Insert_Lable())
+            if (Insert_Label())
             {
                 MessageBox.Show("大标签加入成功！!", "操作成功", MessageBoxButtons.OK);
             }

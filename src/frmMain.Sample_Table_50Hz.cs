@@ -44,13 +44,13 @@ namespace OBVIZA
         {
             bool Is_Action = false;
             Global_Var.Load_Report_Save_Path();
-            string Critiral_Str = Get_Export_Critiral(out Is_Action);
+            string Criteria_Str = Get_Export_Criteria(out Is_Action);
             if (!Is_Action)
             {
                 return;
             }
 
-            drs_Report = Global_Var.table_TB.Select(Critiral_Str);
+            drs_Report = Global_Var.table_TB.Select(Criteria_Str);
             Report_Index = 0;
             if (drs_Report.Count() <= 0)
             {
@@ -192,8 +192,8 @@ namespace OBVIZA
                     sheet.Range[strFont].AutoFitColumns();
 
                     tmpref = "冷媒 like '%" + tmpRefName + "%'";
-                    Critiral_Str = tmpAPPCode + " AND " + tmpFreqCriteria + " AND " + tmpref + " AND " + tmpModel + " AND " + tmpCriteria;
-                    drs_Report = Global_Var.table_TB.Select(Critiral_Str);
+                    Criteria_Str = tmpAPPCode + " AND " + tmpFreqCriteria + " AND " + tmpref + " AND " + tmpModel + " AND " + tmpCriteria;
+                    drs_Report = Global_Var.table_TB.Select(Criteria_Str);
                     if (drs_Report.Count() > 0)
                     {
                         double out_vol = 0;

@@ -347,7 +347,7 @@ namespace OBVIZA
         /// <summary>
         /// Loads selector function after UI shows
         /// </summary>
-        private void Load_Search_Ctri()
+        private void Load_Search_Criteria()
         {
             // Step1: temp variable assignment
             string temp = "";
@@ -804,7 +804,7 @@ namespace OBVIZA
 
             Global_Var.UI_Lang = "es";
 
-            Global_Var.Write_Lang_Condig();
+            Global_Var.Write_Lang_Config();
             Application.Restart();
 
         }
@@ -818,7 +818,7 @@ namespace OBVIZA
             UILangChineseF.Checked = false;
 
             Global_Var.UI_Lang = "ru";
-            Global_Var.Write_Lang_Condig();
+            Global_Var.Write_Lang_Config();
             Application.Restart();
 
         }
@@ -833,7 +833,7 @@ namespace OBVIZA
 
             Global_Var.UI_Lang = "zh-TW";
 
-            Global_Var.Write_Lang_Condig();
+            Global_Var.Write_Lang_Config();
             Application.Restart();
 
         }

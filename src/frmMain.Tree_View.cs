@@ -667,15 +667,15 @@ namespace OBVIZA
 
             string model_name = model.Substring(0, 2);
             string model_eff = model.Substring(0, 3);
-            double EvapTemp, CondTemp, SuperHeat, SubCoolig;
+            double EvapTemp, CondTemp, SuperHeat, SubCooling;
             EvapTemp = 0;
             CondTemp = 0;
             SuperHeat = 0;
-            SubCoolig = 0;
+            SubCooling = 0;
             EvapTemp = System.Convert.ToDouble(dr_TB[0]["标况ET"]);
             CondTemp = System.Convert.ToDouble(dr_TB[0]["标况CT"]);
             SuperHeat = System.Convert.ToDouble(dr_TB[0]["标况SH"]);
-            SubCoolig = System.Convert.ToDouble(dr_TB[0]["标况SC"]);
+            SubCooling = System.Convert.ToDouble(dr_TB[0]["标况SC"]);
             if (dr_TB[0]["堵转电流"] != System.DBNull.Value)
             {
                 lra = System.Convert.ToDouble(dr_TB[0]["堵转电流"]);
@@ -692,7 +692,7 @@ namespace OBVIZA
             if (model_name == "XW" || model_name == "XD" || model_name == "XA") IsEVIMode = false;
 
             if (Global_Var.EVI_Press_Logic == 2) Global_Var.EVI_Press_Logic = 1;
-            Global_Var.Cal_Single_Condition(refname, EvapTemp + Global_Var.CtoK, CondTemp + Global_Var.CtoK, SuperHeat, SubCoolig, 5.6, 5.6, 0, IsEVIMode, out single_res);
+            Global_Var.Cal_Single_Condition(refname, EvapTemp + Global_Var.CtoK, CondTemp + Global_Var.CtoK, SuperHeat, SubCooling, 5.6, 5.6, 0, IsEVIMode, out single_res);
             if (model_name == "XW" || model_name == "XD")
             {
                 cap = single_res.cap_heat;

@@ -22,13 +22,13 @@ namespace OBVIZA
     /// </summary>
     public partial class frmMain : Form
     {
-        private string Get_Garnedor_Export_Critiral(out bool res)
+        private string Get_Garnedor_Export_Criteria(out bool res)
         {
             res = false;
             frmExportSpec fSpec = new frmExportSpec();
             string SEA = "";
             string Power_SEA = "";
-            string Refgerant_SEA = "";
+            string Refrigerant_SEA = "";
 
             DataRow[] dt = Global_Var.joinGarnedorModelDataTable.Select("");
             List<string> Power = new List<string>();
@@ -49,10 +49,10 @@ namespace OBVIZA
                 }
 
                 //题头制冷剂对应
-                Refgerant_SEA = Global_Var.Get_Ref_Name(dt[j]["冷媒"].ToString());
-                if (Refgerant_SEA.Length > 1)
+                Refrigerant_SEA = Global_Var.Get_Ref_Name(dt[j]["冷媒"].ToString());
+                if (Refrigerant_SEA.Length > 1)
                 {
-                    ref_str.Add(Refgerant_SEA.Trim());
+                    ref_str.Add(Refrigerant_SEA.Trim());
                 }
                 //获取bom配置
                 SEA = dt[j]["BRAND"].ToString();
@@ -144,7 +144,7 @@ namespace OBVIZA
                 }
                 Power_SEA = Power_SEA + ")";
             }
-            Refgerant_SEA = "";
+            Refrigerant_SEA = "";
             Global_Var.Export_Ref_List.Clear();
             if (Global_Var.getCheckedItemsCount(fSpec.ListRefrigerant) > 0)
             {
@@ -157,15 +157,15 @@ namespace OBVIZA
                         if (flag2)
                         {
                             flag2 = false;
-                            Refgerant_SEA = "(冷媒 like '%" + fSpec.ListRefrigerant.Items[l].ToString() + "%'";
+                            Refrigerant_SEA = "(冷媒 like '%" + fSpec.ListRefrigerant.Items[l].ToString() + "%'";
                         }
                         else
                         {
-                            Refgerant_SEA = Refgerant_SEA + " OR 冷媒 like '%" + fSpec.ListRefrigerant.Items[l].ToString() + "%'";
+                            Refrigerant_SEA = Refrigerant_SEA + " OR 冷媒 like '%" + fSpec.ListRefrigerant.Items[l].ToString() + "%'";
                         }
                     }
                 }
-                Refgerant_SEA = Refgerant_SEA + ")";
+                Refrigerant_SEA = Refrigerant_SEA + ")";
             }
             string BOM_SEA = "";
             Global_Var.Export_BOM_List.Clear();
@@ -232,15 +232,15 @@ namespace OBVIZA
             }
             if (Power_SEA.Length > 1)
                 str = Power_SEA;
-            if (Refgerant_SEA.Length > 1)
+            if (Refrigerant_SEA.Length > 1)
             {
                 if (str.Length > 1)
                 {
-                    str = str + " AND " + Refgerant_SEA;
+                    str = str + " AND " + Refrigerant_SEA;
                 }
                 else
                 {
-                    str = Refgerant_SEA;
+                    str = Refrigerant_SEA;
                 }
             }
             if (App_SEA.Length > 1)
@@ -288,7 +288,7 @@ namespace OBVIZA
             string frequency;
             string voltage;
             string comp_name;
-            string refgerant;
+            string refrigerant;
             string bom;
             statusSearch.Focus();
             Init_Show_Process(drs_Report.Count());
@@ -302,14 +302,14 @@ namespace OBVIZA
                 }
                 Application.DoEvents();
                 comp_name = drs_Report[i]["产品型号"].ToString();
-                refgerant = drs_Report[i]["冷媒"].ToString();
+                refrigerant = drs_Report[i]["冷媒"].ToString();
                 frequency = drs_Report[i]["频率"].ToString();
                 voltage = drs_Report[i]["电压"].ToString();
                 bom = drs_Report[i]["BRAND"].ToString();
                 this.Sel_Comp_Name = comp_name;
                 comFrequency.Text = frequency;
-                comRefList.Text = refgerant;
-                Report_Garnedor_Export(comp_name, refgerant, frequency, voltage, bom);
+                comRefList.Text = refrigerant;
+                Report_Garnedor_Export(comp_name, refrigerant, frequency, voltage, bom);
                 Show_Progress_Content(bom, i);
             }
             Stop_Show_Process();
@@ -323,14 +323,14 @@ namespace OBVIZA
         /// 获取续话筛选条件
         /// </summary>
         /// <param name="res">结果</param>
-        private string Get_Garnedor_Polys_Critiral(out bool res, out double sc, out double sh, out double rg,out bool isConstSH,out bool IsMetric)
+        private string Get_Garnedor_Polys_Criteria(out bool res, out double sc, out double sh, out double rg,out bool isConstSH,out bool IsMetric)
         {
             sc = 0;sh = 0;rg = 0;isConstSH = false;IsMetric= true;
             res = false;
             frmExportPolys fSpec = new frmExportPolys();
             string SEA = "";
             string Power_SEA = "";
-            string Refgerant_SEA = "";
+            string Refrigerant_SEA = "";
             string App_SEA = "";
             DataRow[] dt = Global_Var.joinGarnedorModelDataTable.Select("");
             List<string> Power = new List<string>();
@@ -347,10 +347,10 @@ namespace OBVIZA
                 }
 
                 //题头制冷剂对应
-                Refgerant_SEA = Global_Var.Get_Ref_Name(dt[j]["冷媒"].ToString());
-                if (Refgerant_SEA.Length > 1)
+                Refrigerant_SEA = Global_Var.Get_Ref_Name(dt[j]["冷媒"].ToString());
+                if (Refrigerant_SEA.Length > 1)
                 {
-                    ref_str.Add(Refgerant_SEA.Trim());
+                    ref_str.Add(Refrigerant_SEA.Trim());
                 }
                 //获取bom配置
                 SEA = dt[j]["BRAND"].ToString();
@@ -444,7 +444,7 @@ namespace OBVIZA
                 }
                 Power_SEA = Power_SEA + ")";
             }
-            Refgerant_SEA = "";
+            Refrigerant_SEA = "";
             if (Global_Var.getCheckedItemsCount(fSpec.ListRefrigerant) > 0)
             {
                 bool flag2 = true;
@@ -455,15 +455,15 @@ namespace OBVIZA
                         if (flag2)
                         {
                             flag2 = false;
-                            Refgerant_SEA = "(冷媒 like '%" + fSpec.ListRefrigerant.Items[l].ToString() + "%'";
+                            Refrigerant_SEA = "(冷媒 like '%" + fSpec.ListRefrigerant.Items[l].ToString() + "%'";
                         }
                         else
                         {
-                            Refgerant_SEA = Refgerant_SEA + " OR 冷媒 like '%" + fSpec.ListRefrigerant.Items[l].ToString() + "%'";
+                            Refrigerant_SEA = Refrigerant_SEA + " OR 冷媒 like '%" + fSpec.ListRefrigerant.Items[l].ToString() + "%'";
                         }
                     }
                 }
-                Refgerant_SEA = Refgerant_SEA + ")";
+                Refrigerant_SEA = Refrigerant_SEA + ")";
             }
             string str2_BOM = "";
             if (Global_Var.getCheckedItemsCount(fSpec.ListBOMConfig) > 0)
@@ -489,15 +489,15 @@ namespace OBVIZA
 
             if (Power_SEA.Length > 1)
                 str = Power_SEA;
-            if (Refgerant_SEA.Length > 1)
+            if (Refrigerant_SEA.Length > 1)
             {
                 if (str.Length > 1)
                 {
-                    str = str + " AND " + Refgerant_SEA;
+                    str = str + " AND " + Refrigerant_SEA;
                 }
                 else
                 {
-                    str = Refgerant_SEA;
+                    str = Refrigerant_SEA;
                 }
             }
             if (App_SEA.Length > 1)
@@ -571,7 +571,7 @@ namespace OBVIZA
             tabPageSystem.Controls.Add(pdfview3);
 
             this.Refresh_UI_Lang();
-            DoubleBufferDataGridView.DoubleBufferedDataGirdView(dataSheet, true);//设置 DataGridView 的双缓冲 
+            DoubleBufferDataGridView.DoubleBufferedDataGridView(dataSheet, true);//设置 DataGridView 的双缓冲 
             LED_Point_PH = new Point(0, 0);
             LED_Point_Sys = new Point(0, 0);
             PHStateList.DataH = new List<double>();
@@ -595,7 +595,7 @@ namespace OBVIZA
                 this.cmdSTDConditions.Items.Add(Global_Var.STD_Conditions[i].Name);
             }
             Global_Var.Delete_Update_History();
-            Global_Var.Delte_Temp_Update();
+            Global_Var.Delete_Temp_Update();
             this.chart1.Titles[0].Text = string.Empty;
             this.chart1.Series.Clear();
         }

@@ -1,5 +1,5 @@
--- 产线数据 (production label records): the table frmMain.Production_Label.cs Insert_Lable fills (32 values, in this order)
--- and Check_CompMode_Exsiting reads. SQL Server.
+-- 产线数据 (production label records): the table frmMain.Production_Label.cs Insert_Label fills (32 values, in this order)
+-- and Check_CompMode_Existing reads. SQL Server.
 CREATE DATABASE DORMEVO_PR_DB;
 GO
 USE DORMEVO_PR_DB;

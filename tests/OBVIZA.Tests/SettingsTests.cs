@@ -73,7 +73,7 @@ namespace OBVIZA.Tests
             foreach (var lang in new[] { "en", "zh-Hans", "zh-TW", "es", "ru" })
             {
                 Global_Var.UI_Lang = lang;
-                Global_Var.Write_Lang_Condig();
+                Global_Var.Write_Lang_Config();
                 var f = App.Start();
                 keys[lang] = new HashSet<string>(Global_Var.Msg_Dict.Keys);
                 Assert.Equal(Global_Var.Msg_Dict["Main_Title"], f.Text);
@@ -83,7 +83,7 @@ namespace OBVIZA.Tests
             Assert.NotEmpty(keys["en"]);
             Assert.All(keys.Values, k => Assert.True(k.SetEquals(keys["en"])));
             Global_Var.UI_Lang = "en";
-            Global_Var.Write_Lang_Condig();
+            Global_Var.Write_Lang_Config();
         }
 
         [Fact]
@@ -91,7 +91,7 @@ namespace OBVIZA.Tests
         {
             Global_Var.Copy_App_Data();
             Global_Var.UI_Lang = "zh-TW";
-            Global_Var.Write_Lang_Condig();
+            Global_Var.Write_Lang_Config();
             try
             {
                 var f = App.Start();
@@ -103,7 +103,7 @@ namespace OBVIZA.Tests
             finally
             {
                 Global_Var.UI_Lang = "en";
-                Global_Var.Write_Lang_Condig();
+                Global_Var.Write_Lang_Config();
             }
         }
 
