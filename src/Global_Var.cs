@@ -1547,7 +1547,7 @@ namespace OBVIZA
             if (Units_Press == "bar")
                 res = p / BARtoMPA; // bar
             if (Units_Press == "atm")
-                res = res = p / ATMtoMPa; // atmosphere
+                res = p / ATMtoMPa; // atmosphere
             if (Units_Press == "mmHg")
                 res = p / MMHGtoMPA; // mmHg
             if (Units_Press == "psia")
@@ -1572,7 +1572,7 @@ namespace OBVIZA
             if (Units_Press == "bar")
                 res = p * BARtoMPA; // bar
             if (Units_Press == "atm")
-                res = res = p * ATMtoMPa; // atmosphere
+                res = p * ATMtoMPa; // atmosphere
             if (Units_Press == "mmHg")
                 res = p * MMHGtoMPA; // mmHg
             if (Units_Press == "psia")

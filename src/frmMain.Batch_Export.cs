@@ -507,7 +507,7 @@ namespace OBVIZA
             Global_Var.Load_Report_Save_Path();
             string templateName = "Matrix_Temp.docx";
 
-            string htmlTempName = "PerformanceParameterTable";
+            string fileBaseName = "PerformanceParameterTable";
             if (!File.Exists(templateName))
             {
                 return;
@@ -525,13 +525,13 @@ namespace OBVIZA
             string docFileName = string.Empty;
             if (Dormevo_conditionRadioButton.Checked)
             {
-                pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + Sel_Comp_Name + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".pdf";
-                docFileName = Global_Var.LocalApplicationData + "/TEMP/" + Sel_Comp_Name + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".docx";
+                pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + Sel_Comp_Name + " " + Global_Var.Get_Ref_Name(comRefList.Text) + fileBaseName + ".pdf";
+                docFileName = Global_Var.LocalApplicationData + "/TEMP/" + Sel_Comp_Name + " " + Global_Var.Get_Ref_Name(comRefList.Text) + fileBaseName + ".docx";
             }
             else if (Garnedor_conditionRadioButton.Checked)
             {
-                pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + current_GarnedorName + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".pdf";
-                docFileName = Global_Var.LocalApplicationData + "/TEMP/" + current_GarnedorName + " " + Global_Var.Get_Ref_Name(comRefList.Text) + htmlTempName + ".docx";
+                pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + current_GarnedorName + " " + Global_Var.Get_Ref_Name(comRefList.Text) + fileBaseName + ".pdf";
+                docFileName = Global_Var.LocalApplicationData + "/TEMP/" + current_GarnedorName + " " + Global_Var.Get_Ref_Name(comRefList.Text) + fileBaseName + ".docx";
             }
             ToPdfParameterList ppam = new ToPdfParameterList();
             ppam.IsEmbeddedAllFonts = true;
@@ -545,11 +545,11 @@ namespace OBVIZA
             string strReportName = string.Empty;
             if (Dormevo_conditionRadioButton.Checked)
             {
-                strReportName = Global_Var.Report_Save_Path + "/" + Comp_Name + " " + Frequency + "Hz-" + Volts + "V " + Global_Var.Get_Ref_Name(Ref) + htmlTempName + ".pdf";
+                strReportName = Global_Var.Report_Save_Path + "/" + Comp_Name + " " + Frequency + "Hz-" + Volts + "V " + Global_Var.Get_Ref_Name(Ref) + fileBaseName + ".pdf";
             }
             else if (Garnedor_conditionRadioButton.Checked)
             {
-                strReportName = Global_Var.Report_Save_Path + "/" + current_GarnedorName + " " + Frequency + "Hz-" + Volts + "V " + Global_Var.Get_Ref_Name(Ref) + htmlTempName + ".pdf";
+                strReportName = Global_Var.Report_Save_Path + "/" + current_GarnedorName + " " + Frequency + "Hz-" + Volts + "V " + Global_Var.Get_Ref_Name(Ref) + fileBaseName + ".pdf";
             }
 
             Word2Pdf(docFileName, strReportName);
@@ -603,7 +603,7 @@ namespace OBVIZA
             Global_Var.Load_Report_Save_Path();
             string templateName = "Matrix_Temp.docx";
 
-            string htmlTempName = "PerformanceParameterTable";
+            string fileBaseName = "PerformanceParameterTable";
             if (!File.Exists(templateName))
             {
                 Stop_Show_Process();
@@ -640,15 +640,15 @@ namespace OBVIZA
                 nDoc++;
                 Show_Progress_Content(Comp_Name, i);
             }
-            string pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + htmlTempName + ".pdf";
-            string docFileName = Global_Var.LocalApplicationData + "/TEMP/" + htmlTempName + ".docx";
+            string pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + fileBaseName + ".pdf";
+            string docFileName = Global_Var.LocalApplicationData + "/TEMP/" + fileBaseName + ".docx";
             ToPdfParameterList ppam = new ToPdfParameterList();
             ppam.IsEmbeddedAllFonts = true;
 	    doc.SaveToFile(docFileName, Spire.Doc.FileFormat.Docx);
             doc.Close();
             Word2Pdf(docFileName, pdfFileName);
             CreateDirectoryOrFile(Global_Var.Report_Save_Path + "/");//创建文件目录
-            string strReportName = Global_Var.Report_Save_Path + "/" + htmlTempName + ".pdf";
+            string strReportName = Global_Var.Report_Save_Path + "/" + fileBaseName + ".pdf";
             Word2Pdf(docFileName, strReportName);
             Delete_Temp_File();
             Stop_Show_Process();
@@ -669,7 +669,7 @@ namespace OBVIZA
             int Count = drs_Report.Count();
             Global_Var.Load_Report_Save_Path();
             string templateName = "Matrix_Temp.docx";
-            string htmlTempName = "PerformanceParameterTable";
+            string fileBaseName = "PerformanceParameterTable";
             if (!File.Exists(templateName))
             {
                 Stop_Show_Process();
@@ -708,15 +708,15 @@ namespace OBVIZA
                 nDoc++;
                 Show_Progress_Content(BRAND, i);
             }
-            string pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + htmlTempName + ".pdf";
-            string docFileName = Global_Var.LocalApplicationData + "/TEMP/" + htmlTempName + ".docx";
+            string pdfFileName = Global_Var.LocalApplicationData + "/TEMP/" + fileBaseName + ".pdf";
+            string docFileName = Global_Var.LocalApplicationData + "/TEMP/" + fileBaseName + ".docx";
             ToPdfParameterList ppam = new ToPdfParameterList();
             ppam.IsEmbeddedAllFonts = true;
 	    doc.SaveToFile(docFileName, Spire.Doc.FileFormat.Docx);
             doc.Close();
             Word2Pdf(docFileName, pdfFileName);
             CreateDirectoryOrFile(Global_Var.Report_Save_Path + "/");//创建文件目录
-            string strReportName = Global_Var.Report_Save_Path + "/" + htmlTempName + ".pdf";
+            string strReportName = Global_Var.Report_Save_Path + "/" + fileBaseName + ".pdf";
             Word2Pdf(docFileName, strReportName);
             Delete_Temp_File();
             Stop_Show_Process();

@@ -236,7 +236,7 @@ namespace OBVIZA
                     }
                 }
 
-                strRa = Global_Var.Getzm(1) + 8.ToString() + ":" + Global_Var.Getzm(myCol) + myRow.ToString();
+                strRa = Global_Var.Getzm(1) + "8:" + Global_Var.Getzm(myCol) + myRow.ToString();
                 sheet.Range[strRa].Style.HorizontalAlignment = HorizontalAlignType.Center;
                 sheet.Range[strRa].Style.VerticalAlignment = VerticalAlignType.Center;
                 sheet.Range[strRa].AutoFitRows();
@@ -470,7 +470,7 @@ namespace OBVIZA
                     }
                 }
 
-                strRa = Global_Var.Getzm(1) + 8.ToString() + ":" + Global_Var.Getzm(myCol) + myRow.ToString();
+                strRa = Global_Var.Getzm(1) + "8:" + Global_Var.Getzm(myCol) + myRow.ToString();
                 sheet.Range[strRa].Style.HorizontalAlignment = HorizontalAlignType.Center;
                 sheet.Range[strRa].Style.VerticalAlignment = VerticalAlignType.Center;
                 sheet.Range[strRa].AutoFitRows();

@@ -506,7 +506,7 @@ namespace OBVIZA
             // 
             this.meuDataCheck.Name = "meuDataCheck";
             this.meuDataCheck.Text = "Check rated data against coefficients...";
-            this.meuDataCheck.Click += new System.EventHandler(this.MyTest);
+            this.meuDataCheck.Click += new System.EventHandler(this.meuDataCheck_Click);
             // 
             // meuTools
             // 

@@ -67,7 +67,7 @@ namespace OBVIZA
 
             string str_weld_fitting = "";
             string str_sight_glass = "";
-            string str_voltlock = "";
+            string str_thermostat = "";
 
             double dou_Std_EvapTemp = 0.0;
             double dou_Std_CondTemp = 0.0;
@@ -109,7 +109,7 @@ namespace OBVIZA
 
             rTemplate = Global_Var.Get_Report_Template();
 
-            Object fileLoad = rTemplate.Template + ".docx";
+            string fileLoad = rTemplate.Template + ".docx";
             //应用代号
             if ("Template_SP" == rTemplate.Template)
             {
@@ -168,52 +168,52 @@ namespace OBVIZA
             {
                 str_weld_fitting = Global_Var.Get_Dictionary_Resource(GetType(), "Str_WeldFitting");
                 str_sight_glass = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
-                str_voltlock = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
+                str_thermostat = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
             }
 
             if (str_port_code == "101")
             {
                 str_weld_fitting = Global_Var.Get_Dictionary_Resource(GetType(), "Str_WeldFitting");
                 str_sight_glass = Global_Var.Get_Dictionary_Resource(GetType(), "Str_SightGlass");
-                str_voltlock = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
+                str_thermostat = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
             }
 
             if (str_port_code == "580")
             {
                 str_weld_fitting = Global_Var.Get_Dictionary_Resource(GetType(), "Str_WeldFitting");
                 str_sight_glass = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
-                str_voltlock = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
+                str_thermostat = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
             }
 
             if (str_port_code == "181")
             {
                 str_weld_fitting = Global_Var.Get_Dictionary_Resource(GetType(), "Str_WeldFitting");
                 str_sight_glass = Global_Var.Get_Dictionary_Resource(GetType(), "Str_SightGlass");
-                str_voltlock = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
+                str_thermostat = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
             }
 
             if (str_port_code == "103")
             {
                 str_weld_fitting = Global_Var.Get_Dictionary_Resource(GetType(), "Str_RotoLock");
                 str_sight_glass = Global_Var.Get_Dictionary_Resource(GetType(), "Str_SightGlass");
-                str_voltlock = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
+                str_thermostat = Global_Var.Get_Dictionary_Resource(GetType(), "Str_None");
             }
 
             if (str_port_code == "107")
             {
                 str_weld_fitting = Global_Var.Get_Dictionary_Resource(GetType(), "Str_RotoLock");
                 str_sight_glass = Global_Var.Get_Dictionary_Resource(GetType(), "Str_SightGlass");
-                str_voltlock = Global_Var.Get_Dictionary_Resource(GetType(), "Str_Yes");
+                str_thermostat = Global_Var.Get_Dictionary_Resource(GetType(), "Str_Yes");
             }
 
-            if (!File.Exists((String)fileLoad))
+            if (!File.Exists(fileLoad))
             {
                 return false;
             }
 
             Global_Var.EVI_Press_Logic = 1;
             string str_Path;
-            str_Path = System.Environment.CurrentDirectory + "/" + (String)fileLoad;
+            str_Path = System.Environment.CurrentDirectory + "/" + fileLoad;
             Spire.Doc.Document document = new Spire.Doc.Document();
             document.LoadFromFile(str_Path);
             if (dr00[0]["量产"].ToString() == "N")
@@ -280,7 +280,7 @@ namespace OBVIZA
             document.Replace("Var_FITTING", str_weld_fitting, false, false);
             document.Replace("Var_INJRCTION", str_inj_type, false, false);
             document.Replace("Var_SG", str_sight_glass, false, false);
-            document.Replace("Var_TH", str_voltlock, false, false);
+            document.Replace("Var_TH", str_thermostat, false, false);
 
             document.Replace("Var_RET", dr00[0]["标况ET"].ToString(), false, false);
             document.Replace("Var_RCT", dr00[0]["标况CT"].ToString(), false, false);

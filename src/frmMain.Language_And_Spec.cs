@@ -114,14 +114,14 @@ namespace OBVIZA
             sheet.Range["C2"].Style.Font.Size = 14;
             sheet.Range["C2"].Style.Font.IsBold = true;
             sheet.Range["C2"].Style.HorizontalAlignment = HorizontalAlignType.Center;
-            temp = Global_Var.Getzm(1) + "2:" + Global_Var.Getzm(1) + 3.ToString();
+            temp = Global_Var.Getzm(1) + "2:" + Global_Var.Getzm(1) + "3";
             sheet.Range[temp].Merge();
             sheet.Range["A2"].Text = Global_Var.Get_Dictionary_Resource(this.GetType(), "Str_Table_Title_Y") + "(°" + Global_Var.Units_Temp + ")";
             sheet.Range["A2"].Style.Font.Size = 14;
             sheet.Range["A2"].Style.Font.IsBold = true;
             sheet.Range["A2"].Style.HorizontalAlignment = HorizontalAlignType.Center;
             sheet.Range["A2"].Style.VerticalAlignment = VerticalAlignType.Center;
-            temp = Global_Var.Getzm(2) + "2:" + Global_Var.Getzm(2) + 3.ToString();
+            temp = Global_Var.Getzm(2) + "2:" + Global_Var.Getzm(2) + "3";
             sheet.Range[temp].Merge();
             sheet.Range["B2"].Text = "Items";
             sheet.Range["B2"].Style.Font.Size = 14;

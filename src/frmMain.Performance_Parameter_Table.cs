@@ -376,7 +376,7 @@ namespace OBVIZA
                                     }
                                 }
                             }
-                            str_SQL = Global_Var.Getzm(1) + 2.ToString() + ":" + Global_Var.Getzm(20) + Ysum.ToString();
+                            str_SQL = Global_Var.Getzm(1) + "2:" + Global_Var.Getzm(20) + Ysum.ToString();
                             worksheet.Range[str_SQL].Style.Font.Size = 11;
                             worksheet.Range[str_SQL].Style.Font.FontName = "宋体";
                             worksheet.Range[str_SQL].Style.HorizontalAlignment = HorizontalAlignType.Center;

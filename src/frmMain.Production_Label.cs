@@ -232,7 +232,7 @@ namespace OBVIZA
             
         }
 
-        private void MyTest(object sender, EventArgs e)
+        private void meuDataCheck_Click(object sender, EventArgs e)
         {
             bool blCheck = false;
             string sFilter = Get_Export_Criteria(out blCheck);

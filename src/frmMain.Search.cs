@@ -517,7 +517,7 @@ namespace OBVIZA
             p_max = pw + (p1 + 0.05) * pw;
 
             double p = 0;
-            int cop_n = 0;
+            int cap_dir = 0;
 
 
             Init_Show_Process(rows.Count());
@@ -590,12 +590,12 @@ namespace OBVIZA
                         {
                             if (cond.cap_cool < p_min)
                             {
-                                cop_n = -1;
+                                cap_dir = -1;
                                 continue;
                             }
                             else if (cond.cap_cool > p_max)
                             {
-                                cop_n = 1;
+                                cap_dir = 1;
                                 continue;
                             }
                         }
@@ -603,12 +603,12 @@ namespace OBVIZA
                         {
                             if (cond.cap_heat < p_min)
                             {
-                                cop_n = -1;
+                                cap_dir = -1;
                                 continue;
                             }
                             else if (cond.cap_heat > p_max)
                             {
-                                cop_n = 1;
+                                cap_dir = 1;
                                 continue;
                             }
                         }
@@ -682,11 +682,11 @@ namespace OBVIZA
 
             if (dataCompressor.Items.Count <= 0)
             {
-                if (cop_n == 1)
+                if (cap_dir == 1)
                 {
                     MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Cap_Too_Low_Warning"), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                if (cop_n == -1)
+                if (cap_dir == -1)
                 {
                     MessageBox.Show(Global_Var.Get_Dictionary_Resource(this.GetType(), "Cap_Too_High_Warning"), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }

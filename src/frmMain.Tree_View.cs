@@ -431,7 +431,7 @@ namespace OBVIZA
             sheet1.Range["C5"].Style.Font.Size = 12;
             sheet1.Range["C5"].Style.Font.IsBold = true;
 
-            Cells = Global_Var.Getzm(1) + "9" + ":" + Global_Var.Getzm(ic) + (9).ToString();
+            Cells = Global_Var.Getzm(1) + "9" + ":" + Global_Var.Getzm(ic) + "9";
             sheet1.Range[Cells].Style.Font.Size = 14;
             sheet1.Range[Cells].Style.Font.IsBold = true;
             sheet1.Range[Cells].Style.HorizontalAlignment = HorizontalAlignType.Center;

@@ -81,7 +81,7 @@ namespace OBVIZA
             }
             //Report Template Switch
             rTemplate = Global_Var.Get_Report_Template();
-            object fileLoad = rTemplate.Template+".docx";
+            string fileLoad = rTemplate.Template+".docx";
 
             /**Rename Tab**/
             if (rTemplate.Template == "Template_SP")
@@ -174,7 +174,7 @@ namespace OBVIZA
                 str_sglass = Global_Var.Get_Dictionary_Resource(GetType(), "Str_SightGlass");
                 str_thermostat= Global_Var.Get_Dictionary_Resource(GetType(), "Str_Yes");
             }
-            if (!File.Exists((string)fileLoad))
+            if (!File.Exists(fileLoad))
             {
                 return false;
             }
